@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DBUtility;
-using PSDesigner.Model;
 using System.Data.SQLite;
 
 namespace PSDesigner

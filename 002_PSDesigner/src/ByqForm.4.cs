@@ -1,6 +1,4 @@
-using Balloon.NET;
 using DBUtility;
-using ChnCharInfo;
 using Microsoft.Office.Interop.Word;
 using System;
 using System.Collections.Generic;

@@ -4,9 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using DBUtility;
 using System.IO;
-using PSDesigner.DB;
 using System.Collections.Generic;
-using Midemex;
 using Word = Microsoft.Office.Interop.Word;
 namespace PSDesigner
 {

@@ -9,7 +9,6 @@ namespace PSDesigner
     using System.Data.SQLite;
     using System.Linq;
     using System.Windows.Forms;
-    using ToolCollection;
 
     public partial class ByqForm : BaseForm, IMessage
     {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using DevComponents.DotNetBar;
 using DBUtility;
-using ToolCollection;
 using Microsoft.Office.Interop.Word;
 using System.Drawing.Printing;
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Data.SQLite;
 using PSDesigner.Module;
-using WinFormsUI.Docking;
 using System.IO;
 using PSDesigner.WordUitl;
 using DBUtility;
@@ -15,13 +14,6 @@ namespace PSDesigner
 {
     public partial class DxForm :BaseForm,IMessage
     {
-        private static string SqlText(string value)
-        {
-            // Single quotes are doubled so the value can be embedded in a quoted SQL literal. A
-            // null value becomes an empty literal.
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         private void InsertLineDB()
         {
             int lineType = 0;
@@ -728,8 +720,6 @@ namespace PSDesigner
 				checkBox.Checked = ((dataRow["线路是否并联"].ToString() == "1") ? true : false);
 			}
 		}
-		private List<KeyValuePair<Control, List<Control>>> lstLineCtl;
-        private List<KeyValuePair<Control, List<Control>>> lstLVLineCtl;
 	}
 
 }

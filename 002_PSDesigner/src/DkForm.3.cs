@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Security.Policy;
 using System.Windows.Forms;
-using ToolCollection;
 using PSDesigner.Module;
 using System.Collections.Generic;
 using System.ComponentModel;

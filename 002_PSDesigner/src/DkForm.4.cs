@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data.SQLite;
 using System.Windows.Forms;
 
-using ToolCollection;
 
 namespace PSDesigner
 {
@@ -33,7 +32,7 @@ namespace PSDesigner
             this.udSLoad = new System.Windows.Forms.NumericUpDown();
             this.chkSOVLoad = new System.Windows.Forms.CheckBox();
             this.udSKm = new System.Windows.Forms.NumericUpDown();
-            this.txtSIdz2 = new PSDesigner.NumericTextBox();
+            this.txtSIdz2 = new System.Windows.Forms.NumericTextBox();
             this.txtSIz = new System.Windows.Forms.TextBox();
             this.txtSIo = new System.Windows.Forms.TextBox();
             this.txtSIqd = new System.Windows.Forms.TextBox();
@@ -47,10 +46,10 @@ namespace PSDesigner
             this.label78 = new System.Windows.Forms.Label();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.cmbOVTimeLimit = new System.Windows.Forms.ComboBox();
-            this.txtOVIdz2 = new PSDesigner.NumericTextBox();
-            this.txtOVIz = new PSDesigner.NumericTextBox();
+            this.txtOVIdz2 = new System.Windows.Forms.NumericTextBox();
+            this.txtOVIz = new System.Windows.Forms.NumericTextBox();
             this.chkOVTimeLimit = new System.Windows.Forms.CheckBox();
-            this.txtOVIc = new PSDesigner.NumericTextBox();
+            this.txtOVIc = new System.Windows.Forms.NumericTextBox();
             this.udOVK = new System.Windows.Forms.NumericUpDown();
             this.label80 = new System.Windows.Forms.Label();
             this.label59 = new System.Windows.Forms.Label();
@@ -103,14 +102,14 @@ namespace PSDesigner
             this.btnLVDelLine = new System.Windows.Forms.Button();
             this.cmbLVLine = new System.Windows.Forms.ComboBox();
             this.chkLVLineParallel = new System.Windows.Forms.CheckBox();
-            this.txtLVLineLen = new PSDesigner.NumericTextBox();
+            this.txtLVLineLen = new System.Windows.Forms.NumericTextBox();
             this.lblLVKM = new System.Windows.Forms.Label();
             this.label61 = new System.Windows.Forms.Label();
             this.btnAddHV = new System.Windows.Forms.Button();
             this.cmbLineType = new System.Windows.Forms.ComboBox();
             this.pnlHVTemplate = new System.Windows.Forms.Panel();
             this.lblHVKM = new System.Windows.Forms.Label();
-            this.txtHVLineLen = new PSDesigner.NumericTextBox();
+            this.txtHVLineLen = new System.Windows.Forms.NumericTextBox();
             this.chkHVLineParallel = new System.Windows.Forms.CheckBox();
             this.btnHVDelLine = new System.Windows.Forms.Button();
             this.cmbHVLine = new System.Windows.Forms.ComboBox();

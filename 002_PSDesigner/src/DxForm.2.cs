@@ -4,7 +4,6 @@ using DBUtility;
 using System.Data;
 using System.Data.SQLite;
 using DevComponents.DotNetBar;
-using HslCommunication;
 using System.Linq;
 using System.Globalization;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using DBUtility;
 using System.Data.SQLite;
 using System.Data;
-using ToolCollection;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;

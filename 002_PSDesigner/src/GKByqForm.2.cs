@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using PSDesigner.DAL;
 using DBUtility;
 using System.Data.SQLite;
 using PSDesigner.Module;

@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using DBUtility;
 using System.Linq;
-using ToolCollection;
 
 namespace PSDesigner
 {

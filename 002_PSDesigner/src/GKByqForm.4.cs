@@ -9,26 +9,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using Model;
-using ToolCollection.DataElement;
-using ToolCollection.Enu;
-using PSDesigner.FormatWord;
-using ToolCollection;
-using PSDesigner.Print.PrintModel;
-using PSDesigner.UpdateVer;
-using PSDesigner.Print;
-using PSDesigner.CalcModel;
-using PSDesigner.Common.PG300;
 using DBUtility;
 using System.Data.SQLite;
-using static PSDesigner.CalcModel.GKFDLBaseParam;
 using PSDesigner.Module;
-using PSDesigner.CommParas;
 using PSDesigner.WordUitl;
-using PSDesigner.SaveCalData;
 using System.Security.Cryptography;
-using PSDesigner.Common;
-using static PSDesigner.ToolForm.ChangeZKZBaseForm;
 namespace PSDesigner
 {
     public partial class GKByqForm : BaseForm, IMessage

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using TransClient;
 using System.Data.SQLite;
 using System.Data;
 using System.ComponentModel;

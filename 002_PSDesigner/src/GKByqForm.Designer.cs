@@ -7,11 +7,8 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
-using PSDesigner.BasicData;
 using System.Data.SQLite;
 using DBUtility;
-using ToolCollection;
 
 namespace PSDesigner
 {

@@ -1,5 +1,4 @@
 using DBUtility;
-using PSDesigner.Common;
 using PSDesigner.Module;
 using PSDesigner.WordUitl;
 using System;

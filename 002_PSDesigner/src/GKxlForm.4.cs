@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DBUtility;
 using Microsoft.Office.Interop.Word;
-using Utility;
 using Application = Microsoft.Office.Interop.Word.Application;
-using Line = PSDesigner.DesignLine.Line;
 
 namespace PSDesigner
 {

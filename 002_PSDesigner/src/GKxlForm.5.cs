@@ -3,12 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SQLite;
-using DAL;
-using CAD;
-using Document.SpecificationNBook;
-using Module;
-using Document;
-using SOEForm;
 
 namespace PSDesigner
 {

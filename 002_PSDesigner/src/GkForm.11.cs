@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using HslCommunication;
 using System.Data;
 using System.Globalization;
 using DBUtility;

@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using WinFormsUI;
 using DBUtility;
-using ToolCollection;
 using DevComponents.DotNetBar;
 using Microsoft.Office.Interop.Word;
-using HslCommunication;
-using HslCommunication.ModBus;
 
 namespace PSDesigner
 {

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Collections.Generic;
 using System.Linq;
 using DevComponents.DotNetBar;
-using DevComponents;
 using DBUtility;
 using Microsoft.Office.Interop;
 

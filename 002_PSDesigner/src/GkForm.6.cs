@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using DataBase;
 using DevComponents.DotNetBar;
-using WinFormsUI.Docking;
-using HslCommunication.Profinet.Omron;
 using DevComponents.DotNetBar.Controls;
 
 namespace PSDesigner

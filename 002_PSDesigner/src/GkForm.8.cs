@@ -1,16 +1,5 @@
-using ChnCharInfo;
 using DevComponents.DotNetBar;
-using HslCommunication;
-using LinePanelTemplate;
-using MathUtility;
 using Microsoft.Win32;
-using PSDesigner.AL6;
-using PSDesigner.AV2;
-using PSDesigner.CTUtility;
-using PSDesigner.HelpForm;
-using PSDesigner.Interface;
-using PSDesigner.PowerDesigner;
-using PSDesigner.Protocols;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -19,8 +8,6 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
-using ToolCollection;
-using WinFormsUI.Docking;
 
 namespace PSDesigner
 {

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Media;
 using System.Windows.Forms;
-using ToolCollection.Comm;
-using ToolCollection;
 
 namespace PSDesigner
 {
@@ -1467,7 +1465,7 @@ namespace PSDesigner
             this.txtMOIdz2.AllowNegative = true;
             this.txtMOIdz2.DigitsInGroup = 0;
             this.txtMOIdz2.Enabled = false;
-            this.txtMOIdz2.Flags = System.Windows.Forms.StringFormatFlags.NoClip;
+            this.txtMOIdz2.Flags = (int)System.Drawing.StringFormatFlags.NoClip;
             this.txtMOIdz2.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMOIdz2.Location = new System.Drawing.Point(651, 88);
             this.txtMOIdz2.MaxDecimalPlaces = 20;

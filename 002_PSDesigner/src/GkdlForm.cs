@@ -1,4 +1,3 @@
-using PSDesigner.Data;
 using PSDesigner.DBManage;
 using PSDesigner.Module;
 using System;
@@ -14,9 +13,7 @@ using System.Data.Common;
 using PSDesigner.WordUitl;
 using System.IO;
 using System.Collections;
-using PSDesigner.Data.XmlJsonConvert;
 using System.Data.OleDb;
-using PSDesigner.Module.Word;
 
 namespace PSDesigner
 {

@@ -6,14 +6,7 @@ using System.Linq;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using DBUtility;
-using WinFormsUI.Docking;
-using ManagementUtility.Core.DAL;
-using Balloon.NET;
 using System.Management;
-using HslCommunication.ModBus;
-using HslCommunication.Robot;
-using ChnCharInfo;
-using HslCommunication;
 
 namespace PSDesigner
 {

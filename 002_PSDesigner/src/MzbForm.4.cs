@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 using DBUtility;
 using PSDesigner.Module;
-using WinFormsUI.Themes;
 using PSDesigner.WordUitl;
 using PSDesigner.Properties;
 

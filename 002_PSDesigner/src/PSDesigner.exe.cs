@@ -1,5 +1,4 @@
 using DBUtility;
-using PSDesigner.Component;
 using PSDesigner.Module;
 using System;
 using System.Collections.Generic;
@@ -800,7 +799,7 @@ namespace PSDesigner
 			return result;
 		}
 
-		public static void UpdateNo(string tableName, string columnName, string strOldNo, string strNewNo, string type)
+		public static void UpdateNo(string tableName, string columnName, string strOldNo, string strNewNo, string type = "")
 		{
 			string sql = string.Concat(new string[]
 			{

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using PSDesigner.forms;
 using System.Data;
-using ToolCollection;
 
 namespace PSDesigner
 {

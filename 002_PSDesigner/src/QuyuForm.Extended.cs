@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
 namespace PSDesigner
 {
     public partial class QuyuForm : DockContent, IMessage

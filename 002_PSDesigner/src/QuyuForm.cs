@@ -1,5 +1,4 @@
 using DBUtility;
-using SoftKey;
 using System;
 using System.Data;
 using System.IO;

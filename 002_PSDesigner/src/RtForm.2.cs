@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DBUtility;
-using PSDesigner.UI.Forms;
 using PSDesigner.Module;
 
 namespace PSDesigner

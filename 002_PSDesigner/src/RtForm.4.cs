@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DBUtility;
 using System.Data.SQLite;
-using Balloon.NET;
 using System.IO;
 using System.Linq;
 using PSDesigner.Module;

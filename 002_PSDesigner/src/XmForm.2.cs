@@ -4,14 +4,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Management;
-using ASTSGL;
 using PSDesigner.Properties;
-using Utils;
-using WordHelper;
 using DevComponents.DotNetBar;
 using DBUtility;
 using netoffice = Microsoft.Office.Interop.Word;
-using TC = ToolCollection.ToolCollection;
 
 namespace PSDesigner
 {

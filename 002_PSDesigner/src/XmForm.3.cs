@@ -4,19 +4,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using PSDesigner.Xml;
 using PSDesigner.Module;
-using PSDesigner.Calc;
-using PSDesigner.Common;
-using CHNCharInfo;
 using DevComponents.DotNetBar.Controls;
-using PSDesigner.Document;
-using HslCommunication;
 using DevComponents.DotNetBar;
-using PSDesigner.Comman;
 using System.IO;
-using PSDesigner.AddonForm;
-using PSDesigner.Chn;
 using System.Linq;
 using System.Data.SQLite;
 using DBUtility;
@@ -484,7 +475,7 @@ namespace PSDesigner
                     return;
                 }
             }
-            if (!DataCheck(true))
+            if (!DataCheck(true, 0))
             {
                 return;
             }

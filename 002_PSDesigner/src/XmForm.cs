@@ -1,6 +1,3 @@
-using ChnCharInfo;
-using ChnCharInfo.StructureChart;
-using ChnCharInfo.Util;
 using DBUtility;
 using PSDesigner.Module;
 using System;

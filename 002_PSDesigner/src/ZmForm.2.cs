@@ -1,4 +1,3 @@
-using ChnCharInfo;
 using DBUtility;
 using System;
 using System.Collections.Generic;

@@ -5,12 +5,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DBUtility;
-using ToolCollection.Utils;
 using ST = System.Threading;
 using PSDesigner.Module;
 using PSDesigner.WordUitl;
 using System.Collections;
-using WinFormsUI.Controls;
 
 namespace PSDesigner
 {

@@ -6,11 +6,10 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WinFormsUI.Forms;
 
 namespace PSDesigner.DBManage
 {
-    public class KGMag : WeaponForm.BaseForm, IMessage
+    public class KGMag : BaseForm, IMessage
     {
         private Panel panel1;
         private DataGridView dataGridView1;

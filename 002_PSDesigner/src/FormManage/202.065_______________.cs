@@ -2,14 +2,8 @@ using System.Data;
 using System.Resources;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using HslCommunication;
-using HslCommunication.Serial;
-using PSDesigner.DrawCommon;
-using PSCalculation;
 using Microsoft.Office.Interop.Word;
-using PSModel.Parameter;
 using System.Xml.XPath;
-using Calculation;
 
 namespace PSDesigner.FormManage
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.ComponentModel;
 using DBUtility;
-using ToolCollection;
 namespace PSDesigner.FormManage
 {
     public partial class GKDLByqForm : BaseForm, IMessage

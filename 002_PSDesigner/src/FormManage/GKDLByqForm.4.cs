@@ -189,7 +189,7 @@ namespace PSDesigner.FormManage
         }
         private void LoadLineTypeFromDB(ComboBox box, double ue)
         {
-            IList<xlRData> lstxlRData = Module.Utility.LoadxlRDataFromDB(0, ue);
+            IList<xlRData> lstxlRData = Utility.LoadxlRDataFromDB(0, ue);
 
             box.ValueMember = "category";
             box.DisplayMember = "type";
@@ -457,7 +457,7 @@ namespace PSDesigner.FormManage
         {
             // All rows are loaded without the voltage filter, and category plus type pick a row.
             // An unknown pair yields zero impedance rather than an error.
-            IList<xlRData> lstxlRData = Module.Utility.LoadxlRDataFromDB(0);
+            IList<xlRData> lstxlRData = Utility.LoadxlRDataFromDB(0);
             var query = lstxlRData.Where(item => item.Category == strCategory && item.Type == strType).FirstOrDefault();
             if (query == null)
             {

@@ -1,7 +1,4 @@
 using PSDesigner;
-using PSDesigner.Fennerel;
-using PSDesigner.CommonTable;
-using PSDesigner.DrawCircuit;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

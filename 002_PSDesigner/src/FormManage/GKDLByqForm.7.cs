@@ -3,9 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DataBase;
 using DevComponents.DotNetBar;
-using PSDesigner.FormManage.NetOpt;
 
 namespace PSDesigner.FormManage
 {

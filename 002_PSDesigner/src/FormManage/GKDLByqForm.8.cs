@@ -4,10 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DBUtility;
 using PSDesigner.DBManage;
-using PSDesigner.Device;
-using PSDesigner.EventAndRelay;
-using PSDesigner.GlobalOperation;
-using PSDesigner.Line;
 
 namespace PSDesigner.FormManage
 {

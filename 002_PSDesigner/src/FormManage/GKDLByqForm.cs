@@ -1,5 +1,4 @@
 using DBUtility;
-using PSDesigner.Analysis;
 using PSDesigner.DBManage;
 using System;
 using System.Collections.Generic;

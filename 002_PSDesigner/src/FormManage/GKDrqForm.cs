@@ -17,7 +17,7 @@ namespace PSDesigner.FormManage
 	/// <summary>
 	/// 电容器保护Form
 	/// </summary>
-	public partial class GKDrqForm : PSDesigner.FormManage.BaseForm, IMessage
+	public partial class GKDrqForm : BaseForm, IMessage
 	{
         private const int CTL_INTERVAL = 5;
         private System.Windows.Forms.Button btnAdd;
@@ -2453,7 +2453,7 @@ namespace PSDesigner.FormManage
             this.pnlHVTemplate = new System.Windows.Forms.Panel();
             this.btnHVDelLine = new System.Windows.Forms.Button();
             this.lblHVKM = new System.Windows.Forms.Label();
-            this.txtHVLineLen = new PSDesigner.FormManage.NumericTextBox();
+            this.txtHVLineLen = new System.Windows.Forms.NumericTextBox();
             this.chkHVLineParallel = new System.Windows.Forms.CheckBox();
             this.cmbHVLine = new System.Windows.Forms.ComboBox();
             this.pnlReactorTemplate = new System.Windows.Forms.Panel();
@@ -2470,31 +2470,31 @@ namespace PSDesigner.FormManage
             this.chkExpend = new System.Windows.Forms.CheckBox();
             this.cmbHVType = new System.Windows.Forms.ComboBox();
             this.panelContent = new System.Windows.Forms.Panel();
-            this.txtKi = new PSDesigner.FormManage.NumericTextBox();
-            this.txtOLIc = new PSDesigner.FormManage.NumericTextBox();
+            this.txtKi = new System.Windows.Forms.NumericTextBox();
+            this.txtOLIc = new System.Windows.Forms.NumericTextBox();
             this.udKf = new System.Windows.Forms.NumericUpDown();
-            this.txtPes = new PSDesigner.FormManage.NumericTextBox();
+            this.txtPes = new System.Windows.Forms.NumericTextBox();
             this.label38 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.btnPe = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.udOLTime = new System.Windows.Forms.NumericUpDown();
             this.label14 = new System.Windows.Forms.Label();
-            this.txtOLIdz2 = new PSDesigner.FormManage.NumericTextBox();
-            this.txtOLIz = new PSDesigner.FormManage.NumericTextBox();
+            this.txtOLIdz2 = new System.Windows.Forms.NumericTextBox();
+            this.txtOLIz = new System.Windows.Forms.NumericTextBox();
             this.udOLK = new System.Windows.Forms.NumericUpDown();
             this.txtOLIdz = new System.Windows.Forms.TextBox();
             this.chkOverload = new System.Windows.Forms.CheckBox();
             this.label8 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.txtOCId2 = new PSDesigner.FormManage.NumericTextBox();
+            this.txtOCId2 = new System.Windows.Forms.NumericTextBox();
             this.udOCK1 = new System.Windows.Forms.NumericUpDown();
             this.txtOCIdz = new System.Windows.Forms.TextBox();
             this.label65 = new System.Windows.Forms.Label();
             this.label31 = new System.Windows.Forms.Label();
             this.txtOCIz = new System.Windows.Forms.TextBox();
-            this.txtOCR = new PSDesigner.FormManage.TextBoxEx();
+            this.txtOCR = new System.Windows.Forms.TextBoxEx();
             this.txtOCS = new System.Windows.Forms.TextBox();
             this.udOCTime = new System.Windows.Forms.NumericUpDown();
             this.udOCMS = new System.Windows.Forms.NumericUpDown();
@@ -2504,13 +2504,13 @@ namespace PSDesigner.FormManage
             this.label71 = new System.Windows.Forms.Label();
             this.udOCK = new System.Windows.Forms.NumericUpDown();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.txtQBR = new PSDesigner.FormManage.TextBoxEx();
+            this.txtQBR = new System.Windows.Forms.TextBoxEx();
             this.txtQBS = new System.Windows.Forms.TextBox();
             this.label28 = new System.Windows.Forms.Label();
             this.udQBMS = new System.Windows.Forms.NumericUpDown();
             this.label72 = new System.Windows.Forms.Label();
             this.udQBTime = new System.Windows.Forms.NumericUpDown();
-            this.txtQBIdz2 = new PSDesigner.FormManage.NumericTextBox();
+            this.txtQBIdz2 = new System.Windows.Forms.NumericTextBox();
             this.txtQBIdz = new System.Windows.Forms.TextBox();
             this.txtQBIz = new System.Windows.Forms.TextBox();
             this.udQBK = new System.Windows.Forms.NumericUpDown();

@@ -1,6 +1,6 @@
 namespace PSDesigner.FormManage
 {
-    public partial class OvercurrentProtectionForm : BaseForm, IMessage
+    public partial class GKDLByqForm : BaseForm, IMessage
     {
         private void InitializeComponentPart4()
         {

@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
-using PSDesigner.Class;
-using WindowsFormsControlLibrary1;
 using System.Drawing;
 using System.Collections.Generic;
-using HslCommunication.ModBus;
-using PSDesigner.Common;
 
 namespace PSDesigner.FormManage
 {
-    public partial class OvercurrentProtectionForm : BaseForm, IMessage
+    public partial class GKDLByqForm : BaseForm, IMessage
     {
         /// <summary>
         /// Ends initialization and resumes layout for all controls; control properties must be set
@@ -19,7 +15,7 @@ namespace PSDesigner.FormManage
         private void InitializeComponentPart6()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PSDesigner.FormManage.OvercurrentProtectionForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PSDesigner.FormManage.GKDLByqForm));
             this.panelLUU.Controls.Add(this.cmbCompany);
             this.panelLUU.Controls.Add(this.cmbUse);
             this.panelLUU.Controls.Add(this.label6);
@@ -189,7 +185,7 @@ namespace PSDesigner.FormManage
             // 
             this.errorProvider2.ContainerControl = this;
             // 
-            // OvercurrentProtectionForm
+            // GKDLByqForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AutoScroll = true;

@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
-using PSDesigner.BaseSet;
 using PSDesigner.Properties;
-using PSDesigner.MessageDlg;
-using ToolCollection;
-using PSDesigner.WordWrapper;
-using HslCommunication.ModBus;
 using TextBox = System.Windows.Forms.TextBox;
 
 namespace PSDesigner.FormManage
 {
-    public partial class OvercurrentProtectionForm : BaseForm, IMessage
+    public partial class GKDLByqForm : BaseForm, IMessage
     {
         /// <summary>
         /// Each default value is set before its handler is attached, so loading defaults triggers

@@ -1,32 +1,4 @@
-using HslCommunication;
-using PSDesigner.BaseDAL;
-using PSDesigner.Common;
-using PSDesigner.Common.CAD;
-using PSDesigner.Common.Components;
-using PSDesigner.Common.Communication;
-using PSDesigner.JXTGL.BLL;
-using PSDesigner.JXTGL.Model;
-using PSDesigner.KGCAD;
-using PSDesigner.KGCAD.BLL;
-using PSDesigner.KGCAD.Model;
-using PSDesigner.KLDYGJ.BLL;
-using PSDesigner.KLDYGJ.Model;
-using PSDesigner.KLDZGJ.BLL;
-using PSDesigner.KLDZGJ.Model;
-using PSDesigner.KLKZYHWTH.BLL;
-using PSDesigner.KLKZYHWTH.Model;
-using PSDesigner.KLKZYSY.BLL;
-using PSDesigner.KLKZYSY.Model;
-using PSDesigner.OTHER.BLL;
-using PSDesigner.OTHER.Model;
-using PSDesignerModel;
-using PSDesigner.PdcDesign;
 using PSDesigner.Properties;
-using PSDesigner.Reports;
-using PSDesigner.TXWZ.BLL;
-using PSDesigner.TXWZ.Model;
-using PSDesigner.ZCDZDD.BLL;
-using PSDesigner.ZCDZDD.Model;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -37,7 +9,7 @@ namespace PSDesigner.FormManage
     /// <summary>
     /// 矿用高开(KDΨB-#/1140(660)-#)电流、电压保护整定计算
     /// </summary>
-    public partial class OvercurrentProtectionForm : BaseForm, IMessage
+    public partial class GKDLByqForm : BaseForm, IMessage
     {
         /// <summary>
         /// Lays out the zero-sequence, gap zero-sequence, fan-start and load input fields. Defaults

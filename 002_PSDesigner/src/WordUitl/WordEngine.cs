@@ -8,7 +8,6 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Text;
 using Microsoft.Office.Interop.Word;
-using PSDesigner.DSCollection;
 using Application = System.Windows.Forms.Application;
 namespace PSDesigner.WordUitl
 {

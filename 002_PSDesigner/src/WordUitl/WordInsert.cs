@@ -338,7 +338,7 @@ namespace PSDesigner.WordUitl
             // The file goes to StartupPath\Word\<QUYU_ID>\<QUYU_ID><title>.doc. For example, with
             // QUYU_ID 12 and title "人口表" it is Word\12\12人口表.doc. The folder is not created here;
             // if SaveAs fails, the catch block shows the error.
-            string filePath = Application.StartupPath + @"\Word\" + GlobalVariables.QUYU_ID.ToString() + @"\" + GlobalVariables.QUYU_ID.ToString() + title + ".doc";
+            string filePath = System.Windows.Forms.Application.StartupPath + @"\Word\" + GlobalVariables.QUYU_ID.ToString() + @"\" + GlobalVariables.QUYU_ID.ToString() + title + ".doc";
             Microsoft.Office.Interop.Word.Application WordApp = null;
             Microsoft.Office.Interop.Word.Document WordDoc = null;
             object missing = System.Reflection.Missing.Value;
