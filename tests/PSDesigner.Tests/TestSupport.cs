@@ -52,6 +52,21 @@ namespace PSDesigner.Tests
             onShown.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(match, callback));
         }
 
+        /// <summary>Answers the next file dialog with its Save/Open button (the preset file name, in the current directory).</summary>
+        public static void AcceptFileDialog()
+        {
+            WhenShown(f => f.GetType().Name == "DialogForm", f => All(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick());
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++)

@@ -107,7 +107,7 @@ namespace PSDesigner.DBManage
                 // reload its own lists.
                 foreach (IMessage im in MainForm.Broadcast)
                 {
-                    im.Broadcast(MessageType.DYXLDATAUPDATE);
+                    im.Broadcast(tableName == "高压线路" ? MessageType.GYXLDATAUPDATE : MessageType.DYXLDATAUPDATE);
                 }
             }
         }
@@ -143,7 +143,7 @@ namespace PSDesigner.DBManage
             LoadData(1);
             foreach (IMessage im in MainForm.Broadcast)
             {
-                im.Broadcast(MessageType.DYXLDATAUPDATE);
+                im.Broadcast(tableName == "高压线路" ? MessageType.GYXLDATAUPDATE : MessageType.DYXLDATAUPDATE);
             }
         }
 
@@ -193,7 +193,7 @@ namespace PSDesigner.DBManage
             LoadData(0);
             foreach (IMessage im in MainForm.Broadcast)
             {
-                im.Broadcast(MessageType.DYXLDATAUPDATE);
+                im.Broadcast(tableName == "高压线路" ? MessageType.GYXLDATAUPDATE : MessageType.DYXLDATAUPDATE);
             }
         }
 
@@ -438,7 +438,7 @@ namespace PSDesigner.DBManage
 
         private void BtnExport_Click(object sender, EventArgs e)
         {
-            ExcelHelper.ExportExcel("低压线路.xlsx", "低压线路", new DataTable(), this.dataGridView1);
+            ExcelHelper.ExportExcel(tableName + ".xlsx", tableName, new DataTable(), this.dataGridView1);
         }
 
         private void BtnImport_Click(object sender, EventArgs e)
@@ -453,11 +453,11 @@ namespace PSDesigner.DBManage
             // Maps Excel column headers to table columns; 状态 is imported into state as is, so the
             // sheet must hold the raw state values.
             dirCol.Add("状态", "state");
-            ExcelHelper.ImportByExcel("低压线路", dirCol);
+            ExcelHelper.ImportByExcel(tableName, dirCol);
             LoadData(1);
             foreach (IMessage im in MainForm.Broadcast)
             {
-                im.Broadcast(MessageType.DYXLDATAUPDATE);
+                im.Broadcast(tableName == "高压线路" ? MessageType.GYXLDATAUPDATE : MessageType.DYXLDATAUPDATE);
             }
         }
     }

@@ -44,11 +44,9 @@ namespace PSDesigner.WordUitl
                 saveDialog.DefaultExt = "xls";
                 saveDialog.Filter = "Excel文件|*.xls";
                 saveDialog.FileName = fileName;
-                saveDialog.ShowDialog();
+                bool chosen = saveDialog.ShowDialog() == DialogResult.OK;
                 saveFileName = saveDialog.FileName;
-                // Without a drive colon the name is taken as not chosen, which covers a cancelled
-                // dialog that leaves the preset name.
-                if (saveFileName.IndexOf(":") < 0) return; //被点了取消或有错误发生
+                if (!chosen) return; //被点了取消或有错误发生
                 Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
                 if (xlApp == null)
                 {
@@ -155,9 +153,9 @@ namespace PSDesigner.WordUitl
                 // Overwrite prompting is off because an existing file is appended to as a new
                 // sheet rather than replaced.
                 saveDialog.OverwritePrompt = false;
-                saveDialog.ShowDialog();
+                bool chosen = saveDialog.ShowDialog() == DialogResult.OK;
                 saveFileName = saveDialog.FileName;
-                if (saveFileName.IndexOf(":") < 0) //被点了取消或有错误发生
+                if (!chosen) //被点了取消或有错误发生
                     return;
                 Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
                 Worksheet worksheet = null;
@@ -275,9 +273,9 @@ namespace PSDesigner.WordUitl
             fileDialog.DefaultExt = "xls";
             fileDialog.Filter = "Excel文件|*.xls";
             fileDialog.FileName = fileName;
-            fileDialog.ShowDialog();
+            bool chosen = fileDialog.ShowDialog() == DialogResult.OK;
             saveFileName = fileDialog.FileName;
-            if (saveFileName.IndexOf(":") < 0) return; //被点了取消或有错误发生
+            if (!chosen) return; //被点了取消或有错误发生
             // This overload writes tab-separated text in GB2312 under an .xls name instead of
             // using Interop. Values are not quoted, so a tab or newline inside a value shifts the
             // cells.
