@@ -1620,7 +1620,9 @@ select * from   (
                 try
                 {
                     // Line rows are replaced by deleting and reinserting them by the number
-                    // currently in txtNo, inside the same transaction as the main row update.
+                    // currently in txtNo, inside the same transaction as the main row update;
+                    // the rows under the old number go first, so a rename leaves none behind.
+                    SQLiteHelper.ExecuteScalarDirect("DELETE FROM 校验_高压线路_线路 WHERE 编号=@no AND 工作区id=@id", new object[] { strNo, GlobalVariables.QUYU_ID });
                     UpdateLineDB();
                     UpdateDBData(strNo);
                     Utility.InsertLUC(cmbLocation, cmbUse, cmbCompany);

@@ -259,6 +259,8 @@ namespace PSDesigner.FormManage
 						// The update targets the previously selected number, so renaming a record
 						// keeps its row.
 						param = this.lblSelectCode.Text;
+						// The line rows under the old number are dropped, so a rename leaves none behind.
+						DBUtility.SQLiteHelper.ExecuteScalarDirect("DELETE FROM 系统电抗_线路 WHERE 编号=@no AND 工作区id=@id", new object[] { param, GlobalVariables.QUYU_ID });
 					}
 				}
 				// Line rows are keyed by the new number. UpdateLineDB deletes and re-inserts them
