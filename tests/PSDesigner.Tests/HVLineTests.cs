@@ -12,25 +12,40 @@ namespace PSDesigner.Tests
     /// <summary>高压线路 GxForm, 高压回路 GyhlForm, 系统电容电流 GKDrdlForm, 系统电抗计算 XtdkForm.</summary>
     public class HVLineTests
     {
+        private static readonly List<Form> opened = new List<Form>();
+
         /// <summary>Opens a form through its menu entry as MainForm.OpenForm does, shown on its own (not docked).</summary>
         private static Form Open(MainForm main, string text)
         {
             object entry = main.Get<IEnumerable>("entries").Cast<object>().First(e => e.Get<string>("Text") == text);
             Form form = (Form)entry.Get<Delegate>("Create").DynamicInvoke();
+            opened.Add(form);
             MainForm.Broadcast.Add((IMessage)form);
             form.Show();
             Ui.Pump();
             return form;
         }
 
-        /// <summary>A work area whose basic settings (10 kV) are saved, as a user starts.</summary>
-        private static MainForm Start()
+        /// <summary>Runs a test in a work area whose basic settings (10 kV) are saved, as a user starts; closes its windows after.</summary>
+        private static void Run(Action<MainForm> test)
         {
-            MainForm main = App.Start();
-            Form csh = Open(main, "基本设置");
-            csh.Press("btnSave_Click");
-            Ui.Pump();
-            return main;
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start();
+                try
+                {
+                    Open(main, "基本设置").Press("btnSave_Click");
+                    Ui.Pump();
+                    test(main);
+                }
+                finally
+                {
+                    opened.ForEach(f => f.Dispose());
+                    opened.Clear();
+                    main.Dispose();
+                    Ui.Pump();
+                }
+            });
         }
 
         /// <summary>The controls of each added line row (combo first, length second).</summary>
@@ -74,9 +89,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void GxFormAddsSelectsEditsAndDeletesALineWithItsSegments()
         {
-            Ui.Run(() =>
+            Run(main =>
             {
-                MainForm main = Start();
                 Form gx = Open(main, "高压线路");
                 gx.Get<CheckBox>("chkHot").Checked = true;
                 gx.Press("btnAddHV_Click");
@@ -126,9 +140,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void GxFormRefusesEmptyDuplicateAndInconsistentInputs()
         {
-            Ui.Run(() =>
+            Run(main =>
             {
-                MainForm main = Start();
                 Form gx = Open(main, "高压线路");
                 AddGx(gx, "", "1", "100", "50");
                 Assert.Equal("编号不能为空", Error(gx, "txtNo"));
@@ -147,9 +160,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void GxFormCorrectsTheCurrentForTemperatureAndChecksThermalStability()
         {
-            Ui.Run(() =>
+            Run(main =>
             {
-                MainForm main = Start();
                 Form gx = Open(main, "高压线路");
                 gx.SetText("txtPes", "1000");
                 gx.SetText("txtPed", "800");
@@ -186,9 +198,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void GyhlFormSumsTheSegmentLossesAndKeepsItsLinesInStep()
         {
-            Ui.Run(() =>
+            Run(main =>
             {
-                MainForm main = Start();
                 Form gx = Open(main, "高压线路");
                 AddGx(gx, "G1", "1.5", "1000", "800");
                 Form hl = Open(main, "高压回路");
@@ -247,9 +258,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void GKDrdlFormComputesTheEarthFaultCurrentFromTheLineCatalogue()
         {
-            Ui.Run(() =>
+            Run(main =>
             {
-                MainForm main = Start();
                 Form dr = Open(main, "系统电容电流");
                 dr.Press("btnAddHV_Click");
                 List<List<Control>> rows = Rows(dr);
@@ -294,9 +304,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void XtdkFormStoresTheReactanceWithItsLinesAndReactor()
         {
-            Ui.Run(() =>
+            Run(main =>
             {
-                MainForm main = Start();
                 Form xt = Open(main, "系统电抗计算");
                 xt.SetText("txtNo", "X1");
                 xt.SetText("txtbXxmin", "0.5");
