@@ -24,12 +24,12 @@ namespace PSDesigner.Properties
 
         internal static Bitmap Uz
         {
-            get { return Blank(200, 60); }
+            get { return Blank(22, 24); }
         }
 
         internal static Bitmap Seb
         {
-            get { return Blank(200, 60); }
+            get { return Blank(23, 24); }
         }
     }
 }
