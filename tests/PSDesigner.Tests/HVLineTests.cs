@@ -200,10 +200,13 @@ namespace PSDesigner.Tests
         {
             Run(main =>
             {
+                Form hl = Open(main, "高压回路");
+                hl.SetText("txtNo", "H0");
+                hl.Press("btnAdd_Click");
+                Assert.Equal("请选择高压线路", Error(hl, "pnlTemplate"));
+                Assert.Equal(0, Count("select count(*) from 校验_高压回路电压损失"));
                 Form gx = Open(main, "高压线路");
                 AddGx(gx, "G1", "1.5", "1000", "800");
-                Form hl = Open(main, "高压回路");
-                Assert.Single(hl.Get<ComboBox>("cmbGxNo").Items);
                 AddGx(gx, "G2", "20", "5000", "800");
                 // GYXLUPDATE from 高压线路 refreshes the circuit's line lists.
                 Assert.Equal(2, hl.Get<ComboBox>("cmbGxNo").Items.Count);
