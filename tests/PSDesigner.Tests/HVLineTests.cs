@@ -27,14 +27,16 @@ namespace PSDesigner.Tests
         }
 
         /// <summary>Runs a test in a work area whose basic settings (10 kV) are saved, as a user starts; closes its windows after.</summary>
-        private static void Run(Action<MainForm> test)
+        private static void Run(Action<MainForm> test, bool reactor = false)
         {
             Ui.Run(() =>
             {
                 MainForm main = App.Start();
                 try
                 {
-                    Open(main, "基本设置").Press("btnSave_Click");
+                    Form csh = Open(main, "基本设置");
+                    csh.Get<CheckBox>("chkReactor").Checked = reactor;
+                    csh.Press("btnSave_Click");
                     Ui.Pump();
                     test(main);
                 }
@@ -187,12 +189,21 @@ namespace PSDesigner.Tests
                 gx.SetText("txtC", "20");
                 double i3 = double.Parse(gx.Get<TextBox>("txtThreePhase").Text);
                 Assert.True(i3 > 0);
+                // With a reactor set in 基本设置 a current-limiting reactor can be added (once); it lowers the current.
+                gx.Get<ComboBox>("cmbLineType").SelectedItem = "电抗器";
+                gx.Press("btnAddHV_Click");
+                gx.Press("btnAddHV_Click");
+                Ui.Pump();
+                Assert.Equal(new[] { "电抗器已添加！" }, Ui.Messages);
+                Assert.True(double.Parse(gx.Get<TextBox>("txtThreePhase").Text) < i3);
+                gx.Press("btnDelReactor_Click");
+                Assert.Equal(i3.ToString(), gx.Get<TextBox>("txtThreePhase").Text);
                 double amin = i3 * Math.Sqrt(0.5) / 20;
                 Assert.Equal(string.Format("{0:#0.##}", amin), gx.Get<TextBox>("txtHotSection").Text);
                 Assert.Equal(amin <= 120 ? "合格" : "不合格", gx.Get<TextBox>("txtHotResult").Text);
                 gx.SetText("txtC", "200");
                 Assert.Equal("合格", gx.Get<TextBox>("txtHotResult").Text);
-            });
+            }, true);
         }
 
         [Fact]
