@@ -62,6 +62,7 @@ namespace PSDesigner
             Add("高压", "高压回路", () => new GyhlForm());
             Add("高压", "系统电容电流", () => new FormManage.GKDrdlForm());
             Add("高压", "变压器保护", () => new GKByqForm());
+            Add("高压", "高压线路保护", () => new GKxlForm());
             Add("高压", "电容器保护", () => new FormManage.GKDrqForm());
             Add("高压", "高压短路校验", () => new GkdlForm());
             Add("变压器", "变压器", () => new ByqForm());
