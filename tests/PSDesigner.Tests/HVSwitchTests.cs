@@ -85,5 +85,130 @@ namespace PSDesigner.Tests
                 }
             });
         }
+        [Fact]
+        public void LineProtectionEditsRenamesAndDeletes()
+        {
+            Ui.Run(() =>
+            {
+                GKxlForm form = OpenLine("L1");
+                form.Press("btnAdd_Click");
+                form.SetText("txtNo", "L2");
+                form.SetText("txtSIdz2", "6");
+                form.Press("btnEdit_Click");
+                Assert.Equal(new[] { "L2" }, TestDb.Query("select 编号 from 校验_高压线路保护").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+                Assert.Equal(6.0, TestDb.Query("select 短路整定值 from 校验_高压线路保护").Rows[0][0]);
+                Assert.Equal(2, TestDb.Query("select * from 校验_高压线路保护_线路 where 编号='L2'").Rows.Count);
+                Assert.Single(TestDb.Query("select * from 校验_高压线路保护_其他 where 编号='L2'").Rows);
+                Assert.Equal("L2", form.Get<DataGridView>("dataGridView").Rows[0].Cells[0].Value);
+
+                Ui.Confirm = false;
+                form.Press("btnDel_Click");
+                Assert.Single(TestDb.Query("select * from 校验_高压线路保护").Rows);
+                Ui.Confirm = true;
+                form.Press("btnDel_Click");
+                Assert.Empty(TestDb.Query("select * from 校验_高压线路保护").Rows);
+                Assert.Empty(TestDb.Query("select * from 校验_高压线路保护_线路").Rows);
+                Assert.Empty(TestDb.Query("select * from 校验_高压线路保护_其他").Rows);
+                Assert.Equal(0, form.Get<DataGridView>("dataGridView").Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void LineProtectionInputChecksWriteNothing()
+        {
+            Ui.Run(() =>
+            {
+                GKxlForm form = OpenLine("L1");
+                form.Press("btnAdd_Click");
+                ErrorProvider ep = form.Get<ErrorProvider>("errorProvider1");
+                Action<string, string, string> refused = (control, text, error) =>
+                {
+                    string old = form.Get<Control>(control).Text;
+                    form.SetText(control, text);
+                    form.SetText("txtNo", form.Get<Control>("txtNo").Text == "" && control != "txtNo" ? "L9" : form.Get<Control>("txtNo").Text);
+                    form.Press("btnAdd_Click");
+                    Assert.Equal(error, ep.GetError(form.Get<Control>(control == "txtPed" ? "txtPes" : control)));
+                    form.SetText(control, old);
+                };
+                refused("txtNo", "L1", "编号不能重复");
+                form.SetText("txtNo", "L9");
+                refused("txtSIdz2", "", "整定值不能为空");
+                refused("txtSIdz2", "0", "整定值不能为0");
+                refused("txtPed", "2000", "负荷总功率应>=最大负荷功率");
+                refused("txtNo", "", "编号不能为空");
+                Assert.Single(TestDb.Query("select * from 校验_高压线路保护").Rows);
+            });
+        }
+
+        [Fact]
+        public void LineProtectionRowsReactorAndProtectionChoices()
+        {
+            Ui.Run(() =>
+            {
+                GKxlForm form = OpenLine("L1");
+                var lines = form.Get<System.Collections.IList>("lstLineCtl");
+                TextBox i2 = form.Get<TextBox>("txtHVI2");
+                string twoLines = i2.Text;
+                var second = (System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>)lines[1];
+                form.Call("btnHVDelLine_Click", second.Key, EventArgs.Empty);
+                Assert.Equal(1, lines.Count);
+                Assert.True(int.Parse(i2.Text) > int.Parse(twoLines));
+                string oneLine = i2.Text;
+                CshForm.paramData.Reactor = 1;
+                CshForm.paramData.Xr = 4;
+                CshForm.paramData.Ier = 200;
+                ((IMessage)form).Broadcast(MessageType.CSHUPDATE);
+                form.Get<ComboBox>("cmbLineType").SelectedItem = "电抗器";
+                form.Press("btnAddHV_Click");
+                Assert.True(form.Get<Panel>("pnlReactorTemplate").Visible);
+                Assert.True(int.Parse(i2.Text) < int.Parse(oneLine));
+                form.Press("btnAddHV_Click");
+                Assert.Equal("电抗器已添加！", Ui.Messages.Last());
+                form.Press("btnDelReactor_Click");
+                Assert.Equal(oneLine, i2.Text);
+                CshForm.paramData.Reactor = 0;
+                CheckBox overload = form.Get<CheckBox>("chkOverload");
+                overload.Checked = true;
+                Assert.True(form.Get<Control>("txtOLIdz2").Enabled);
+                Assert.Equal("1.74", form.Get<Control>("txtOLIz").Text);
+                form.Get<CheckBox>("chkQuickBreak2").Checked = true;
+                Assert.True(form.Get<Panel>("panel2").Enabled);
+                Assert.NotEqual("", form.Get<TextBox>("txtI3xmax").Text);
+                form.Get<CheckBox>("cbJieDi").Checked = true;
+                form.SetText("txtIdz", "3");
+                form.SetText("txtIcs", "20");
+                Assert.Equal("合格", form.Get<TextBox>("txtResult_Dan").Text);
+                Assert.Contains("单相接地3A(3A)", form.Get<TextBox>("txtResult").Text);
+                form.Press("btnAdd_Click");
+                Assert.Equal("整定值不能为空", form.Get<ErrorProvider>("errorProvider1").GetError(form.Get<Control>("txtSIdzX")));
+                form.SetText("txtSIdzX", "10");
+                form.SetText("txtOLIdz2", "2");
+                form.Press("btnAdd_Click");
+                DataRow row = TestDb.Query("select * from 校验_高压线路保护").Rows[0];
+                Assert.Equal(1.0, row["单相接地"]);
+                Assert.Equal(1.0, row["限时速断下级配合"]);
+                form.Press("btnClear_Click");
+                form.Get<DataGridView>("dataGridView").CurrentCell = form.Get<DataGridView>("dataGridView").Rows[0].Cells[0];
+                form.Call("dataGridView_CellClick", null, null);
+                Assert.True(form.Get<CheckBox>("cbJieDi").Checked && form.Get<Control>("txtIcs").Enabled);
+                Assert.Equal("20", form.Get<Control>("txtIcs").Text);
+            });
+        }
+
+        [Fact]
+        public void LineProtectionFollowsBroadcastsAndOpensTheSwitchCatalogue()
+        {
+            Ui.Run(() =>
+            {
+                GKxlForm form = OpenLine("L1");
+                DBUtility.SQLiteHelper.ExecuteScalarDirect("insert into 高低压开关 (category,type,ue,ie,state) values ('ZN','ZN-630/10',10,630,0)");
+                ((IMessage)form).Broadcast(MessageType.KGDATAUPDATE);
+                Assert.Contains("ZN", form.Get<ComboBox>("cmbHVCategory").Items.Cast<object>().Select(o => o.ToString()));
+                bool shown = false;
+                Ui.WhenShown(f => f is DBManage.KGMag, f => { shown = true; f.Close(); });
+                form.Press("btnAddKG_Click");
+                Assert.True(shown);
+            });
+        }
     }
 }
