@@ -865,8 +865,8 @@ namespace PSDesigner
                             bool isIndex = (nSelected >= 0 && nSelected < cmbCurLine.Items.Count - 1);
                             if (isIndex)
                             {
-                                xlRData xlrData = cmbCurLine.Items[nSelected + 1] as xlRData;
-                                string category = xlrData.Category;
+                                DataRowView xlrData = cmbCurLine.Items[nSelected + 1] as DataRowView;
+                                string category = xlrData["category"].ToString();
                                 string pre = (string)cmbPreLine.SelectedValue;
                                 if (category == pre)
                                     cmbCurLine.SelectedIndex = nSelected + 1;

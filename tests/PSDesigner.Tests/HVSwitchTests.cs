@@ -7,8 +7,13 @@ using Xunit;
 namespace PSDesigner.Tests
 {
     /// <summary>The HV switch settings: 变压器保护 (GKByqForm), 高压线路保护 (GKxlForm), 高压短路校验 (GkdlForm).</summary>
-    public class HVSwitchTests
+    public class HVSwitchTests : IDisposable
     {
+        public void Dispose()
+        {
+            Ui.Run(() => Application.OpenForms.Cast<Form>().Where(f => f is BaseForm || f is MainForm).ToList().ForEach(f => f.Dispose()));
+        }
+
         /// <summary>
         /// Opens a form through its menu entry. While documents do not show in the dock panel
         /// under Mono (their Load never runs), the same form is shown on its own instead.
@@ -26,6 +31,14 @@ namespace PSDesigner.Tests
             }
             Ui.Pump();
             return form;
+        }
+
+        private static void OpensSwitchCatalogue(BaseForm form)
+        {
+            bool shown = false;
+            Ui.WhenShown(f => f is DBManage.KGMag, f => { shown = true; f.Close(); });
+            form.Press("btnAddKG_Click");
+            Assert.True(shown);
         }
 
         private static GKxlForm OpenLine(string no)
@@ -204,10 +217,57 @@ namespace PSDesigner.Tests
                 DBUtility.SQLiteHelper.ExecuteScalarDirect("insert into 高低压开关 (category,type,ue,ie,state) values ('ZN','ZN-630/10',10,630,0)");
                 ((IMessage)form).Broadcast(MessageType.KGDATAUPDATE);
                 Assert.Contains("ZN", form.Get<ComboBox>("cmbHVCategory").Items.Cast<object>().Select(o => o.ToString()));
-                bool shown = false;
-                Ui.WhenShown(f => f is DBManage.KGMag, f => { shown = true; f.Close(); });
-                form.Press("btnAddKG_Click");
-                Assert.True(shown);
+                OpensSwitchCatalogue(form);
+            });
+        }
+        [Fact]
+        public void TransformerProtectionAddsLoadsBackAndDeletes()
+        {
+            Ui.Run(() =>
+            {
+                GKByqForm form = Open<GKByqForm>("变压器保护");
+                form.Press("btnAddHV_Click");
+                form.Press("btnAddHV_Click");
+                var lines = form.Get<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>>>("lstLineCtl");
+                lines[0].Value[1].Text = "2";
+                form.SetText("txtNo", "B1");
+                form.SetText("txtPes", "800");
+                form.SetText("txtPed", "100");
+                form.SetText("txtOLIdz2", "2");
+                form.SetText("txtSIdz2", "5");
+                form.Press("btnAdd_Click");
+                Assert.Empty(Ui.Messages);
+                DataRow row = TestDb.Query("select * from 校验_高压开关变压器保护 where 编号='B1'").Rows[0];
+                Assert.Equal(800.0, row["负荷总功率"]);
+                Assert.Equal(2, TestDb.Query("select * from 校验_高压开关变压器保护_线路").Rows.Count);
+                Assert.Single(TestDb.Query("select * from 校验_高压开关变压器保护_其他").Rows);
+                string i2 = form.Get<TextBox>("txtHVI2").Text;
+                form.Press("btnClear_Click");
+                DataGridView grid = form.Get<DataGridView>("dataGridView");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                form.Call("dataGridView_CellClick", null, null);
+                Assert.Equal("5", form.Get<Control>("txtSIdz2").Text);
+                Assert.Equal(i2, form.Get<TextBox>("txtHVI2").Text);
+                form.Press("btnDel_Click");
+                Assert.Empty(TestDb.Query("select * from 校验_高压开关变压器保护").Rows);
+                Assert.Empty(TestDb.Query("select * from 校验_高压开关变压器保护_线路").Rows);
+                OpensSwitchCatalogue(form);
+            });
+        }
+
+        [Fact]
+        public void ShortCircuitCheckAddsAndDeletes()
+        {
+            Ui.Run(() =>
+            {
+                GkdlForm form = Open<GkdlForm>("高压短路校验");
+                form.SetText("txtNo", "K1");
+                form.Press("btnAdd_Click");
+                Assert.Empty(Ui.Messages);
+                Assert.Single(TestDb.Query("select * from 校验_高压开关短路校验 where 编号='K1'").Rows);
+                OpensSwitchCatalogue(form);
+                form.Press("btnDel_Click");
+                Assert.Empty(TestDb.Query("select * from 校验_高压开关短路校验").Rows);
             });
         }
     }
