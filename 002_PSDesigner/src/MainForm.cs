@@ -71,6 +71,7 @@ namespace PSDesigner
             Add("低压", "低压短路校验", () => new DkdlForm());
             Add("低压", "煤综保", () => new MzbForm());
             Add("低压", "照明综保", () => new ZmForm());
+            Add("低压", "熔体", () => new RtForm(), () => GlobalVariables.showRt == "1");
             Add("数据库", "变压器表", () => new DBManage.BYQMag());
             Add("数据库", "电动机表", () => new DBManage.DDJMag());
             Add("数据库", "高低压开关表", () => new DBManage.KGMag());
