@@ -216,6 +216,8 @@ namespace PSDesigner
                 return form;
             }
             form = entry.Create();
+            // 文档的大小由停靠面板决定（Mono 下自动大小的窗体在停靠面板中不绘制）
+            form.AutoSize = false;
             openForms[entry.Text] = form;
             form.FormClosed += delegate { openForms.Remove(entry.Text); };
             IMessage msg = form as IMessage;
@@ -256,6 +258,8 @@ namespace PSDesigner
             {
                 doc.DockHandler.Close();
             }
+            Broadcast.Clear();
+            CshForm.paramData = null;
             GlobalVariables.gongcheng = "0";
             DataTable dt = SQLiteHelper.ExecuteDataSet("select value from Selected where 工作区id=@id and name='工程算法'", new object[] { GlobalVariables.QUYU_ID }).Tables[0];
             if (dt.Rows.Count > 0)
@@ -270,6 +274,11 @@ namespace PSDesigner
             }
             menuGongcheng.Enabled = selected;
             lblQuyu.Text = selected ? "    工作区：" + GlobalVariables.QUYU_Name : "    未选择工作区";
+            if (selected)
+            {
+                // 各窗体读取的基本参数（CshForm.paramData）由基本设置窗体按本工作区加载
+                OpenForm("基本设置");
+            }
         }
 
         private void menuShowNote_Click(object sender, EventArgs e)

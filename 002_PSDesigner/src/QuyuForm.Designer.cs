@@ -50,28 +50,33 @@ namespace PSDesigner
             // 
             this.pnlBtn.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblName, this.txtName, this.btnAdd, this.btnSelect, this.btnAddCopy, this.btnDel, this.btnMergeDB });
             this.pnlBtn.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnlBtn.Height = 34;
+            this.pnlBtn.Height = 36;
             this.pnlBtn.Name = "pnlBtn";
             this.lblName.AutoSize = true;
             this.lblName.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
             this.lblName.Text = "工作区名";
             this.txtName.Name = "txtName";
+            this.txtName.Margin = new System.Windows.Forms.Padding(3, 5, 3, 3);
             this.txtName.Width = 160;
             this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(75, 28);
             this.btnAdd.Text = "新建";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             this.btnSelect.Name = "btnSelect";
+            this.btnSelect.Size = new System.Drawing.Size(75, 28);
             this.btnSelect.Text = "选择";
             this.btnSelect.Click += new System.EventHandler(this.btnSelect_Click);
             this.btnAddCopy.Name = "btnAddCopy";
+            this.btnAddCopy.Size = new System.Drawing.Size(75, 28);
             this.btnAddCopy.Text = "复制";
             this.btnAddCopy.Click += new System.EventHandler(this.btnAddCopy_Click);
             this.btnDel.Name = "btnDel";
+            this.btnDel.Size = new System.Drawing.Size(75, 28);
             this.btnDel.Text = "删除";
             this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
             this.btnMergeDB.Name = "btnMergeDB";
             this.btnMergeDB.Text = "合并数据库";
-            this.btnMergeDB.Width = 90;
+            this.btnMergeDB.Size = new System.Drawing.Size(90, 28);
             this.btnMergeDB.Click += new System.EventHandler(this.btnMergeDB_Click);
             // 
             // QuyuForm
