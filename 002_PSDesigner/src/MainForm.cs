@@ -96,7 +96,6 @@ namespace PSDesigner
             this.dockPanel.Dock = DockStyle.Fill;
             this.dockPanel.DocumentStyle = DocumentStyle.DockingWindow;
             this.dockPanel.Theme = new Stubs.Docking.PlainTheme();
-            this.dockPanel.ActiveDocumentChanged += new EventHandler(this.dockPanel_ActiveDocumentChanged);
 
             ToolStripMenuItem menuSystem = new ToolStripMenuItem("系统");
             menuSystem.DropDownItems.Add(new ToolStripMenuItem("工作区", null, delegate { quyuForm.Show(dockPanel); }));
@@ -219,7 +218,13 @@ namespace PSDesigner
             // 文档的大小由停靠面板决定（Mono 下自动大小的窗体在停靠面板中不绘制）
             form.AutoSize = false;
             openForms[entry.Text] = form;
-            form.FormClosed += delegate { openForms.Remove(entry.Text); };
+            form.FormClosed += delegate { openForms.Remove(entry.Text); DeleteTab(form); };
+            BaseForm baseForm = form as BaseForm;
+            if (baseForm != null)
+            {
+                // 停靠面板只显示当前标签页的文档，文档变为可见即被激活（Mono 下 ActiveDocumentChanged 不随标签切换触发）
+                form.VisibleChanged += delegate { if (form.Visible) baseForm.RefreshDataOnActivated(); };
+            }
             IMessage msg = form as IMessage;
             if (msg != null && !Broadcast.Contains(msg))
             {
@@ -300,15 +305,6 @@ namespace PSDesigner
             GlobalVariables.gongcheng = menuGongcheng.Checked ? "1" : "0";
             SQLiteHelper.ExecuteScalarDirect("delete from Selected where 工作区id=@id and name='工程算法'", new object[] { GlobalVariables.QUYU_ID });
             SQLiteHelper.ExecuteScalarDirect("insert into Selected values (@id,'工程算法',@value)", new object[] { GlobalVariables.QUYU_ID, GlobalVariables.gongcheng });
-        }
-
-        private void dockPanel_ActiveDocumentChanged(object sender, EventArgs e)
-        {
-            BaseForm form = dockPanel.ActiveDocument as BaseForm;
-            if (form != null)
-            {
-                form.RefreshDataOnActivated();
-            }
         }
 
         /// <summary>
