@@ -135,6 +135,40 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void LineAndReactorRowsAreAddedRemovedAndStored()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start("区一");
+                CshForm csh = (CshForm)main.OpenForm("基本设置");
+                csh.Get<CheckBox>("chkjszdwzdlrl").Checked = true;
+                csh.Get<ComboBox>("cmbLineType").Text = "线路";
+                for (int i = 0; i < 3; i++)
+                {
+                    csh.Press("btnAddHV_Click");
+                }
+                var rows = csh.Get<List<KeyValuePair<Control, List<Control>>>>("lstLineCtl");
+                rows[0].Value.OfType<NumericTextBox>().Single().Text = "1.5";
+                csh.Call("btnHVDelLine_Click", rows[1].Key, EventArgs.Empty);
+                Assert.Equal(2, rows.Count);
+                csh.Get<CheckBox>("chkReactor").Checked = true;
+                csh.Get<ComboBox>("cmbLineType").Text = "电抗器";
+                csh.Press("btnAddHV_Click");
+                csh.Press("btnAddHV_Click");
+                Assert.Equal("电抗器已添加！", Ui.Messages.Last());
+                csh.Press("btnSave_Click");
+                Assert.Equal(new[] { 1.5, 0 }, TestDb.Query("select 线路长度 from ParamData_线路 where 工作区id=@id", GlobalVariables.QUYU_ID).Rows.Cast<System.Data.DataRow>().Select(x => Convert.ToDouble(x[0])));
+                Assert.Equal("1", TestDb.Query("select IsHaveReactor from ParamData where 工作区id=@id", GlobalVariables.QUYU_ID).Rows[0][0].ToString());
+
+                csh.Close();
+                Ui.Pump();
+                csh = (CshForm)main.OpenForm("基本设置");
+                Assert.Equal(2, csh.Get<List<KeyValuePair<Control, List<Control>>>>("lstLineCtl").Count);
+                Assert.True(csh.Get<Panel>("pnlReactorTemplate").Visible);
+            });
+        }
+
+        [Fact]
         public void SavingBasicSettingsUpdatesThenClosesEveryOtherForm()
         {
             Ui.Run(() =>
@@ -267,6 +301,28 @@ namespace PSDesigner.Tests
                 Environment.CurrentDirectory = cwd;
                 SQLiteMergeHelper.SetDBPath(null);
             }
+        }
+
+        [Fact]
+        public void MenuAndTreeOpenEachFormOnce()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start("区一");
+                TreeView tree = ProjectWindow.projectWin.treeViewPrj;
+                foreach (ToolStripMenuItem item in main.Get<List<ToolStripMenuItem>>("formMenus").Where(x => x.Available))
+                {
+                    item.PerformClick();
+                    Ui.Pump();
+                    Form form = main.OpenForm(item.Text);
+                    Assert.Equal(item.Text, form.Text);
+                    form.Close();
+                    TreeNode node = tree.Nodes.Cast<TreeNode>().SelectMany(x => x.Nodes.Cast<TreeNode>()).Single(x => x.ToolTipText == item.Text);
+                    tree.Call("OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                    Assert.Equal(item.Text, Documents(main).Cast<Form>().Last().Text);
+                }
+                Assert.Equal(Documents(main).Length, main.Get<List<ToolStripMenuItem>>("formMenus").Count(x => x.Available));
+            });
         }
     }
 }
