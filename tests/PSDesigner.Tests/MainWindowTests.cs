@@ -9,8 +9,13 @@ using Xunit;
 
 namespace PSDesigner.Tests
 {
-    public class MainWindowTests
+    public class MainWindowTests : IDisposable
     {
+        public void Dispose()
+        {
+            Ui.Run(() => Program.mainForm.Close());
+        }
+
         /// <summary>A document that records the messages and activations it receives.</summary>
         private class Probe : BaseForm, IMessage
         {
