@@ -98,7 +98,6 @@ namespace PSDesigner
             this.dockPanel.Dock = DockStyle.Fill;
             this.dockPanel.DocumentStyle = DocumentStyle.DockingWindow;
             this.dockPanel.Theme = new Stubs.Docking.PlainTheme();
-            this.dockPanel.ActiveDocumentChanged += new EventHandler(this.dockPanel_ActiveDocumentChanged);
 
             ToolStripMenuItem menuSystem = new ToolStripMenuItem("系统");
             menuSystem.DropDownItems.Add(new ToolStripMenuItem("工作区", null, delegate { quyuForm.Show(dockPanel); }));
@@ -218,8 +217,16 @@ namespace PSDesigner
                 return form;
             }
             form = entry.Create();
+            // 文档的大小由停靠面板决定（Mono 下自动大小的窗体在停靠面板中不绘制）
+            form.AutoSize = false;
             openForms[entry.Text] = form;
-            form.FormClosed += delegate { openForms.Remove(entry.Text); };
+            form.FormClosed += delegate { openForms.Remove(entry.Text); DeleteTab(form); };
+            BaseForm baseForm = form as BaseForm;
+            if (baseForm != null)
+            {
+                // 停靠面板只显示当前标签页的文档，文档变为可见即被激活（Mono 下 ActiveDocumentChanged 不随标签切换触发）
+                form.VisibleChanged += delegate { if (form.Visible) baseForm.RefreshDataOnActivated(); };
+            }
             IMessage msg = form as IMessage;
             if (msg != null && !Broadcast.Contains(msg))
             {
@@ -258,6 +265,8 @@ namespace PSDesigner
             {
                 doc.DockHandler.Close();
             }
+            Broadcast.Clear();
+            CshForm.paramData = null;
             GlobalVariables.gongcheng = "0";
             DataTable dt = SQLiteHelper.ExecuteDataSet("select value from Selected where 工作区id=@id and name='工程算法'", new object[] { GlobalVariables.QUYU_ID }).Tables[0];
             if (dt.Rows.Count > 0)
@@ -272,6 +281,11 @@ namespace PSDesigner
             }
             menuGongcheng.Enabled = selected;
             lblQuyu.Text = selected ? "    工作区：" + GlobalVariables.QUYU_Name : "    未选择工作区";
+            if (selected)
+            {
+                // 各窗体读取的基本参数（CshForm.paramData）由基本设置窗体按本工作区加载
+                OpenForm("基本设置");
+            }
         }
 
         private void menuShowNote_Click(object sender, EventArgs e)
@@ -293,15 +307,6 @@ namespace PSDesigner
             GlobalVariables.gongcheng = menuGongcheng.Checked ? "1" : "0";
             SQLiteHelper.ExecuteScalarDirect("delete from Selected where 工作区id=@id and name='工程算法'", new object[] { GlobalVariables.QUYU_ID });
             SQLiteHelper.ExecuteScalarDirect("insert into Selected values (@id,'工程算法',@value)", new object[] { GlobalVariables.QUYU_ID, GlobalVariables.gongcheng });
-        }
-
-        private void dockPanel_ActiveDocumentChanged(object sender, EventArgs e)
-        {
-            BaseForm form = dockPanel.ActiveDocument as BaseForm;
-            if (form != null)
-            {
-                form.RefreshDataOnActivated();
-            }
         }
 
         /// <summary>
