@@ -1823,6 +1823,11 @@ INSERT INTO [Selected] VALUES (0,'版本类别','1');
 INSERT INTO [Selected] VALUES (0,'是否启用有效期','0');
 INSERT INTO [Selected] VALUES (0,'显示导出','1');
 INSERT INTO [Selected] VALUES (0,'免登录打开','0');
+-- 高压时限特性 pick list (Utility.GetCS/SaveCS; the items of cmbOLTimeLimit and nudT in the protection forms' designers)
+INSERT INTO [其他参数] VALUES ('反时限','0',1,'高压时限特性');
+INSERT INTO [其他参数] VALUES ('定时限9s','0',2,'高压时限特性');
+INSERT INTO [其他参数] VALUES ('定时限15s','0',3,'高压时限特性');
+INSERT INTO [其他参数] VALUES ('报警','0',4,'高压时限特性');
 
 -- ---------- 标么值基准 (per-unit bases) ----------
 -- (sj MVA, ue nominal kV, uj average kV, ij = sj/(sqrt(3)*uj) kA). Every ue that 变压器.ue/ue2, 高低压开关.ue,

@@ -63,6 +63,7 @@ namespace PSDesigner
             Add("高压", "系统电容电流", () => new FormManage.GKDrdlForm());
             Add("高压", "变压器保护", () => new GKByqForm());
             Add("高压", "电容器保护", () => new FormManage.GKDrqForm());
+            Add("高压", "电力变压器保护", () => new FormManage.GKDLByqForm(), () => GlobalVariables.showDlbyq == "1");
             Add("高压", "高压短路校验", () => new GkdlForm());
             Add("变压器", "变压器", () => new ByqForm());
             Add("低压", "低压回路", () => new DyhlForm());
