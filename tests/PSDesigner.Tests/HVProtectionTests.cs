@@ -20,7 +20,6 @@ namespace PSDesigner.Tests
             return form;
         }
 
-        private static IEnumerable<Control> All(Control p) { foreach (Control c in p.Controls) { yield return c; foreach (var d in All(c)) yield return d; } }
 
         private static object Cell(string sql, params object[] args)
         {
