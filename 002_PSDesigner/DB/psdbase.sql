@@ -1810,6 +1810,23 @@ CREATE TABLE [校验_高压线路保护_其他] (
 -- 校验_高压线路保护_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_高压线路保护_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
+-- 高压开关计算 (GkForm): one row per switch, key (编号,工作区id). Grid columns read at GkForm.5.cs (LoadDBGridData);
+-- the rest is what GkForm.12.cs InsertDBGK stores. Each [高压开关计算_*] column holds the id of that scheme's row.
+CREATE TABLE [高压开关计算] ( [编号] TEXT(64) NOT NULL, [工作区id] INTEGER NOT NULL, [系列] TEXT(64), [型号] TEXT(64), [位置] TEXT(64), [用途] TEXT(64), [单位] TEXT(64), [负荷总功率] REAL, [最大负荷功率] REAL, [加权平均功率因数] REAL, [最大负荷功率因数] REAL, [最大负荷启动倍数] REAL, [需用系数] TEXT(32), [需用系数值] REAL, [同时系数] REAL, [负荷总电流] REAL, [最大负荷额定电流] REAL, [电流互感器变比] REAL, [零序电流互感器变比] REAL, [电压互感器变比] REAL, [返回系数] REAL, [接线系数] TEXT(32), [整定结论类型] TEXT(32), [整定结果] TEXT, [高压开关计算_闭锁速断] INTEGER, [高压开关计算_纵联差动] INTEGER, [高压开关计算_横联差动] INTEGER, [高压开关计算_漏电工程算法] INTEGER, [高压开关计算_变压器零序过流] INTEGER, [高压开关计算_电动机速断] INTEGER, [高压开关计算_大电机纵差动] INTEGER, [高压开关计算_大电机经验算法] INTEGER, [高压开关计算_大电机负序] INTEGER, [高压开关计算_母线闭锁速断] INTEGER, PRIMARY KEY ([编号], [工作区id]));
+-- 高压开关计算_线路: the line-end chain in order (类型 0 线路, 1 电抗器, 2 变压器 with its 型号 in 线路类型), shaped like the other _线路 tables
+CREATE TABLE [高压开关计算_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
+-- GkForm protection schemes: one table each, columns as GkForm.11.cs writes/reads them, rows linked by id
+CREATE TABLE [高压开关计算_闭锁速断] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [电流闭锁电压速断保护] INTEGER, [整定电压百分比] REAL, [电压互感器二次侧电压] REAL, [灵敏度校验基准] REAL, [躲持续工作电流] INTEGER, [可靠系数] REAL, [电流元件整定值] REAL);
+CREATE TABLE [高压开关计算_纵联差动] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [短线路纵联差动保护] INTEGER, [可靠系数] REAL, [互感器最大允许误差] REAL, [互感器不同型系数] REAL, [计算误差] REAL, [整定值] REAL, [对应一次侧定值] REAL, [差动继电器整定匝数] REAL, [灵敏度校验基准] REAL, [灵敏度] REAL);
+CREATE TABLE [高压开关计算_横联差动] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [平行线路横联差动保护] INTEGER, [同型系数类型] TEXT, [同型系数] REAL, [考虑暂态过程的系数] REAL, [甲线路电阻r1] REAL, [甲线路电抗x1] REAL, [乙线路电阻r2] REAL, [乙线路电抗x2] REAL, [双回线电流差值比例系数] REAL, [可靠系数] REAL, [灵敏度] REAL, [灵敏度校验基准] REAL, [不平衡电流Iu1] REAL, [不平衡电流Iu2] REAL, [整定值] REAL);
+CREATE TABLE [高压开关计算_漏电工程算法] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [电容电流按工程算法计算] INTEGER, [二次侧零序电压定值选择] INTEGER, [二次侧零序电压定值] REAL, [零序电流灵敏度校验基准] REAL, [电网架空线长度] REAL, [电网电缆长度] REAL, [本段架空线长度] REAL, [本段电缆长度] REAL, [电网电容电流] REAL, [本段电容电流] REAL, [灵敏度] REAL, [II段灵敏度] REAL, [可靠系数] REAL, [零序电流定值] REAL, [类型] TEXT, [时限] REAL, [漏电II段] INTEGER, [漏电II段可靠系数] REAL, [II段定值] REAL, [漏电II段类型] TEXT, [漏电II段时限] REAL);
+CREATE TABLE [高压开关计算_变压器零序过流] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [接线变压器零序过流保护] INTEGER, [可靠系数] REAL, [灵敏度] REAL, [灵敏度校验基准] REAL, [零序电流整定值] REAL, [单相短路电流] REAL, [一次侧整定值] REAL);
+CREATE TABLE [高压开关计算_电动机速断] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [电动机速断保护] INTEGER, [可靠系数] REAL, [电动机次暂态电抗标么值] REAL, [电动机类型] TEXT, [整定值] REAL, [灵敏度校验基准] REAL, [电动机启动电流] REAL, [反馈电流] REAL, [对应一次侧定值] REAL, [灵敏度] REAL);
+CREATE TABLE [高压开关计算_大电机纵差动] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [大电机纵联差动保护] INTEGER, [可靠系数] REAL, [电动机次暂态电抗标么值] REAL, [电动机类型] TEXT, [整定值] REAL, [灵敏度校验基准] REAL, [电动机启动电流] REAL, [反馈电流] REAL, [对应一次侧定值] REAL, [灵敏度] REAL);
+CREATE TABLE [高压开关计算_大电机经验算法] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [大电机保护经验算法之速断] INTEGER, [速断整定值] REAL, [速断时限] REAL, [堵转取额定电流] INTEGER, [堵转取额定电流的倍数] REAL, [堵转整定值] REAL, [堵转时限] REAL, [末端最小三相短路电流] REAL, [速断对应一次侧定值] REAL, [堵转对应一次侧定值] REAL, [灵敏度] REAL, [灵敏度校验基准] REAL);
+CREATE TABLE [高压开关计算_大电机负序] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [负序保护] INTEGER, [负序取额定电流的倍数] REAL, [负序整定值] REAL, [负序时限] REAL, [负序保护II段] INTEGER, [负序保护II段取额定电流的倍数] REAL, [负序保护II段整定值] REAL, [负序保护II段时限] REAL);
+CREATE TABLE [高压开关计算_母线闭锁速断] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [母线电流闭锁电压速断保护] INTEGER, [设定灵敏度] REAL, [电流元件时限] REAL, [电流整定值] REAL, [可靠系数] REAL, [电压元件时限] REAL, [电压整定值] REAL, [电流对应一次侧定值] REAL, [电压对应一次侧定值] REAL, [线路电抗有名值] REAL, [最小残余电压] REAL);
+
 -- ============================================================
 -- Seed data: what the jobs need and no form can add (see design/schema.md section 2)
 -- ============================================================
