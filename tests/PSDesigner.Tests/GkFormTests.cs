@@ -70,5 +70,105 @@ namespace PSDesigner.Tests
                 Assert.False(form.Get<Control>("pnlLineTemplate").Visible);
             });
         }
+
+        [Fact]
+        public void SelectingARowLoadsItBackAndEditAndDeleteFollowIt()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                Fill(form, "G1");
+                form.Press("btnAdd_Click");
+                DataGridView grid = form.Get<DataGridView>("dataGridView");
+                form.Call("dataGridView_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("G1", form.Get<TextBox>("txtNo").Text);
+                Assert.Equal("2000", form.Get<TextBox>("txtPes").Text);
+                Assert.True(form.Get<CheckBox>("chkLongitudinal").Checked);
+                Assert.Equal("5", form.Get<TextBox>("txtLDIdz2").Text);
+                List<Control> line = form.Get<Dictionary<Button, List<Control>>>("lstLineCtl").Values.Single();
+                Assert.Equal("2", line[1].Text);
+                long id = (long)TestDb.Query("SELECT * FROM 高压开关计算 WHERE 编号='G1'").Rows[0]["高压开关计算_纵联差动"];
+
+                // 修改: new number and setting; the scheme row is updated in place, the lines follow the number
+                form.SetText("txtNo", "G2");
+                form.SetText("txtLDIdz2", "6");
+                form.Press("btnEdit_Click");
+                DataTable gk = TestDb.Query("SELECT * FROM 高压开关计算 WHERE 工作区id=@qy", GlobalVariables.QUYU_ID);
+                Assert.Equal("G2", gk.Rows.Cast<DataRow>().Single()["编号"]);
+                Assert.Equal(id, (long)gk.Rows[0]["高压开关计算_纵联差动"]);
+                Assert.Equal(6.0, Convert.ToDouble(TestDb.Query("SELECT 整定值 FROM 高压开关计算_纵联差动").Rows.Cast<DataRow>().Single()[0]));
+                Assert.Equal(1, TestDb.Query("SELECT * FROM 高压开关计算_线路 WHERE 编号='G2'").Rows.Count);
+                Assert.Equal("G2", grid.Rows[0].Cells[0].Value);
+
+                // 删除 removes the switch, its lines and its scheme rows, and clears the form
+                form.Press("btnDel_Click");
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算").Rows.Count);
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算_线路").Rows.Count);
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算_纵联差动").Rows.Count);
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算_电动机速断").Rows.Count);
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Empty(form.Get<Dictionary<Button, List<Control>>>("lstLineCtl"));
+            });
+        }
+
+        [Fact]
+        public void InputChecksShowTheirErrorsAndWriteNothing()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                ErrorProvider errors = form.Get<ErrorProvider>("errorProvider1");
+                Fill(form, "");
+                form.Press("btnAdd_Click");
+                Assert.Equal("编号不能为空", errors.GetError(form.Get<TextBox>("txtNo")));
+
+                Fill(form, "G1");
+                form.SetText("txtLDIdz2", "");          // a selected scheme's setting left empty
+                form.Press("btnAdd_Click");
+                Assert.Equal("值不能为空", errors.GetError(form.Get<TextBox>("txtLDIdz2")));
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算").Rows.Count);
+
+                form.SetText("txtLDIdz2", "5");
+                form.Press("btnAdd_Click");
+                Fill(form, "G1");
+                form.Press("btnAdd_Click");
+                Assert.Equal("编号不能重复", errors.GetError(form.Get<TextBox>("txtNo")));
+                Assert.Equal(1, TestDb.Query("SELECT * FROM 高压开关计算").Rows.Count);
+
+                // 清空 removes the line rows and restores the inputs
+                form.Press("btnClear_Click");
+                Assert.Equal("", form.Get<TextBox>("txtNo").Text);
+                Assert.Empty(form.Get<Dictionary<Button, List<Control>>>("lstLineCtl"));
+            });
+        }
+
+        [Fact]
+        public void BasicSettingsBroadcastReachesTheForm()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                ComboBox endTypes = form.Get<ComboBox>("cmbLineEndType");
+                Assert.DoesNotContain("电抗器", endTypes.Items.Cast<object>());
+                CshForm.paramData.Reactor = 1;
+                ((IMessage)form).Broadcast(MessageType.CSHUPDATE);
+                Assert.Contains("电抗器", endTypes.Items.Cast<object>());
+                CshForm.paramData.Reactor = 0;
+            });
+        }
+
+        [Fact]
+        public void PeButtonShowsTheWorkAreasLoadStatistics()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                TestDb.Query("INSERT INTO 负荷统计 ([Order],[设备名称],[额定容量/kW],[工作区id]) VALUES (1,'采煤机','900',@qy)", GlobalVariables.QUYU_ID);
+                int rows = -1;
+                Ui.WhenShown(f => f is Gk2Form, f => { rows = ((Form)f).Controls.OfType<DataGridView>().Single().Rows.Count; f.Close(); });
+                form.Press("btnPe_Click");
+                Assert.Equal(1, rows);
+            });
+        }
     }
 }
