@@ -23,6 +23,13 @@ namespace PSDesigner.Tests
             return form;
         }
 
+        // the form is shown on its own (not docked), so close it and the main window when done
+        private static void Done(GkForm form)
+        {
+            ((Form)form).Close();
+            Program.mainForm.Dispose();
+        }
+
         // 填写一个开关：负荷、CT变比、一段线路，并启用纵联差动
         private static void Fill(GkForm form, string no)
         {
@@ -68,6 +75,7 @@ namespace PSDesigner.Tests
                 // the form is cleared after adding
                 Assert.Equal("", form.Get<TextBox>("txtNo").Text);
                 Assert.False(form.Get<Control>("pnlLineTemplate").Visible);
+                Done(form);
             });
         }
 
@@ -108,6 +116,7 @@ namespace PSDesigner.Tests
                 Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算_电动机速断").Rows.Count);
                 Assert.Equal(0, grid.Rows.Count);
                 Assert.Empty(form.Get<Dictionary<Button, List<Control>>>("lstLineCtl"));
+                Done(form);
             });
         }
 
@@ -139,6 +148,7 @@ namespace PSDesigner.Tests
                 form.Press("btnClear_Click");
                 Assert.Equal("", form.Get<TextBox>("txtNo").Text);
                 Assert.Empty(form.Get<Dictionary<Button, List<Control>>>("lstLineCtl"));
+                Done(form);
             });
         }
 
@@ -154,6 +164,7 @@ namespace PSDesigner.Tests
                 ((IMessage)form).Broadcast(MessageType.CSHUPDATE);
                 Assert.Contains("电抗器", endTypes.Items.Cast<object>());
                 CshForm.paramData.Reactor = 0;
+                Done(form);
             });
         }
 
@@ -168,6 +179,7 @@ namespace PSDesigner.Tests
                 Ui.WhenShown(f => f is Gk2Form, f => { rows = ((Form)f).Controls.OfType<DataGridView>().Single().Rows.Count; f.Close(); });
                 form.Press("btnPe_Click");
                 Assert.Equal(1, rows);
+                Done(form);
             });
         }
     }
