@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PSDesigner.Tests
+{
+    public class GkFormTests
+    {
+        private static GkForm Open()
+        {
+            // MainForm.OpenForm fails under Mono while its docking is being mended: show the form directly
+            App.Start();
+            CshForm csh = new CshForm();   // 基本设置 saved first, as a user does in a new work area
+            ((Form)csh).Show();
+            csh.Press("btnSave_Click");
+            ((Form)csh).Close();
+            GkForm form = new GkForm();
+            ((Form)form).Show();
+            Ui.Pump();
+            return form;
+        }
+
+        // the form is shown on its own (not docked), so close it and the main window when done
+        private static void Done(GkForm form)
+        {
+            ((Form)form).Close();
+            Program.mainForm.Dispose();
+        }
+
+        // 填写一个开关：负荷、CT变比、一段线路，并启用纵联差动
+        private static void Fill(GkForm form, string no)
+        {
+            form.SetText("txtNo", no);
+            form.SetText("txtPes", "2000");
+            form.SetText("txtPed", "500");
+            form.SetText("txtKi", "40");
+            form.Get<ComboBox>("cmbLineEndType").SelectedItem = "线路";
+            form.Press("btnLineEndType_Click");
+            form.Get<Dictionary<Button, List<Control>>>("lstLineCtl").Values.Last()[1].Text = "2";
+            form.Get<CheckBox>("chkLongitudinal").Checked = true;
+            form.SetText("txtLDIdz2", "5");
+            form.SetText("txtLDWz", "10");
+            form.Call("CalcEventTotal");
+        }
+
+        [Fact]
+        public void AddStoresTheSwitchItsLinesAndSchemesAndTheGridListsIt()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                Fill(form, "G1");
+                string ic = form.Get<TextBox>("txtIc").Text;
+                Assert.NotEqual("", ic);
+                form.Press("btnAdd_Click");
+                Assert.Empty(Ui.Messages);
+                DataTable gk = TestDb.Query("SELECT * FROM 高压开关计算 WHERE 编号='G1' AND 工作区id=@qy", GlobalVariables.QUYU_ID);
+                Assert.Equal(1, gk.Rows.Count);
+                Assert.Equal(2000.0, Convert.ToDouble(gk.Rows[0]["负荷总功率"]));
+                Assert.Equal(ic, gk.Rows[0]["负荷总电流"].ToString());
+                Assert.Contains("纵差保护：200A", gk.Rows[0]["整定结果"].ToString());
+                long id = Convert.ToInt64(gk.Rows[0]["高压开关计算_纵联差动"]);
+                DataTable ld = TestDb.Query("SELECT * FROM 高压开关计算_纵联差动 WHERE id=@id", id);
+                Assert.Equal("1", ld.Rows[0]["短线路纵联差动保护"].ToString());
+                Assert.Equal(5.0, Convert.ToDouble(ld.Rows[0]["整定值"]));
+                DataTable lines = TestDb.Query("SELECT * FROM 高压开关计算_线路 WHERE 编号='G1'");
+                Assert.Equal(1, lines.Rows.Count);
+                Assert.Equal(2.0, Convert.ToDouble(lines.Rows[0]["线路长度"]));
+                DataGridView grid = form.Get<DataGridView>("dataGridView");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("G1", grid.Rows[0].Cells[0].Value.ToString());
+                // the form is cleared after adding
+                Assert.Equal("", form.Get<TextBox>("txtNo").Text);
+                Assert.False(form.Get<Control>("pnlLineTemplate").Visible);
+                Done(form);
+            });
+        }
+
+        [Fact]
+        public void SelectingARowLoadsItBackAndEditAndDeleteFollowIt()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                Fill(form, "G1");
+                form.Press("btnAdd_Click");
+                DataGridView grid = form.Get<DataGridView>("dataGridView");
+                form.Call("dataGridView_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("G1", form.Get<TextBox>("txtNo").Text);
+                Assert.Equal("2000", form.Get<TextBox>("txtPes").Text);
+                Assert.True(form.Get<CheckBox>("chkLongitudinal").Checked);
+                Assert.Equal("5", form.Get<TextBox>("txtLDIdz2").Text);
+                List<Control> line = form.Get<Dictionary<Button, List<Control>>>("lstLineCtl").Values.Single();
+                Assert.Equal("2", line[1].Text);
+                long id = (long)TestDb.Query("SELECT * FROM 高压开关计算 WHERE 编号='G1'").Rows[0]["高压开关计算_纵联差动"];
+
+                // 修改: new number and setting; the scheme row is updated in place, the lines follow the number
+                form.SetText("txtNo", "G2");
+                form.SetText("txtLDIdz2", "6");
+                form.Press("btnEdit_Click");
+                DataTable gk = TestDb.Query("SELECT * FROM 高压开关计算 WHERE 工作区id=@qy", GlobalVariables.QUYU_ID);
+                Assert.Equal("G2", gk.Rows.Cast<DataRow>().Single()["编号"]);
+                Assert.Equal(id, (long)gk.Rows[0]["高压开关计算_纵联差动"]);
+                Assert.Equal(6.0, Convert.ToDouble(TestDb.Query("SELECT 整定值 FROM 高压开关计算_纵联差动").Rows.Cast<DataRow>().Single()[0]));
+                Assert.Equal(1, TestDb.Query("SELECT * FROM 高压开关计算_线路 WHERE 编号='G2'").Rows.Count);
+                Assert.Equal("G2", grid.Rows[0].Cells[0].Value);
+
+                // 删除 removes the switch, its lines and its scheme rows, and clears the form
+                form.Press("btnDel_Click");
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算").Rows.Count);
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算_线路").Rows.Count);
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算_纵联差动").Rows.Count);
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算_电动机速断").Rows.Count);
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Empty(form.Get<Dictionary<Button, List<Control>>>("lstLineCtl"));
+                Done(form);
+            });
+        }
+
+        [Fact]
+        public void InputChecksShowTheirErrorsAndWriteNothing()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                ErrorProvider errors = form.Get<ErrorProvider>("errorProvider1");
+                Fill(form, "");
+                form.Press("btnAdd_Click");
+                Assert.Equal("编号不能为空", errors.GetError(form.Get<TextBox>("txtNo")));
+
+                Fill(form, "G1");
+                form.SetText("txtLDIdz2", "");          // a selected scheme's setting left empty
+                form.Press("btnAdd_Click");
+                Assert.Equal("值不能为空", errors.GetError(form.Get<TextBox>("txtLDIdz2")));
+                Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算").Rows.Count);
+
+                form.SetText("txtLDIdz2", "5");
+                form.Press("btnAdd_Click");
+                Fill(form, "G1");
+                form.Press("btnAdd_Click");
+                Assert.Equal("编号不能重复", errors.GetError(form.Get<TextBox>("txtNo")));
+                Assert.Equal(1, TestDb.Query("SELECT * FROM 高压开关计算").Rows.Count);
+
+                // 清空 removes the line rows and restores the inputs
+                form.Press("btnClear_Click");
+                Assert.Equal("", form.Get<TextBox>("txtNo").Text);
+                Assert.Empty(form.Get<Dictionary<Button, List<Control>>>("lstLineCtl"));
+                Done(form);
+            });
+        }
+
+        [Fact]
+        public void BasicSettingsBroadcastReachesTheForm()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                ComboBox endTypes = form.Get<ComboBox>("cmbLineEndType");
+                Assert.DoesNotContain("电抗器", endTypes.Items.Cast<object>());
+                CshForm.paramData.Reactor = 1;
+                ((IMessage)form).Broadcast(MessageType.CSHUPDATE);
+                Assert.Contains("电抗器", endTypes.Items.Cast<object>());
+                CshForm.paramData.Reactor = 0;
+                Done(form);
+            });
+        }
+
+        [Fact]
+        public void PeButtonShowsTheWorkAreasLoadStatistics()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                TestDb.Query("INSERT INTO 负荷统计 ([Order],[设备名称],[额定容量/kW],[工作区id]) VALUES (1,'采煤机','900',@qy)", GlobalVariables.QUYU_ID);
+                int rows = -1;
+                Ui.WhenShown(f => f is Gk2Form, f => { rows = ((Form)f).Controls.OfType<DataGridView>().Single().Rows.Count; f.Close(); });
+                form.Press("btnPe_Click");
+                Assert.Equal(1, rows);
+                Done(form);
+            });
+        }
+    }
+}
