@@ -12,7 +12,7 @@ namespace PSDesigner.Tests
         public void StartShowsTheLicenceRefusalAndEnds()
         {
             Ui.Reset();
-            Program.mainForm = null;
+            Ui.Run(() => App.CloseAll());
             Ui.Run(() => typeof(Program).Call("Main"));
             Assert.Single(Ui.Messages);
             Assert.Null(Program.mainForm);
@@ -24,12 +24,13 @@ namespace PSDesigner.Tests
             string message = null;
             Ui.Run(() =>
             {
+                App.CloseAll();
                 TestDb.Fresh();
                 LoginForm login = new LoginForm();
                 login.Show();
                 login.SetText("cmbUser", user);
                 login.SetText("txtPsw", password);
-                Ui.WhenShown(f => f is MainForm, f => { message = "main window: " + f.Text; f.Close(); });
+                Ui.WhenShown(f => f is MainForm && f == Program.mainForm, f => { message = "main window: " + f.Text; f.Close(); });
                 login.Press("btnLgn_Click");
                 message = message ?? login.Get<Label>("lblWrg").Text;
                 login.Close();

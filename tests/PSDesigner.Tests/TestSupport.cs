@@ -75,6 +75,11 @@ namespace PSDesigner.Tests
             }
         }
 
+        public static bool IsHost(Form form)
+        {
+            return form == host;
+        }
+
         public static void Reset()
         {
             Messages.Clear();
@@ -206,21 +211,25 @@ namespace PSDesigner.Tests
     /// </summary>
     public static class App
     {
+        /// <summary>Closes what an earlier test left open, so each test starts from no window.</summary>
+        public static void CloseAll()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !Ui.IsHost(f)).ToList())
+            {
+                form.Dispose();
+            }
+            Program.mainForm = null;
+            MainForm.Broadcast.Clear();
+        }
+
         public static MainForm Start(string workArea = "测试工作区")
         {
-            MainForm old = Program.mainForm;
-            if (old != null && !old.IsDisposed)
-            {
-                foreach (var doc in old.Get<WeifenLuo.WinFormsUI.Docking.DockPanel>("dockPanel").DocumentsToArray())
-                {
-                    doc.DockHandler.Close();
-                }
-                old.Dispose();
-            }
-            MainForm.Broadcast.Clear();
+            CloseAll();
             Ui.Reset();
             TestDb.Fresh();
             GlobalVariables.versionFlag = "0";
+            GlobalVariables.defaultValue = "0";
+            GlobalVariables.showNote = "0";
             GlobalVariables.QUYU_ID = 0;
             GlobalVariables.realName = "管理员";
             MainForm main = new MainForm();
