@@ -252,5 +252,20 @@ namespace PSDesigner.Tests
                 Assert.Equal(1L, TestDb.Query("select state from 综保 where type='ZBZ-10M'").Rows[0][0]);
             });
         }
+
+        [Fact]
+        public void ANewTransformerAppearsInTheTransformerForm()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start();
+                ByqForm byq = (ByqForm)main.OpenForm("变压器");
+                BYQMag mag = OpenByqMag(main);
+                FillTransformer(mag, "KBSGZY-NEW", "KBSGZY-NEW-800/10");
+                mag.Get<ComboBox>("cboUe").Text = CshForm.paramData.Ue.ToString();
+                mag.Press("btnAdd_Click");
+                Assert.Contains("KBSGZY-NEW", byq.Get<ComboBox>("cmbCategory").Items.Cast<object>().Select(x => x is DataRowView ? ((DataRowView)x)["category"].ToString() : x.ToString()));
+            });
+        }
     }
 }
