@@ -150,13 +150,13 @@ CREATE TABLE [校验_低压开关] (
   [时限特性值] TEXT,
   [短路保护整定值] REAL,
   [默认为过载的倍数] INTEGER,
-  [倍数] INTEGER,
+  [倍数] REAL,
   [灵敏度校验基准] REAL,
   [保护范围末端最小两相短路电流] REAL,
   [限流电抗器] REAL,
   [额定电流] REAL,
   [工作电流] REAL,
-  [整定结论] REAL
+  [整定结论] TEXT
 );
 
 -- 校验_低压开关_其他: order = QuyuForm.cs:139 copy list; all VARCHAR as BaseForm.AddorEditByDic (BaseForm.cs:371-376) would create it

@@ -66,6 +66,7 @@ namespace PSDesigner
             Add("高压", "高压短路校验", () => new GkdlForm());
             Add("变压器", "变压器", () => new ByqForm());
             Add("低压", "低压回路", () => new DyhlForm());
+            Add("低压", "低压开关", () => new DkForm());
             Add("低压", "相敏保护", () => new XmForm());
             Add("低压", "低压短路校验", () => new DkdlForm());
             Add("低压", "煤综保", () => new MzbForm());
