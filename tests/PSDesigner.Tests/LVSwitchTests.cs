@@ -89,5 +89,164 @@ namespace PSDesigner.Tests
                 Assert.Empty(f.Get<DataGridView>("dataGridView").Rows.Cast<DataGridViewRow>());
             });
         }
+
+        [Fact]
+        public void SwitchInputChecksShowTheirMessagesAndWriteNothing()
+        {
+            Ui.Run(() =>
+            {
+                BaseForm f = Open("低压开关");
+                ErrorProvider err = f.Get<ErrorProvider>("errorProvider1");
+                Func<string, string> error = name => err.GetError(f.Get<Control>(name));
+                FillDk(f, "");
+                f.Press("btnAdd_Click");
+                Assert.Equal("编号不能为空", error("txtNo"));
+                FillDk(f, "K1");
+                f.SetText("txtPed", "150");
+                f.Press("btnAdd_Click");
+                Assert.Equal("负荷总功率应>=最大负荷功率", error("txtPes"));
+                FillDk(f, "K1");
+                f.SetText("txtOVIdz2", "0");
+                f.Press("btnAdd_Click");
+                Assert.Equal("过载整定值不能为0", error("txtOVIdz2"));
+                Assert.Empty(Rows("校验_低压开关").Rows);
+
+                FillDk(f, "K1");
+                f.Press("btnAdd_Click");
+                FillDk(f, "K1");
+                f.Press("btnAdd_Click");
+                Assert.Equal("编号不能重复", error("txtNo"));
+                FillDk(f, "K2");
+                f.Press("btnAdd_Click");
+                f.SetText("txtNo", "K1");
+                f.Press("btnEdit_Click");
+                Assert.Equal("修改后的编号已经存在，不允许修改", error("txtNo"));
+                Assert.Equal(new[] { "K1", "K2" }, Rows("校验_低压开关").Rows.Cast<DataRow>().Select(r => (string)r["编号"]).OrderBy(x => x));
+                Assert.Empty(Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void SwitchCalculationFollowsTransformerLoadsAndSettings()
+        {
+            Ui.Run(() =>
+            {
+                BaseForm f = Open("低压开关");
+                // KBSGZY-500/6/0.69 alone, Sxmin 100 MVA: |Z| = 0.04278 Ω, I2min = 690 / 2|Z|.
+                Assert.Equal("8065", f.Get<TextBox>("txtI2min").Text);
+                FillDk(f, "K1");
+                ComboBox kx = f.Get<ComboBox>("cmbKx");
+                NumericUpDown udKx = f.Get<NumericUpDown>("udKx");
+                kx.SelectedIndex = 1;
+                Assert.Equal(0.7m, udKx.Value);
+                kx.SelectedIndex = 2;
+                Assert.Equal(0.643m, udKx.Value);
+                Assert.Equal("20.16", f.Get<TextBox>("txtSKm").Text);
+                Assert.Equal("合格", f.Get<TextBox>("txtSResult").Text);
+                f.SetText("txtSIdz2", "6000");
+                Assert.Equal("不合格", f.Get<TextBox>("txtSResult").Text);
+
+                f.Get<CheckBox>("chkSOVLoad").Checked = true;
+                Assert.Equal("720", f.Get<Control>("txtSIdz2").Text);
+                Assert.Equal("11.2", f.Get<TextBox>("txtSKm").Text);
+                f.Get<CheckBox>("chkSOVLoad").Checked = false;
+                Assert.Equal("6000", f.Get<Control>("txtSIdz2").Text);
+
+                f.SetText("txtPes", "50");
+                Assert.False(kx.Enabled);
+                Assert.Equal(1m, udKx.Value);
+                Assert.Equal(f.Get<NumericUpDown>("udcosfd").Value, f.Get<NumericUpDown>("udcosf").Value);
+
+                // A line row lowers the fault current at the end of the protected range.
+                f.Press("btnAddLV_Click");
+                Line(f, "lstLVLineCtl", 0)[1].Text = "0.3";
+                Assert.Equal("133", f.Get<TextBox>("txtI2min").Text);
+                ((CheckBox)Line(f, "lstLVLineCtl", 0)[3]).Checked = true;
+                Assert.True(int.Parse(f.Get<TextBox>("txtI2min").Text) > 250);
+            });
+        }
+
+        [Fact]
+        public void SwitchFormFollowsBroadcastsAndCheckedTransformers()
+        {
+            Ui.Run(() =>
+            {
+                BaseForm f = Open("低压开关");
+                TestDb.Query("insert into 校验_变压器 (编号,工作区id,系列,型号,低压工作电压) values ('B1',@id,'KBSGZY','KBSGZY-630/6/1.2',1.14)", GlobalVariables.QUYU_ID);
+                TestDb.Query("insert into 高低压开关 values ('KBZ-630/1140','KBZ',1.14,630,9,17.8,22.5,9,1,9,0)");
+                foreach (IMessage m in MainForm.Broadcast.ToList()) m.Broadcast(MessageType.BYQUPDATE);
+                Assert.Equal("B1", f.Get<ComboBox>("cmbByqNo").Text);
+                f.Get<RadioButton>("rdoOK").Checked = true;
+                Assert.Equal("KBSGZY-630/6/1.2", f.Get<ComboBox>("cmbByqType").Text);
+                ComboBox type = f.Get<ComboBox>("cmbType");
+                Assert.Equal(new[] { "KBZ-200/1140", "KBZ-400/1140", "KBZ-630/1140" }, type.Items.Cast<object>().Select(x => x.ToString()));
+                Assert.Equal("1.14", f.Get<TextBox>("txtUe").Text);
+
+                type.SelectedIndex = 1;
+                TestDb.Query("update 高低压开关 set state=1 where type='KBZ-630/1140'");
+                foreach (IMessage m in MainForm.Broadcast.ToList()) m.Broadcast(MessageType.KGDATAUPDATE);
+                Assert.Equal(2, type.Items.Count);
+                Assert.Equal("KBZ-400/1140", type.Text);
+                Assert.Equal("400", f.Get<TextBox>("txtIe").Text);
+
+                FillDk(f, "K1");
+                f.Press("btnAdd_Click");
+                DataRow row = Rows("校验_低压开关", "K1").Rows[0];
+                Assert.Equal(1L, row["添加校验"]);
+                Assert.Equal("B1", row["已校验编号"]);
+            });
+        }
+
+        [Fact]
+        public void PhaseProtectionRecordIsAddedEditedAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                BaseForm f = Open("相敏保护");
+                f.SetText("txtNo", "X1");
+                f.SetText("txtPes", "100");
+                f.SetText("txtPed", "50");
+                f.SetText("txtIdz2", "200");
+                Assert.Equal("8065", f.Get<TextBox>("txtI2min").Text);
+                Assert.Equal("500", f.Get<Control>("txt3Idz2").Text);
+                f.Press("btnAdd_Click");
+                DataRow row = Rows("校验_相敏保护", "X1").Rows[0];
+                Assert.Equal(200.0, row["相敏保护整定值"]);
+                Assert.Equal("合格", Rows("校验_相敏保护_其他", "X1").Rows[0]["两相校验结果"]);
+                Assert.Single(f.Get<DataGridView>("dataGridView").Rows.Cast<DataGridViewRow>());
+
+                f.SetText("txtNo", "");
+                f.SetText("txtIdz2", "");
+                f.Call("dataGridView_CellClick", null, null);
+                Assert.Equal("200", f.Get<Control>("txtIdz2").Text);
+                f.SetText("txtIdz2", "250");
+                f.Press("btnEdit_Click");
+                Assert.Equal(250.0, Rows("校验_相敏保护", "X1").Rows[0]["相敏保护整定值"]);
+                f.Press("btnDel_Click");
+                Assert.Empty(Rows("校验_相敏保护").Rows);
+            });
+        }
+
+        [Fact]
+        public void BreakingCapacityRecordIsAddedEditedAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                BaseForm f = Open("低压短路校验");
+                f.SetText("txtNo", "D1");
+                f.Press("btnAdd_Click");
+                DataRow row = Rows("校验_低压开关短路校验", "D1").Rows[0];
+                Assert.Equal("KBZ-200/660", row["开关型号"]);
+                Assert.Equal("合格", row["校验结果2"]);
+                Assert.Single(Rows("校验_低压开关短路校验_其他", "D1").Rows.Cast<DataRow>());
+                Assert.Single(f.Get<DataGridView>("dataGridView").Rows.Cast<DataGridViewRow>());
+
+                f.Get<ComboBox>("cmbType").SelectedIndex = 1;
+                f.Press("btnEdit_Click");
+                Assert.Equal("KBZ-400/660", Rows("校验_低压开关短路校验", "D1").Rows[0]["开关型号"]);
+                f.Press("btnDel_Click");
+                Assert.Empty(Rows("校验_低压开关短路校验").Rows);
+            });
+        }
     }
 }
