@@ -9,13 +9,28 @@ namespace PSDesigner.Tests
     /// <summary>低压开关 (DkForm), 相敏保护 (XmForm), 低压短路校验 (DkdlForm).</summary>
     public class LVSwitchTests
     {
-        // Opens a form through its menu entry in a new work area. The display is not pumped: the
-        // tests go through the controls, the handlers and the database.
-        private static BaseForm Open(string text)
+        // Opens a form through its menu entry in a new work area and closes the main window after
+        // the test. The display is not pumped: the tests go through the controls, the handlers and
+        // the database.
+        private static void With(string text, Action<BaseForm> test)
         {
-            MainForm main = App.Start();
-            new CshForm();
-            return (BaseForm)main.OpenForm(text);
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start();
+                new CshForm();
+                try
+                {
+                    test((BaseForm)main.OpenForm(text));
+                }
+                finally
+                {
+                    foreach (var doc in main.Get<WeifenLuo.WinFormsUI.Docking.DockPanel>("dockPanel").DocumentsToArray())
+                    {
+                        doc.DockHandler.Close();
+                    }
+                    main.Dispose();
+                }
+            });
         }
 
         private static DataTable Rows(string table, string no = null)
@@ -41,9 +56,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void SwitchRecordIsAddedLoadedEditedAndDeleted()
         {
-            Ui.Run(() =>
+            With("低压开关", f =>
             {
-                BaseForm f = Open("低压开关");
                 Assert.Equal("KBZ-200/660", f.Get<ComboBox>("cmbType").Text);
                 FillDk(f, "K1");
                 f.Press("btnAddLV_Click");
@@ -93,9 +107,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void SwitchInputChecksShowTheirMessagesAndWriteNothing()
         {
-            Ui.Run(() =>
+            With("低压开关", f =>
             {
-                BaseForm f = Open("低压开关");
                 ErrorProvider err = f.Get<ErrorProvider>("errorProvider1");
                 Func<string, string> error = name => err.GetError(f.Get<Control>(name));
                 FillDk(f, "");
@@ -129,9 +142,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void SwitchCalculationFollowsTransformerLoadsAndSettings()
         {
-            Ui.Run(() =>
+            With("低压开关", f =>
             {
-                BaseForm f = Open("低压开关");
                 // KBSGZY-500/6/0.69 alone, Sxmin 100 MVA: |Z| = 0.04278 Ω, I2min = 690 / 2|Z|.
                 Assert.Equal("8065", f.Get<TextBox>("txtI2min").Text);
                 FillDk(f, "K1");
@@ -169,9 +181,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void SwitchFormFollowsBroadcastsAndCheckedTransformers()
         {
-            Ui.Run(() =>
+            With("低压开关", f =>
             {
-                BaseForm f = Open("低压开关");
                 TestDb.Query("insert into 校验_变压器 (编号,工作区id,系列,型号,低压工作电压) values ('B1',@id,'KBSGZY','KBSGZY-630/6/1.2',1.14)", GlobalVariables.QUYU_ID);
                 TestDb.Query("insert into 高低压开关 values ('KBZ-630/1140','KBZ',1.14,630,9,17.8,22.5,9,1,9,0)");
                 foreach (IMessage m in MainForm.Broadcast.ToList()) m.Broadcast(MessageType.BYQUPDATE);
@@ -200,9 +211,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void PhaseProtectionRecordIsAddedEditedAndDeleted()
         {
-            Ui.Run(() =>
+            With("相敏保护", f =>
             {
-                BaseForm f = Open("相敏保护");
                 f.SetText("txtNo", "X1");
                 f.SetText("txtPes", "100");
                 f.SetText("txtPed", "50");
@@ -230,9 +240,8 @@ namespace PSDesigner.Tests
         [Fact]
         public void BreakingCapacityRecordIsAddedEditedAndDeleted()
         {
-            Ui.Run(() =>
+            With("低压短路校验", f =>
             {
-                BaseForm f = Open("低压短路校验");
                 f.SetText("txtNo", "D1");
                 f.Press("btnAdd_Click");
                 DataRow row = Rows("校验_低压开关短路校验", "D1").Rows[0];
