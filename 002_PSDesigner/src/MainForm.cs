@@ -65,6 +65,7 @@ namespace PSDesigner
             Add("高压", "电容器保护", () => new FormManage.GKDrqForm());
             Add("高压", "高压短路校验", () => new GkdlForm());
             Add("变压器", "变压器", () => new ByqForm());
+            Add("低压", "低压线路", () => new DxForm());
             Add("低压", "低压回路", () => new DyhlForm());
             Add("低压", "相敏保护", () => new XmForm());
             Add("低压", "低压短路校验", () => new DkdlForm());
