@@ -224,6 +224,7 @@ namespace PSDesigner.Tests
                 dx.Press("btnEdit_Click");
                 Assert.Equal(1, Count("校验_低压线路", "编号='L2'"));
                 Assert.Equal(1, Count("校验_低压线路_线路", "编号='L2' and 类型=1"));
+                Assert.Equal(0, Count("校验_低压线路_线路", "编号='L1'"));
                 Assert.Equal(1, Count("校验_低压回路电压损失", "低压线路编号='L2' and 线路类型=1"));
                 // renaming the transformer renames it in the circuit (type 0 rows) and in the line
                 byq.Call("dataGridView_CellClick", null, null);
