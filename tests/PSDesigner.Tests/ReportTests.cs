@@ -1,9 +1,12 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Linq;
 using Xunit;
 
@@ -90,7 +93,8 @@ namespace PSDesigner.Tests
         /// <summary>With the record unselected the form's own message shows and nothing is written.</summary>
         private static void NoRecord(Form form, string handler, string clear = "btnClear_Click")
         {
-            form.Press(clear);
+            if (clear != null) form.Press(clear);
+            form.SetText("txtNo", "");
             Ui.Messages.Clear();
             form.Press(handler);
             Ui.Pump();
@@ -100,6 +104,36 @@ namespace PSDesigner.Tests
         private static string[] Lines(string text)
         {
             return text.Split('\n');
+        }
+
+        /// <summary>Each stored value of the record's main row shows in the report under its column name.</summary>
+        private static void HoldsRecord(string text, string table, string no)
+        {
+            DataRow row = TestDb.Query("select * from " + table + " where 编号=@no and 工作区id=@id order by rowid", no, GlobalVariables.QUYU_ID).Rows[0];
+            foreach (DataColumn c in row.Table.Columns)
+            {
+                object v = row[c];
+                string value = v is double ? XmlConvert.ToString((double)v) : v is bool ? XmlConvert.ToString((bool)v) : v.ToString();
+                if (c.ColumnName != "编号" && c.ColumnName != "工作区id" && value.Trim() != "")
+                {
+                    Assert.Contains("\n" + c.ColumnName + "\n" + value + "\n", text + "\n");
+                }
+            }
+        }
+
+        private static List<Control> Line(Form form, string list, int i)
+        {
+            return form.Get<List<KeyValuePair<Control, List<Control>>>>(list)[i].Value;
+        }
+
+        /// <summary>Presses the form's 说明书 button, checks the report against the stored record, then the no-record message.</summary>
+        private static string Check(Form form, string report, string table, string no, string clear = "btnClear_Click")
+        {
+            string text = Report(form, "btnCreate_Click", report + "_" + no);
+            Assert.StartsWith(report + "\n编号：" + no + "\n", text);
+            HoldsRecord(text, table, no);
+            NoRecord(form, "btnCreate_Click", clear);
+            return text;
         }
 
         [Fact]
@@ -118,6 +152,190 @@ namespace PSDesigner.Tests
                 Assert.StartsWith("高压线路校验说明书\n编号：G1\n", text);
                 Assert.Contains("工作电流\n53.61", text);
                 NoRecord(gx, "btnCreate_Click");
+            });
+        }
+        [Fact]
+        public void BasicSettingsReportsHoldTheWorkAreasParameters()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start();
+                Form csh = Open(main, "基本设置");
+                string day = DateTime.Now.ToString("yyyyMMdd");
+                foreach (string[] r in new[] { new[] { "btnCalcWord_Click", "指定位置短路容量计算说明书" }, new[] { "btnDKWord_Click", "高压系统电抗标么、有名值、短路容量换算说明书" } })
+                {
+                    string text = Report(csh, r[0], Path.Combine("Classify", r[1] + day));
+                    Assert.StartsWith(r[1] + "\n", text);
+                    DataRow row = TestDb.Query("select * from ParamData where 工作区id=@id", GlobalVariables.QUYU_ID).Rows[0];
+                    Assert.Contains("\nIj\n" + XmlConvert.ToString((double)row["Ij"]) + "\n", text);
+                    Assert.Contains("\nSxmax\n" + XmlConvert.ToString((double)row["Sxmax"]) + "\n", text);
+                }
+            });
+        }
+
+        [Fact]
+        public void SystemReactanceReportHoldsTheCalculation()
+        {
+            Ui.Run(() =>
+            {
+                Form xt = Open(Start(), "系统电抗计算");
+                xt.SetText("txtNo", "X1");
+                xt.SetText("txtbXxmin", "0.4");
+                xt.SetText("txtbXxmax", "0.5");
+                xt.Press("btnAddHV_Click");
+                Line(xt, "lstLineCtl", 0)[1].Text = "1";
+                xt.Press("btnAdd_Click");
+                Ui.Pump();
+                string text = Report(xt, "button4_Click", "系统电抗计算说明书_X1");
+                Assert.StartsWith("系统电抗计算说明书\n编号：X1\n", text);
+                HoldsRecord(text, "系统电抗", "X1");
+                NoRecord(xt, "button4_Click", null);
+            });
+        }
+
+        [Fact]
+        public void HVCircuitReportHoldsTheCircuitAndItsSections()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Start();
+                Form gx = Open(main, "高压线路");
+                gx.SetText("txtNo", "G1");
+                gx.SetText("txtLineLen", "1.5");
+                gx.SetText("txtPes", "1000");
+                gx.SetText("txtPed", "800");
+                gx.Press("btnAdd_Click");
+                Form hl = Open(main, "高压回路");
+                hl.SetText("txtNo", "H1");
+                hl.Press("btnAdd_Click");
+                Ui.Pump();
+                string text = Check(hl, "高压回路电压损失校验说明书", "校验_高压回路电压损失", "H1");
+                Assert.Contains("\n电压损失集合\n", text);
+            });
+        }
+
+        [Fact]
+        public void HVSwitchProtectionReportIsTitledByItsForm()
+        {
+            Ui.Run(() =>
+            {
+                Form form = Open(Start(), "变压器保护");
+                form.Press("btnAddHV_Click");
+                Line(form, "lstLineCtl", 0)[1].Text = "2";
+                form.SetText("txtNo", "B1");
+                form.SetText("txtPes", "800");
+                form.SetText("txtPed", "100");
+                form.SetText("txtOLIdz2", "2");
+                form.SetText("txtSIdz2", "5");
+                form.Press("btnAdd_Click");
+                Ui.Pump();
+                Check(form, "变压器保护整定说明书", "校验_高压开关变压器保护", "B1");
+            });
+        }
+
+        [Fact]
+        public void HVShortCircuitReportHoldsTheCheck()
+        {
+            Ui.Run(() =>
+            {
+                Form form = Open(Start(), "高压短路校验");
+                form.SetText("txtNo", "K1");
+                form.Press("btnAdd_Click");
+                Ui.Pump();
+                Check(form, "高压开关短路校验说明书", "校验_高压开关短路校验", "K1");
+            });
+        }
+
+        [Fact]
+        public void CapacitiveCurrentReportHoldsTheCurrentAndItsLines()
+        {
+            Ui.Run(() =>
+            {
+                Form dr = Open(Start(), "系统电容电流");
+                dr.Press("btnAddHV_Click");
+                Line(dr, "lstLineCtl", 0)[1].Text = "2";
+                Line(dr, "lstLineCtl", 1)[1].Text = "3";
+                dr.Press("btnAdd_Click");
+                Ui.Pump();
+                string text = Check(dr, "高压系统电容电流说明书", "校验_系统电容电流", "全矿高压系统单相接地电容电流");
+                Assert.Contains("\n电容电流集合\n", text);
+            });
+        }
+
+        [Fact]
+        public void TransformerReportHoldsTheTransformerCheck()
+        {
+            Ui.Run(() =>
+            {
+                Form byq = Open(Start(), "变压器");
+                byq.SetText("txtNo", "B1");
+                byq.SetText("txtPes", "200");
+                byq.SetText("txtPed", "100");
+                byq.Press("btnAdd_Click");
+                Ui.Pump();
+                Check(byq, "变压器校验说明书", "校验_变压器", "B1", null);
+            });
+        }
+
+        [Fact]
+        public void LVSwitchReportIsTitledByItsForm()
+        {
+            Ui.Run(() =>
+            {
+                Form form = Open(Start(), "相敏保护");
+                form.SetText("txtNo", "X1");
+                form.SetText("txtPes", "100");
+                form.SetText("txtPed", "50");
+                form.SetText("txtIdz2", "200");
+                form.Press("btnAdd_Click");
+                Ui.Pump();
+                Check(form, "相敏保护开关整定说明书", "校验_相敏保护", "X1");
+            });
+        }
+
+        [Fact]
+        public void LVShortCircuitReportHoldsTheCheck()
+        {
+            Ui.Run(() =>
+            {
+                Form form = Open(Start(), "低压短路校验");
+                form.SetText("txtNo", "D1");
+                form.Press("btnAdd_Click");
+                Ui.Pump();
+                Check(form, "低压开关短路校验说明书", "校验_低压开关短路校验", "D1");
+            });
+        }
+
+        [Fact]
+        public void IntegratedProtectionReportIsTitledByItsForm()
+        {
+            Ui.Run(() =>
+            {
+                Form form = Open(Start(), "照明综保");
+                form.SetText("txtNo", "Z1");
+                form.SetText("txtPes", "3");
+                form.Get<CheckBox>("cbRT").Checked = true;
+                form.SetText("txtIdz2", "40");
+                form.SetText("txtRT2Idz2", "40");
+                form.Press("btnAdd_Click");
+                Ui.Pump();
+                Check(form, "照明综保整定说明书", "校验_照明综保", "Z1");
+            });
+        }
+
+        [Fact]
+        public void FuseReportHoldsTheSetting()
+        {
+            Ui.Run(() =>
+            {
+                Form form = Open(Start(), "熔体");
+                form.SetText("txtNo", "R1");
+                form.SetText("txtPes", "100");
+                form.SetText("txtPed", "30");
+                form.SetText("txtIdz2", "160");
+                form.Press("btnAdd_Click");
+                Ui.Pump();
+                Check(form, "熔体整定说明书", "校验_熔体", "R1");
             });
         }
     }
