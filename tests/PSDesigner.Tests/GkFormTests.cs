@@ -11,23 +11,13 @@ namespace PSDesigner.Tests
     {
         private static GkForm Open()
         {
-            // MainForm.OpenForm fails under Mono while its docking is being mended: show the form directly
-            App.Start();
-            CshForm csh = new CshForm();   // 基本设置 saved first, as a user does in a new work area
-            ((Form)csh).Show();
-            csh.Press("btnSave_Click");
-            ((Form)csh).Close();
-            GkForm form = new GkForm();
-            ((Form)form).Show();
+            // 高压开关 shows when its flag is set; 基本设置 is saved first, as a user does in a new work area
+            GlobalVariables.isShowGK = "1";
+            MainForm main = App.Start();
+            main.OpenForm("基本设置").Press("btnSave_Click");
+            GkForm form = (GkForm)main.OpenForm("高压开关");
             Ui.Pump();
             return form;
-        }
-
-        // the form is shown on its own (not docked), so close it and the main window when done
-        private static void Done(GkForm form)
-        {
-            ((Form)form).Close();
-            Program.mainForm.Dispose();
         }
 
         // 填写一个开关：负荷、CT变比、一段线路，并启用纵联差动
@@ -75,7 +65,6 @@ namespace PSDesigner.Tests
                 // the form is cleared after adding
                 Assert.Equal("", form.Get<TextBox>("txtNo").Text);
                 Assert.False(form.Get<Control>("pnlLineTemplate").Visible);
-                Done(form);
             });
         }
 
@@ -116,7 +105,6 @@ namespace PSDesigner.Tests
                 Assert.Equal(0, TestDb.Query("SELECT * FROM 高压开关计算_电动机速断").Rows.Count);
                 Assert.Equal(0, grid.Rows.Count);
                 Assert.Empty(form.Get<Dictionary<Button, List<Control>>>("lstLineCtl"));
-                Done(form);
             });
         }
 
@@ -148,7 +136,6 @@ namespace PSDesigner.Tests
                 form.Press("btnClear_Click");
                 Assert.Equal("", form.Get<TextBox>("txtNo").Text);
                 Assert.Empty(form.Get<Dictionary<Button, List<Control>>>("lstLineCtl"));
-                Done(form);
             });
         }
 
@@ -164,7 +151,6 @@ namespace PSDesigner.Tests
                 ((IMessage)form).Broadcast(MessageType.CSHUPDATE);
                 Assert.Contains("电抗器", endTypes.Items.Cast<object>());
                 CshForm.paramData.Reactor = 0;
-                Done(form);
             });
         }
 
@@ -179,7 +165,6 @@ namespace PSDesigner.Tests
                 Ui.WhenShown(f => f is Gk2Form, f => { rows = ((Form)f).Controls.OfType<DataGridView>().Single().Rows.Count; f.Close(); });
                 form.Press("btnPe_Click");
                 Assert.Equal(1, rows);
-                Done(form);
             });
         }
     }

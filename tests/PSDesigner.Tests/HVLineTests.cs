@@ -12,41 +12,25 @@ namespace PSDesigner.Tests
     /// <summary>高压线路 GxForm, 高压回路 GyhlForm, 系统电容电流 GKDrdlForm, 系统电抗计算 XtdkForm.</summary>
     public class HVLineTests
     {
-        private static readonly List<Form> opened = new List<Form>();
-
-        /// <summary>Opens a form through its menu entry as MainForm.OpenForm does, shown on its own (not docked).</summary>
+        /// <summary>Opens a form through its menu entry, as a document of the main window.</summary>
         private static Form Open(MainForm main, string text)
         {
-            object entry = main.Get<IEnumerable>("entries").Cast<object>().First(e => e.Get<string>("Text") == text);
-            Form form = (Form)entry.Get<Delegate>("Create").DynamicInvoke();
-            opened.Add(form);
-            MainForm.Broadcast.Add((IMessage)form);
-            form.Show();
+            Form form = main.OpenForm(text);
             Ui.Pump();
             return form;
         }
 
-        /// <summary>Runs a test in a work area whose basic settings (10 kV) are saved, as a user starts; closes its windows after.</summary>
+        /// <summary>Runs a test in a work area whose basic settings (10 kV) are saved, as a user starts.</summary>
         private static void Run(Action<MainForm> test, bool reactor = false)
         {
             Ui.Run(() =>
             {
                 MainForm main = App.Start();
-                try
-                {
-                    Form csh = Open(main, "基本设置");
-                    csh.Get<CheckBox>("chkReactor").Checked = reactor;
-                    csh.Press("btnSave_Click");
-                    Ui.Pump();
-                    test(main);
-                }
-                finally
-                {
-                    opened.ForEach(f => f.Dispose());
-                    opened.Clear();
-                    main.Dispose();
-                    Ui.Pump();
-                }
+                Form csh = Open(main, "基本设置");
+                csh.Get<CheckBox>("chkReactor").Checked = reactor;
+                csh.Press("btnSave_Click");
+                Ui.Pump();
+                test(main);
             });
         }
 

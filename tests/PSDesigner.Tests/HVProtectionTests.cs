@@ -10,12 +10,11 @@ namespace PSDesigner.Tests
     /// <summary>电容器保护 (GKDrqForm) and 电力变压器保护 (GKDLByqForm).</summary>
     public class HVProtectionTests
     {
-        private static T Open<T>() where T : Form, new()
+        /// <summary>Starts the program and opens a form through its menu entry (电力变压器保护 shows when its flag is set).</summary>
+        private static T Open<T>(string text) where T : Form
         {
-            App.Start();
-            new CshForm();
-            T form = new T();
-            form.Show();
+            GlobalVariables.showDlbyq = "1";
+            T form = (T)(Form)App.Start().OpenForm(text);
             Ui.Pump();
             return form;
         }
@@ -48,7 +47,7 @@ namespace PSDesigner.Tests
         {
             Ui.Run(() =>
             {
-                GKDLByqForm f = Open<GKDLByqForm>();
+                GKDLByqForm f = Open<GKDLByqForm>("电力变压器保护");
                 Assert.Equal("电力变压器保护", f.Text);
                 FillDLByq(f, "T1");
                 f.Get<ComboBox>("cmbLineType").SelectedIndex = 0;
@@ -89,7 +88,6 @@ namespace PSDesigner.Tests
                 f.Press("btnDel_Click");
                 Assert.Equal(0L, Cell("select (select count(*) from 校验_电力变压器保护)+(select count(*) from 校验_电力变压器保护_线路)+(select count(*) from 校验_电力变压器保护_其他)"));
                 Assert.Empty(f.Get<DataGridView>("dataGridView").Rows);
-                f.Close();
             });
         }
 
@@ -98,7 +96,7 @@ namespace PSDesigner.Tests
         {
             Ui.Run(() =>
             {
-                GKDLByqForm f = Open<GKDLByqForm>();
+                GKDLByqForm f = Open<GKDLByqForm>("电力变压器保护");
                 FillDLByq(f, "");
                 f.Press("btnAdd_Click");
                 Assert.Equal("编号不能为空", Error(f, "errorProvider1", "txtNo"));
@@ -122,7 +120,6 @@ namespace PSDesigner.Tests
                 f.Press("btnAdd_Click");
                 Assert.Equal("编号不能重复", Error(f, "errorProvider1", "txtNo"));
                 Assert.Equal(1L, Cell("select count(*) from 校验_电力变压器保护"));
-                f.Close();
             });
         }
 
@@ -131,7 +128,7 @@ namespace PSDesigner.Tests
         {
             Ui.Run(() =>
             {
-                GKDLByqForm f = Open<GKDLByqForm>();
+                GKDLByqForm f = Open<GKDLByqForm>("电力变压器保护");
                 // rated current Ieb = Seb/√3/Ue of the chosen transformer
                 DataRow byq = TestDb.Query("select seb from 变压器 where type=@t", f.Get<ComboBox>("cmbType").Text).Rows[0];
                 Assert.Equal(string.Format("{0:#0.####}", Convert.ToDouble(byq["seb"]) / Math.Sqrt(3) / CshForm.paramData.Ue), f.Get<TextBox>("txtIeb").Text);
@@ -150,7 +147,6 @@ namespace PSDesigner.Tests
                 DBUtility.SQLiteHelper.ExecuteScalarDirect("update 高低压开关 set state=1");
                 ((IMessage)f).Broadcast(MessageType.KGDATAUPDATE);
                 Assert.Empty(f.Get<ComboBox>("cmbHVCategory").Items);
-                f.Close();
             });
         }
 
@@ -159,7 +155,7 @@ namespace PSDesigner.Tests
         {
             Ui.Run(() =>
             {
-                GKDrqForm f = Open<GKDrqForm>();
+                GKDrqForm f = Open<GKDrqForm>("电容器保护");
                 f.SetText("txtNo", "C1");
                 f.Press("btnAdd_Click");
                 Assert.Equal("电容器组总容量不能为空", Error(f, "errorProvider1", "txtPes"));
@@ -182,7 +178,6 @@ namespace PSDesigner.Tests
                 Assert.Equal("C2", Cell("select 编号 from 校验_电容器保护"));
                 f.Press("btnDel_Click");
                 Assert.Equal(0L, Cell("select count(*) from 校验_电容器保护"));
-                f.Close();
             });
         }
     }

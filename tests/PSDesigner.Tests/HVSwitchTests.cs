@@ -7,28 +7,12 @@ using Xunit;
 namespace PSDesigner.Tests
 {
     /// <summary>The HV switch settings: 变压器保护 (GKByqForm), 高压线路保护 (GKxlForm), 高压短路校验 (GkdlForm).</summary>
-    public class HVSwitchTests : IDisposable
+    public class HVSwitchTests
     {
-        public void Dispose()
+        /// <summary>Starts the program and opens a form through its menu entry, as a document of the main window.</summary>
+        private static T Open<T>(string text) where T : BaseForm
         {
-            Ui.Run(() => Application.OpenForms.Cast<Form>().Where(f => f is BaseForm || f is MainForm).ToList().ForEach(f => f.Dispose()));
-        }
-
-        /// <summary>
-        /// Opens a form through its menu entry. While documents do not show in the dock panel
-        /// under Mono (their Load never runs), the same form is shown on its own instead.
-        /// </summary>
-        private static T Open<T>(string text) where T : BaseForm, new()
-        {
-            MainForm main = App.Start();
-            T form = null;
-            try { form = (T)main.OpenForm(text); } catch (NullReferenceException) { }
-            if (form == null || !form.IsHandleCreated)
-            {
-                form = new T();
-                MainForm.Broadcast.Add((IMessage)form);
-                form.Show();
-            }
+            T form = (T)App.Start().OpenForm(text);
             Ui.Pump();
             return form;
         }

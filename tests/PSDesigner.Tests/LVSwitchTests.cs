@@ -9,28 +9,11 @@ namespace PSDesigner.Tests
     /// <summary>低压开关 (DkForm), 相敏保护 (XmForm), 低压短路校验 (DkdlForm).</summary>
     public class LVSwitchTests
     {
-        // Opens a form through its menu entry in a new work area and closes the main window after
-        // the test. The display is not pumped: the tests go through the controls, the handlers and
-        // the database.
+        // Opens a form through its menu entry in a new work area. The display is not pumped: the
+        // tests go through the controls, the handlers and the database.
         private static void With(string text, Action<BaseForm> test)
         {
-            Ui.Run(() =>
-            {
-                MainForm main = App.Start();
-                new CshForm();
-                try
-                {
-                    test((BaseForm)main.OpenForm(text));
-                }
-                finally
-                {
-                    foreach (var doc in main.Get<WeifenLuo.WinFormsUI.Docking.DockPanel>("dockPanel").DocumentsToArray())
-                    {
-                        doc.DockHandler.Close();
-                    }
-                    main.Dispose();
-                }
-            });
+            Ui.Run(() => test((BaseForm)App.Start().OpenForm(text)));
         }
 
         private static DataTable Rows(string table, string no = null)

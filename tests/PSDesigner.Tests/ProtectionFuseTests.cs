@@ -12,17 +12,14 @@ namespace PSDesigner.Tests
     public class ProtectionFuseTests
     {
         /// <summary>
-        /// Starts the program with the basic settings saved, then opens a form through its menu entry.
-        /// The form is shown on its own: the document tabs of MainForm under Mono belong to another issue.
+        /// Starts the program, saves the basic settings in the 基本设置 document it opened, then opens a form
+        /// through its menu entry (熔体 shows when its flag is set).
         /// </summary>
         private static BaseForm Open(string text)
         {
             GlobalVariables.showRt = "1";
             MainForm main = App.Start();
-            CshForm.paramData = null;
-            BaseForm csh = Show(main, "基本设置");
-            csh.Press("btnSave_Click");
-            csh.Close();
+            main.OpenForm("基本设置").Press("btnSave_Click");
             return Show(main, text);
         }
 
@@ -30,10 +27,8 @@ namespace PSDesigner.Tests
         {
             object entry = main.Get<System.Collections.IList>("entries").Cast<object>().Single(e => e.Get<string>("Text") == text);
             Assert.True(entry.Get<Func<bool>>("Visible")());
-            BaseForm form = (BaseForm)entry.Get<Func<WeifenLuo.WinFormsUI.Docking.DockContent>>("Create")();
+            BaseForm form = (BaseForm)main.OpenForm(text);
             Assert.Equal(text, form.Text);
-            MainForm.Broadcast.Add((IMessage)form);
-            form.Show();
             Ui.Pump();
             return form;
         }
