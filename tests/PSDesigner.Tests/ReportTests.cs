@@ -277,6 +277,54 @@ namespace PSDesigner.Tests
             });
         }
 
+        /// <summary>A checked transformer B1 and a low-voltage line L1 fed by it, as TransformerLVLineTests adds them.</summary>
+        private static Form AddLine(MainForm main)
+        {
+            Form byq = Open(main, "变压器");
+            ComboBox type = byq.Get<ComboBox>("cmbType");
+            type.SelectedIndex = type.FindStringExact("KBSGZY-630/10/1.2");
+            byq.SetText("txtNo", "B1");
+            byq.SetText("txtPes", "200");
+            byq.SetText("txtPed", "100");
+            byq.Press("btnAdd_Click");
+            Form dx = Open(main, "低压线路");
+            dx.SetText("txtNo", "L1");
+            dx.SetText("txtLineLen", "0.5");
+            dx.SetText("txtPes", "100");
+            dx.SetText("txtPed", "50");
+            dx.Press("btnAdd_Click");
+            Ui.Pump();
+            return dx;
+        }
+
+        [Fact]
+        public void LVLineReportHoldsTheLineAndItsCable()
+        {
+            Ui.Run(() =>
+            {
+                string text = Check(AddLine(Start()), "低压线路校验说明书", "校验_低压线路", "L1");
+                Assert.Contains("\nxltype\n橡套电缆\n", text);
+            });
+        }
+
+        [Fact]
+        public void LVCircuitReportHoldsTheCircuitAndItsLines()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Start();
+                AddLine(main);
+                Form dyhl = Open(main, "低压回路");
+                // Mono raises no SelectedIndexChanged when the DisplayMember is set (README)
+                dyhl.Call("cmbTrans_SelectedIndexChanged", dyhl.Get<ComboBox>("cmbTrans"), EventArgs.Empty);
+                dyhl.SetText("txtNo", "H1");
+                dyhl.Press("btnAdd_Click");
+                Ui.Pump();
+                string text = Check(dyhl, "低压回路电压损失说明书", "校验_低压回路电压损失", "H1");
+                Assert.Contains("\n电压损失集合\n线路类型\n1\n低压线路编号\nL1\n", text);
+            });
+        }
+
         [Fact]
         public void LVSwitchReportIsTitledByItsForm()
         {
