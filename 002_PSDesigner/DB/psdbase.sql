@@ -1836,6 +1836,8 @@ CREATE TABLE [高压开关计算_母线闭锁速断] ( [id] INTEGER PRIMARY KEY 
 INSERT INTO [用户] ([UserName],[UserPass],[RealName],[Department],[Company],[CreateTime],[AutoLogin],[IsGuest]) VALUES ('admin','admin','管理员','','',datetime('now','localtime'),0,0);
 -- 高压时限特性 pick list (Utility.GetCS/SaveCS): the designers' own items of cmbOLTimeLimit (GKByqForm.5.cs, GKxlForm.5.cs)
 INSERT INTO [其他参数] VALUES ('反时限','0',1,'高压时限特性'),('定时限9s','0',2,'高压时限特性'),('定时限15s','0',3,'高压时限特性'),('报警','0',4,'高压时限特性');
+-- 低压时限特性 pick list (Utility.GetCS/SaveCS): the designers' own items of cmbLVTimeLimit (ByqForm.Designer.cs) and cmbOVTimeLimit (DkForm.4.cs)
+INSERT INTO [其他参数] VALUES ('反时限','0',1,'低压时限特性'),('定时限9s','0',2,'低压时限特性'),('定时限15s','0',3,'低压时限特性'),('报警','0',4,'低压时限特性');
 -- Program.cs:66-106 global rows (工作区id 0). 版本类别 '1' keeps the trial in force.
 INSERT INTO [Selected] VALUES (0,'是否显示高压开关','1');
 INSERT INTO [Selected] VALUES (0,'版本类别','1');

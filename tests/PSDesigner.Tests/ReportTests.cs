@@ -273,7 +273,7 @@ namespace PSDesigner.Tests
                 byq.SetText("txtPed", "100");
                 byq.Press("btnAdd_Click");
                 Ui.Pump();
-                Check(byq, "变压器校验说明书", "校验_变压器", "B1", null);
+                Check(byq, "变压器校验说明书", "校验_变压器", "B1");
             });
         }
 

@@ -191,6 +191,8 @@ namespace PSDesigner.Tests
                 Assert.Equal(1, Count("校验_变压器", "编号='B1'"));
                 Assert.Equal(1, Count("校验_变压器_其他", "编号='B1'"));
                 Assert.Equal("B1", byq.Get<DataGridView>("dataGridView").Rows[0].Cells["dvNo"].Value);
+                byq.Press("btnClear_Click");
+                Assert.Equal("", byq.Get<Control>("txtNo").Text);
                 Form dx = main.OpenForm("低压线路");
                 FillLine(dx, "L1");
                 dx.Press("btnAdd_Click");
