@@ -94,13 +94,24 @@ namespace PSDesigner.Tests
                 return;
             }
             ManualResetEvent ready = new ManualResetEvent(false);
+            Exception startError = null;
             Thread thread = new Thread(() =>
             {
-                host = new Form { ShowInTaskbar = false, Opacity = 0 };
-                IntPtr handle = host.Handle;
-                watcher = new System.Windows.Forms.Timer { Interval = 50 };
-                watcher.Tick += (s, e) => Watch();
-                watcher.Start();
+                try
+                {
+                    host = new Form { ShowInTaskbar = false, Opacity = 0 };
+                    IntPtr handle = host.Handle;
+                    watcher = new System.Windows.Forms.Timer { Interval = 50 };
+                    watcher.Tick += (s, e) => Watch();
+                    watcher.Start();
+                }
+                catch (Exception ex)
+                {
+                    startError = ex;
+                    host = null;
+                    ready.Set();
+                    return;
+                }
                 ready.Set();
                 Application.Run();
             });
@@ -108,6 +119,10 @@ namespace PSDesigner.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
+            if (startError != null)
+            {
+                throw new Exception("the UI thread could not start: " + startError.Message, startError);
+            }
         }
 
         private static void Watch()
