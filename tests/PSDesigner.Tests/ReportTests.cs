@@ -37,13 +37,10 @@ namespace PSDesigner.Tests
             Ui.Run(App.CloseAll);
         }
 
-        /// <summary>Opens a form through its menu entry as MainForm.OpenForm does, shown on its own.</summary>
+        /// <summary>Opens a form through its menu entry, as the program does.</summary>
         private static Form Open(MainForm main, string text)
         {
-            object entry = main.Get<IEnumerable>("entries").Cast<object>().First(e => e.Get<string>("Text") == text);
-            Form form = (Form)entry.Get<Delegate>("Create").DynamicInvoke();
-            MainForm.Broadcast.Add((IMessage)form);
-            form.Show();
+            Form form = main.OpenForm(text);
             Ui.Pump();
             return form;
         }

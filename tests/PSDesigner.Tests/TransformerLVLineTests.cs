@@ -12,9 +12,7 @@ namespace PSDesigner.Tests
     {
         private static MainForm Start()
         {
-            MainForm main = App.Start();
-            new CshForm(); // the base parameters of the new work area come from 基本设置
-            return main;
+            return App.Start();
         }
 
         private static string Error(Form f, string provider, string control)
