@@ -47,8 +47,9 @@ CREATE TABLE [高压线路] ( [type] TEXT NOT NULL, [category] TEXT, [ie] REAL, 
 CREATE TABLE [低压线路] ( [type] TEXT NOT NULL, [category] TEXT, [ie] REAL, [a] REAL, [xltype] TEXT, [zktype] TEXT, [state] INTEGER DEFAULT 0);
 -- positional insert DDJMag.cs:143 (type,category,power,pe,n,ie,ue,cosfe,y,cosfq,规格,参数,'0',PYM)
 CREATE TABLE [电动机] ( [type] TEXT NOT NULL, [category] TEXT NOT NULL, [power] REAL, [pe] REAL, [n] REAL, [ie] REAL, [ue] REAL, [cosfe] REAL, [y] REAL, [cosfq] REAL, [规格] TEXT, [参数] TEXT, [state] INTEGER DEFAULT 0, [PYM] VARCHAR);
--- column-list insert XLZKMag.cs:101 and QuyuForm.Extended.cs:122; XLZKMag insert omits 排序 (set afterwards, see schema.md)
+-- column-list insert XLZKMag.cs:101 and QuyuForm.Extended.cs:122; XLZKMag insert omits 排序: the trigger below gives a new row the next 排序 (max+1)
 CREATE TABLE [线路阻抗表] ( [type] TEXT NOT NULL, [kv3r0in] REAL, [kv3x0in] REAL, [kv3r0] REAL, [kv3x0] REAL, [kv6r0] REAL, [kv6x0] REAL, [kv10r0] REAL, [kv10x0] REAL, [kv10r0up] REAL, [kv10x0up] REAL, [section] REAL, [category] TEXT, [state] INTEGER DEFAULT 0, [低压调用] INTEGER DEFAULT 0, [排序] INTEGER);
+CREATE TRIGGER [线路阻抗表_排序] AFTER INSERT ON [线路阻抗表] WHEN NEW.[排序] IS NULL BEGIN UPDATE [线路阻抗表] SET [排序] = (SELECT IFNULL(MAX([排序]), 0) + 1 FROM [线路阻抗表]) WHERE rowid = NEW.rowid; END;
 -- positional insert ZBMag.cs:169 (type,category,ue,se,typename,'0'); typename in ('煤电钻综保','照明综保')
 CREATE TABLE [综保] ( [type] TEXT NOT NULL, [category] TEXT, [ue] REAL, [se] REAL, [typename] TEXT, [state] INTEGER DEFAULT 0);
 -- column-list insert QuyuForm.Extended.cs:157 (no manager form in repo)
@@ -1967,7 +1968,7 @@ INSERT INTO [综保] VALUES ('ZBZ-4.0M/1140','ZBZ',1.14,4,'照明综保',0);
 --   category, state, 低压调用, 排序); r0/x0 in Ω/km. Forms pick the column pair by voltage (<6 kV: kv3*in, 6: kv6*,
 --   10: kv10*, >10: kv10*up) and list only rows with a non-zero x0 there; LV lists need 低压调用=1.
 -- '经验值': average reactances (R neglected) used by GkForm and the 工程算法 (overhead 0.32-0.4, cable 0.06-0.12 Ω/km).
-INSERT INTO [线路阻抗表] VALUES ('架空线路',0,0.32,NULL,NULL,0,0.38,0,0.38,0,0.4,NULL,'经验值',0,0,1);
+INSERT INTO [线路阻抗表] VALUES ('架空线',0,0.32,NULL,NULL,0,0.38,0,0.38,0,0.4,NULL,'经验值',0,0,1);
 INSERT INTO [线路阻抗表] VALUES ('电缆线路',0,0.06,NULL,NULL,0,0.08,0,0.08,0,0.12,NULL,'经验值',0,0,2);
 -- '铜芯': copper mine rubber cables (MY/MYP, MZ for 127 V drills and lighting, MzbForm: section<10), 65 °C.
 INSERT INTO [线路阻抗表] VALUES ('MZ-3×2.5',8.64,0.104,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,2.5,'铜芯',0,1,3);

@@ -68,6 +68,6 @@ namespace PSDesigner
         public static string showDaoChu = "0";
         public static string showByqXl = "0";
         public static string showDlbyq = "1";
-        public static string showRt = "0";
+        public static string showRt = "1";
     }
 }

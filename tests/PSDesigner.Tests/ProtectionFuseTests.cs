@@ -13,11 +13,10 @@ namespace PSDesigner.Tests
     {
         /// <summary>
         /// Starts the program, saves the basic settings in the 基本设置 document it opened, then opens a form
-        /// through its menu entry (熔体 shows when its flag is set).
+        /// through its menu entry.
         /// </summary>
         private static BaseForm Open(string text)
         {
-            GlobalVariables.showRt = "1";
             MainForm main = App.Start();
             main.OpenForm("基本设置").Press("btnSave_Click");
             return Show(main, text);
