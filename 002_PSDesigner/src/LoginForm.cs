@@ -79,6 +79,7 @@ namespace PSDesigner
 							this.Hide();
 							Program.mainForm = new MainForm();
 							Program.mainForm.ShowDialog();
+							this.Close();
 						}
 					}
 				}

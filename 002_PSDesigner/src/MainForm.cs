@@ -48,6 +48,8 @@ namespace PSDesigner
             new ProjectWindow(this).Show(dockPanel, DockState.DockLeft);
             quyuForm = new QuyuForm();
             quyuForm.Show(dockPanel, DockState.DockBottom);
+            // 登录后主窗口以对话框打开（Mono 的 ShowDialog 禁用此前已显示的窗体，包括这两个停靠窗口）
+            this.Shown += delegate { foreach (IDockContent pane in dockPanel.Contents) pane.DockHandler.Form.Enabled = true; };
             WorkAreaChanged();
         }
 
@@ -135,7 +137,6 @@ namespace PSDesigner
             this.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.Text = "煤矿供电设计";
             this.WindowState = FormWindowState.Maximized;
-            this.FormClosed += new FormClosedEventHandler(this.MainForm_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -311,20 +312,6 @@ namespace PSDesigner
             GlobalVariables.gongcheng = menuGongcheng.Checked ? "1" : "0";
             SQLiteHelper.ExecuteScalarDirect("delete from Selected where 工作区id=@id and name='工程算法'", new object[] { GlobalVariables.QUYU_ID });
             SQLiteHelper.ExecuteScalarDirect("insert into Selected values (@id,'工程算法',@value)", new object[] { GlobalVariables.QUYU_ID, GlobalVariables.gongcheng });
-        }
-
-        /// <summary>
-        /// 关闭主窗口即退出程序（登录后主窗口以对话框打开，隐藏的登录窗口一并关闭）
-        /// </summary>
-        private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-            {
-                if (form is LoginForm)
-                {
-                    form.Close();
-                }
-            }
         }
     }
 }

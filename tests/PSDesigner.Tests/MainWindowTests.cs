@@ -329,5 +329,40 @@ namespace PSDesigner.Tests
                 Assert.Equal(Documents(main).Length, main.Get<List<ToolStripMenuItem>>("formMenus").Count(x => x.Available));
             });
         }
+
+        [Fact]
+        public void LoginShowsTheMainWindowWithUsablePanesAndClosingItEndsTheLogin()
+        {
+            Exception error = null;
+            LoginForm login = null;
+            Ui.Run(() =>
+            {
+                App.CloseAll();
+                Ui.Reset();
+                TestDb.Fresh();
+                login = new LoginForm();
+                login.Show();
+                Ui.WhenShown(f => f is MainForm, f =>
+                {
+                    try
+                    {
+                        QuyuForm quyu = f.Get<QuyuForm>("quyuForm");
+                        Assert.All(new Control[] { quyu, ProjectWindow.projectWin.treeViewPrj }.Concat(quyu.Controls.Cast<Control>().SelectMany(Ui.All)), c => Assert.True(c.Enabled, c.Name));
+                        quyu.SetText("txtName", "区一");
+                        quyu.Get<Button>("btnAdd").PerformClick();
+                        quyu.Get<Button>("btnSelect").PerformClick();
+                        Assert.Equal(WorkAreaId("区一"), GlobalVariables.QUYU_ID);
+                    }
+                    catch (Exception ex) { error = ex; }
+                    f.Get<MenuStrip>("menuStrip").Items.Cast<ToolStripMenuItem>().First().DropDownItems.Cast<ToolStripItem>().Single(x => x.Text == "退出").PerformClick();
+                });
+                login.SetText("cmbUser", "admin");
+                login.SetText("txtPsw", "admin");
+                login.Get<Button>("btnLgn").PerformClick();
+                Ui.Pump();
+            });
+            Assert.Null(error);
+            Assert.True(login.IsDisposed);
+        }
     }
 }
