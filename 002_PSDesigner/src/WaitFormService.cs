@@ -14,6 +14,7 @@ namespace PSDesigner
         private Thread waitThread;//线程对象
         private static readonly object syncLock = new object();//锁对象
         public FormProgress waitForm;
+        private volatile bool shown;//等待窗口已在其线程上显示完毕
 
         /// <summary>
         /// 生成并显示一个等待窗口。
@@ -72,6 +73,7 @@ namespace PSDesigner
         public void CreateForm(string message)
         {
             //我么新开线程运行对象，所以在这里new WaitForm
+            shown = false;
             waitThread = new Thread(
                 new ThreadStart(() => 
                 {
@@ -85,6 +87,7 @@ namespace PSDesigner
                     }
                     // The form is created and run on the new thread, so its handle, and therefore
                     // the target of Invoke, belongs to that thread.
+                    waitForm.Shown += delegate { shown = true; };
                     System.Windows.Forms.Application.Run(waitForm);
                 }));
             // A background thread does not keep the process alive if the popup is never closed.
@@ -103,12 +106,13 @@ namespace PSDesigner
             {
                 try
                 {
-                    // waitForm is assigned on the other thread, so a close right after create
-                    // waits 1 s for it. Any exception here is caught, including the case where the
-                    // form still does not exist.
-                    if (waitForm == null)
+                    // The popup is created and shown on the other thread; closed before it has
+                    // shown, it would be disposed while that thread still shows it. A close right
+                    // after create waits for it, up to 10 s. Any exception here is caught,
+                    // including the case where the form still does not exist.
+                    for (int i = 0; i < 1000 && !shown; i++)
                     {
-                        Thread.Sleep(1000);
+                        Thread.Sleep(10);
                     }
                     waitForm.MyClose();
                     waitForm.Dispose();

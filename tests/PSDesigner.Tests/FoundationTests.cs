@@ -120,5 +120,20 @@ namespace PSDesigner.Tests
             Assert.Equal("", Common.CheckAddCount(0, GlobalVariables.addCount));
             Assert.Equal("当前为试用版，只允许添加一条数据，请联系厂家购买正式版。", Common.CheckAddCount(1, GlobalVariables.addCount));
         }
+
+        /// <summary>The forms' update-all-data calls close the wait popup as soon as their work is done.</summary>
+        [Fact]
+        public void WaitPopupClosedRightAfterItOpensLeavesTheProgramRunning()
+        {
+            Ui.Run(() =>
+            {
+                for (int i = 0; i < 30; i++)
+                {
+                    WaitFormService.CreateWaitForm("正在更新所有数据，请稍后……");
+                    WaitFormService.CloseWaitForm();
+                }
+            });
+            Ui.Run(() => Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FormProgress));
+        }
     }
 }

@@ -15,11 +15,14 @@ namespace PSDesigner.Tests
     /// <summary>
     /// Runs test code on one UI thread with a message loop, so forms, modal dialogs and timers work
     /// under Mono. A timer on that thread closes message boxes (recording their text) and runs the
-    /// callbacks waiting for a modal form to show.
+    /// callbacks waiting for a modal form to show. An exception in an event handler fails the running
+    /// test: left to Mono, it would end every message loop (Application.Exit), this thread's too.
     /// </summary>
     public static class Ui
     {
         private static Form host;
+        private static Thread thread;
+        private static Exception handlerError;
         private static System.Windows.Forms.Timer watcher;
         private static readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> onShown = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         private static readonly FieldInfo MsgText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -35,11 +38,20 @@ namespace PSDesigner.Tests
         {
             EnsureThread();
             Exception error = null;
-            host.Invoke((MethodInvoker)delegate
+            IAsyncResult done = host.BeginInvoke((MethodInvoker)delegate
             {
                 try { action(); }
                 catch (Exception ex) { error = ex; }
             });
+            while (!done.AsyncWaitHandle.WaitOne(1000))
+            {
+                if (!thread.IsAlive)
+                {
+                    throw new Exception("the UI thread has ended");
+                }
+            }
+            error = error ?? handlerError;
+            handlerError = null;
             if (error != null)
             {
                 throw new Exception("on the UI thread: " + error.Message, error);
@@ -95,10 +107,11 @@ namespace PSDesigner.Tests
             }
             ManualResetEvent ready = new ManualResetEvent(false);
             Exception startError = null;
-            Thread thread = new Thread(() =>
+            thread = new Thread(() =>
             {
                 try
                 {
+                    Application.ThreadException += (s, e) => handlerError = e.Exception;
                     host = new Form { ShowInTaskbar = false, Opacity = 0 };
                     IntPtr handle = host.Handle;
                     watcher = new System.Windows.Forms.Timer { Interval = 50 };
