@@ -289,7 +289,7 @@ namespace PSDesigner
             // Ue is refreshed from the parameter form so the report uses the current working
             // voltage. Every later CalcEventSC call relies on this field too.
             Ue = CshForm.paramData.Ue;
-            string strSQL = "SELECT * FROM 校验_高压开关短路校验_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + EscapeSql(orgNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
+            string strSQL = "SELECT * FROM 校验_高压开关短路校验_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + EscapeSql(newNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
             DataTable dt = SQLiteHelper.ExecuteDataSet(strSQL);
             string jskgcjl1 = "", jskgcjl2 = "", jskgcjl3 = "", jskgcjl4 = "";
             // Builds the text of the calculation steps for the report. Parallel lines appear as
@@ -1332,8 +1332,8 @@ namespace PSDesigner
             {
                 try
                 {
-                    // Lines are deleted by the current txtNo, not strNo. If the number was
-                    // renamed, the old number's line rows are left behind.
+                    // The old number's line rows go first, so a rename leaves none behind.
+                    SQLiteHelper.ExecuteScalarDirect("DELETE FROM 校验_高压开关短路校验_线路 WHERE 编号=@no AND 工作区id=@id", new object[] { strNo, GlobalVariables.QUYU_ID });
                     UpdateLineDB();
                     UpdateDBData(strNo);
                     tran.Commit();

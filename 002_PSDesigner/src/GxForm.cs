@@ -1096,12 +1096,12 @@ select * from   (
             {
                 if (!UpdateDataCheck())
                     return;
+                if (MessageBox.Show("确定要修改当前高压线路吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                    return;
                 if (CheckOtherInUse("E"))
                 {
                     return;
                 }
-                if (MessageBox.Show("确定要修改当前高压线路吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
-                    return;
                 string strNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
                 if (strNo != txtNo.Text)
                 {
@@ -1141,8 +1141,8 @@ select * from   (
             else
             {//更新数据库中的外表
                 // When the record is renamed, rows in 校验_高压回路电压损失 that reference it are renamed
-                // here. This happens before the confirmation prompt in btnEdit_Click and before
-                // the record itself is updated.
+                // here, after the confirmation prompt in btnEdit_Click and before the record itself
+                // is updated.
                 if (strNo != txtNo.Text)
                 {
                     Utility.UpdateDataByStrNo("校验_高压回路电压损失", "高压线路编号", strNo, txtNo.Text, "");

@@ -254,6 +254,25 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void GxFormRenameAnsweredCancelKeepsTheCircuitsReference()
+        {
+            Run(main =>
+            {
+                Form hl = Open(main, "高压回路");
+                Form gx = Open(main, "高压线路");
+                AddGx(gx, "G1", "1.5", "1000", "800");
+                hl.SetText("txtNo", "H1");
+                hl.Press("btnAdd_Click");
+                gx.SetText("txtNo", "G1a");
+                Ui.Confirm = false;
+                gx.Press("btnEdit_Click");
+                Ui.Pump();
+                Assert.Equal("G1", TestDb.Query("select 编号 from 校验_高压线路").Rows[0][0]);
+                Assert.Equal("G1", TestDb.Query("select 高压线路编号 from 校验_高压回路电压损失 where 编号='H1'").Rows[0][0]);
+            });
+        }
+
+        [Fact]
         public void GKDrdlFormComputesTheEarthFaultCurrentFromTheLineCatalogue()
         {
             Run(main =>
@@ -347,6 +366,22 @@ namespace PSDesigner.Tests
                 xt.Press("btnDel_Click");
                 Ui.Pump();
                 Assert.Equal(0, Count("select count(*) from 系统电抗") + Count("select count(*) from 系统电抗_线路") + Count("select count(*) from 系统电抗_其他"));
+            });
+        }
+
+        [Fact]
+        public void XtdkFormGridShowsEachModeUnderItsCaption()
+        {
+            Run(main =>
+            {
+                Form xt = Open(main, "系统电抗计算");
+                xt.SetText("txtNo", "X1");
+                xt.SetText("txtbXxmin", "0.4");
+                xt.SetText("txtbXxmax", "0.5");
+                xt.Press("btnAdd_Click");
+                // the form's 最大运行 box is BXxmin, its 最小运行 box BXxmax
+                Assert.Equal(0.4, Grid(xt).Rows[0].Cells["一次侧最大运行"].Value);
+                Assert.Equal(0.5, Grid(xt).Rows[0].Cells["一次侧最小运行"].Value);
             });
         }
     }

@@ -180,5 +180,26 @@ namespace PSDesigner.Tests
                 Assert.Equal(0L, Cell("select count(*) from 校验_电容器保护"));
             });
         }
+
+        [Fact]
+        public void CapacitorProtectionLoadsTheOverloadFactorBack()
+        {
+            Ui.Run(() =>
+            {
+                GKDrqForm f = Open<GKDrqForm>("电容器保护");
+                f.SetText("txtNo", "C1");
+                f.SetText("txtPes", "1000");
+                f.SetText("txtOLIdz2", "5");
+                f.SetText("txtOCId2", "8");
+                f.SetText("txtQBIdz2", "20");
+                string iz = f.Get<Control>("txtOCIz").Text;
+                f.Press("btnAdd_Click");
+                f.Press("btnClear_Click");
+                f.Call("dataGridView_CellClick", null, null);
+                // 过负荷系数 (default 1.3) comes back from its own column, not the 可靠系数 (1.2)
+                Assert.Equal(1.3m, f.Get<NumericUpDown>("udOCK1").Value);
+                Assert.Equal(iz, f.Get<Control>("txtOCIz").Text);
+            });
+        }
     }
 }

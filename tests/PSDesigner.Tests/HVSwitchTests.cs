@@ -254,5 +254,43 @@ namespace PSDesigner.Tests
                 Assert.Empty(TestDb.Query("select * from 校验_高压开关短路校验").Rows);
             });
         }
+
+        /// <summary>Opens 高压短路校验 with one 2 km line of the given type (index in the list) and adds it as K1.</summary>
+        private static GkdlForm AddShortCircuitCheck(int lineType)
+        {
+            GkdlForm form = Open<GkdlForm>("高压短路校验");
+            form.Press("btnAddHV_Click");
+            var line = form.Get<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>>>("lstLineCtl")[0].Value;
+            ((ComboBox)line[0]).SelectedIndex = lineType;
+            line[1].Text = "2";
+            form.SetText("txtNo", "K1");
+            form.Press("btnAdd_Click");
+            return form;
+        }
+
+        [Fact]
+        public void ShortCircuitCheckRenameMovesItsLineRows()
+        {
+            Ui.Run(() =>
+            {
+                GkdlForm form = AddShortCircuitCheck(1);
+                form.SetText("txtNo", "K2");
+                form.Press("btnEdit_Click");
+                Assert.Empty(TestDb.Query("select * from 校验_高压开关短路校验_线路 where 编号='K1'").Rows);
+                Assert.Single(TestDb.Query("select * from 校验_高压开关短路校验_线路 where 编号='K2'").Rows);
+                Assert.NotEqual("", TestDb.Query("select 电缆计算过程 from 校验_高压开关短路校验_其他 where 编号='K2'").Rows[0][0]);
+            });
+        }
+
+        [Fact]
+        public void ShortCircuitCheckCountsAnOverheadLineAsOverhead()
+        {
+            Ui.Run(() =>
+            {
+                // the first type listed is the shipped overhead line
+                AddShortCircuitCheck(0);
+                Assert.Equal("1", TestDb.Query("select 架空线存在 from 校验_高压开关短路校验_其他 where 编号='K1'").Rows[0][0]);
+            });
+        }
     }
 }

@@ -794,9 +794,7 @@ namespace PSDesigner.FormManage
                 if (chkOverCurrent.Checked)
                 {
                     udOCK.Value = Convert.ToDecimal(dr["过流可靠系数"].ToString());
-                    // Both up-downs are loaded from the reliability column. The overload-factor
-                    // column saved from udOCK1 is not read back.
-                    udOCK1.Value = Convert.ToDecimal(dr["过流可靠系数"].ToString());
+                    udOCK1.Value = Convert.ToDecimal(dr["过流过负荷系数"].ToString());
                     txtOCId2.Text = dr["过流整定值"].ToString();
                     udOCMS.Value = Convert.ToDecimal(dr["过流最小灵敏度"].ToString());
                     udOCTime.Value = Convert.ToDecimal(dr["过流时限"].ToString());

@@ -1964,7 +1964,7 @@ namespace PSDesigner.FormManage
 
 		private void LoadDBGridData()
 		{
-			string cmdText = string.Format("SELECT 编号,sj 基准容量,ue 额定电压,uj1 基准电压,Ij1 基准电流,BXxmax 一次侧最大运行,BXxmin 一次侧最小运行,Seb 主变容量,uz 阻抗压降,Uj2 二次侧基准电压,Round(bRXmin,4) 二次侧最大运行,Round(bRXmax,4) 二次侧最小运行 FROM 系统电抗 WHERE 工作区id=" + GlobalVariables.QUYU_ID.ToString(), Array.Empty<object>());
+			string cmdText = string.Format("SELECT 编号,sj 基准容量,ue 额定电压,uj1 基准电压,Ij1 基准电流,BXxmin 一次侧最大运行,BXxmax 一次侧最小运行,Seb 主变容量,uz 阻抗压降,Uj2 二次侧基准电压,Round(bRXmin,4) 二次侧最大运行,Round(bRXmax,4) 二次侧最小运行 FROM 系统电抗 WHERE 工作区id=" + GlobalVariables.QUYU_ID.ToString(), Array.Empty<object>());
 			this.dataSetView = DBUtility.SQLiteHelper.ExecuteDataSet(cmdText, null);
 			this.dataGridView.DataSource = this.dataSetView.Tables[0];
 		}
