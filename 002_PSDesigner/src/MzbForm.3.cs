@@ -279,12 +279,10 @@ namespace PSDesigner
                 udnq.Value = Convert.ToDecimal(dr["最大启动电流倍数"].ToString());
                 udK.Value = Convert.ToDecimal(dr["一次侧熔体可靠系数"].ToString());
                 udKr.Value = Convert.ToDecimal(dr["一次侧熔体不熔化系数"].ToString());
-                txtIdz2.Text = dr["一次侧熔体整定值"].ToString();
-                udKm.Value = Convert.ToDecimal(dr["一次侧熔体灵敏度校验基准"].ToString());
                 chkRTType.Checked = (dr["一次侧熔体确定熔体型号"].ToString() == "1");
 
-                // The fuse model and breaking-capacity check are restored only when the
-                // fixed-model flag is set, mirroring how UpdateDBData saved them.
+                // The fuse model is restored only when the fixed-model flag is set, mirroring how
+                // UpdateDBData saved it.
                 if (chkRTType.Checked)
                 {
                     try
@@ -296,15 +294,16 @@ namespace PSDesigner
                     {
 
                     }
-                    chkCheck.Checked = (dr["一次侧熔体校验分断能力"].ToString() == "1");
                 }
+                chkCheck.Checked = (dr["一次侧熔体校验分断能力"].ToString() == "1");
+                // The settings come after the check boxes and fuse types, whose handlers overwrite them.
+                txtIdz2.Text = dr["一次侧熔体整定值"].ToString();
+                udKm.Value = Convert.ToDecimal(dr["一次侧熔体灵敏度校验基准"].ToString());
 
                 chkZD2.Checked = (dr["二次侧熔体整定二次侧熔体"].ToString() == "1");
                 if (chkZD2.Checked)
                 {
                     udRT2Kr.Value = Convert.ToDecimal(dr["二次侧熔体不熔化系数"].ToString());
-                    txtRT2Idz2.Text = dr["二次侧熔体整定值"].ToString();
-                    udRT2Km.Value = Convert.ToDecimal(dr["二次侧熔体灵敏度校验基准"].ToString());
                     chkRT2Type.Checked = (dr["二次侧熔体确定熔体型号"].ToString() == "1");
                     if (chkRT2Type.Checked)
                     {
@@ -318,6 +317,8 @@ namespace PSDesigner
 
                         }
                     }
+                    txtRT2Idz2.Text = dr["二次侧熔体整定值"].ToString();
+                    udRT2Km.Value = Convert.ToDecimal(dr["二次侧熔体灵敏度校验基准"].ToString());
                 }
                 chkYD.Checked = (dr["变压器YD接线"].ToString() == "1"? true:false);
 

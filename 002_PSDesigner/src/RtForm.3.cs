@@ -708,15 +708,11 @@ namespace PSDesigner
 
                 //不熔化系数
                 this.udKr.Value = Convert.ToDecimal(dr["不熔化系数"].ToString());
-                //整定值
-                this.txtIdz2.Text = dr["整定值"].ToString();
-                //灵敏度校验基准
-                this.udKm.Value = Convert.ToDecimal(dr["灵敏度校验基准"].ToString());
 
                 //确定熔体型号
                 this.chkRTType.Checked = dr["确定熔体型号"].ToString() == "1";
-                // The fuse series, type and breaking-capacity flag are loaded only when a fuse
-                // type was fixed, which mirrors how they were saved as empty otherwise.
+                // The fuse series and type are loaded only when a fuse type was fixed, which
+                // mirrors how they were saved as empty otherwise.
                 if (this.chkRTType.Checked)
                 {
                     //熔体型号
@@ -728,9 +724,14 @@ namespace PSDesigner
                     catch (Exception)
                     {
                     }
-                    //校验分断能力
-                    this.chkCheck.Checked = dr["校验分断能力"].ToString() == "1";
                 }
+                //校验分断能力
+                this.chkCheck.Checked = dr["校验分断能力"].ToString() == "1";
+                // The setting comes after the check boxes and fuse type, whose handlers overwrite it.
+                //整定值
+                this.txtIdz2.Text = dr["整定值"].ToString();
+                //灵敏度校验基准
+                this.udKm.Value = Convert.ToDecimal(dr["灵敏度校验基准"].ToString());
 
                 //线路信息
                 GlobalVariables.defaultValue = "0";

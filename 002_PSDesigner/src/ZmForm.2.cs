@@ -628,6 +628,7 @@ namespace PSDesigner
                 chkZD2.Checked = row["二次侧熔体整定二次侧熔体"].ToString() == "1";
                 cbKG.Checked = row["整定开关"].ToString() == "1";
                 chkKG2.Checked = row["二次侧开关整定"].ToString() == "1";
+                chkCheck.Checked = row["一次侧熔体校验分断能力"].ToString() == "1";
 
                 //一次侧熔体部分数据
                 if (cbRT.Checked)
@@ -646,7 +647,6 @@ namespace PSDesigner
                             cmbRTType.SelectedIndex = cmbRTType.FindStringExact(row["一次侧熔体熔体型号"].ToString());
                         }
                         catch { }
-                        chkCheck.Checked = row["一次侧熔体校验分断能力"].ToString() == "1";
                     }
                     // The setting is set after the type is chosen, so the saved value is what
                     // remains in the box.

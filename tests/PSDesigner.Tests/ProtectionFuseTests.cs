@@ -278,5 +278,39 @@ namespace PSDesigner.Tests
                 Assert.Empty(Rows("校验_照明综保").Rows);
             });
         }
+        /// <summary>
+        /// A record loaded after one with a fixed fuse type and 校验分断能力 keeps its settings and its own
+        /// 校验分断能力: 修改 without changes stores the same row.
+        /// </summary>
+        [Theory]
+        [InlineData("熔体", "校验_熔体")]
+        [InlineData("煤综保", "校验_煤综保")]
+        [InlineData("照明综保", "校验_照明综保")]
+        public void ReloadAfterAFixedFuseTypeKeepsTheStoredRecord(string text, string table)
+        {
+            Ui.Run(() =>
+            {
+                BaseForm f = Open(text);
+                object[] Stored() => Rows(table).Select("编号='A'").Single().ItemArray;
+                f.SetText("txtNo", "A");
+                f.SetText("txtPes", "3");
+                if (text == "照明综保") f.Get<CheckBox>("cbRT").Checked = true; else f.SetText("txtPed", "1.2");
+                f.SetText("txtIdz2", "6");
+                if (text != "熔体") f.SetText("txtRT2Idz2", "15");
+                f.Press("btnAdd_Click");
+                object[] stored = Stored();
+                f.SetText("txtNo", "B");
+                f.Get<CheckBox>("chkRTType").Checked = true;
+                f.Get<CheckBox>("chkCheck").Checked = true;
+                if (text == "煤综保") f.Get<CheckBox>("chkRT2Type").Checked = true;
+                f.Press("btnAdd_Click");
+                DataGridView grid = f.Get<DataGridView>("dataGridView");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["dvNo"].Value.Equals("A")).Cells[0];
+                f.Call("dataGridView_CellClick", null, null);
+                Assert.Equal("6", Text(f, "txtIdz2"));
+                f.Press("btnEdit_Click");
+                Assert.Equal(stored, Stored());
+            });
+        }
     }
 }
