@@ -24,8 +24,10 @@ namespace PSDesigner.Tests
 
         private static BaseForm Show(MainForm main, string text)
         {
-            object entry = main.Get<System.Collections.IList>("entries").Cast<object>().Single(e => e.Get<string>("Text") == text);
-            Assert.True(entry.Get<Func<bool>>("Visible")());
+            ToolStripMenuItem item = main.Get<List<ToolStripMenuItem>>("formMenus").Single(x => x.Text == text);
+            Assert.True(item.Available);
+            Assert.Equal("低压", item.OwnerItem.Text);
+            item.PerformClick();
             BaseForm form = (BaseForm)main.OpenForm(text);
             Assert.Equal(text, form.Text);
             Ui.Pump();
