@@ -364,7 +364,7 @@ namespace PSDesigner
             // The inner join on 线路阻抗表 keeps only segments whose type has a row with state=0, so
             // unmatched segments never reach the report.
             string sql_Line = "SELECT * FROM 校验_高压线路保护_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]=@no AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
-            DataTable dt_line = QueryByNo(sql_Line, orgNo).Tables[0];
+            DataTable dt_line = QueryByNo(sql_Line, newNo).Tables[0];
             string dlktqx = "";
             string dlst = "";
             string HdhDlst = "";

@@ -95,7 +95,7 @@ namespace PSDesigner.Tests
                 Assert.Equal(new[] { "L2" }, TestDb.Query("select 编号 from 校验_高压线路保护").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
                 Assert.Equal(6.0, TestDb.Query("select 短路整定值 from 校验_高压线路保护").Rows[0][0]);
                 Assert.Equal(2, TestDb.Query("select * from 校验_高压线路保护_线路 where 编号='L2'").Rows.Count);
-                Assert.Single(TestDb.Query("select * from 校验_高压线路保护_其他 where 编号='L2'").Rows);
+                Assert.NotEqual("", TestDb.Query("select 电缆计算过程 from 校验_高压线路保护_其他 where 编号='L2'").Rows.Cast<DataRow>().Single()[0]);
                 Assert.Equal("L2", form.Get<DataGridView>("dataGridView").Rows[0].Cells[0].Value);
 
                 Ui.Confirm = false;
