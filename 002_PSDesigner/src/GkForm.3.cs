@@ -291,14 +291,13 @@ namespace PSDesigner
                 }
 
                 double dK = (double)udLDK.Value;
-                // The first two error terms are entered in percent and converted to fractions. The
-                // third is used as entered.
+                // The three error terms are entered in percent and converted to fractions.
                 double dI = (double)udLDdI.Value / 100;
                 double dx = (double)udLDdx.Value / 100;
-                double dz = (double)udLDdz.Value;
+                double dz = (double)udLDdz.Value / 100;
 
                 txtLDI3max.Text = string.Format("{0:#0.##}", I3max);
-                // For example, 10% + 5% + dz = 0.05 make (0.1 + 0.05 + 0.05)·I3max = 0.2·I3max.
+                // For example, 10% + 5% + 5% make (0.1 + 0.05 + 0.05)·I3max = 0.2·I3max.
                 double dI3max = (dI + dx + dz) * I3max;
                 double dIz = dK * dI3max / Ki;
                 txtLDIz.Text = string.Format("{0:#0.##}", dIz);

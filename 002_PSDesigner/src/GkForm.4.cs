@@ -554,8 +554,9 @@ namespace PSDesigner
         private void btnDelLine_Click(object sender, EventArgs e)
         {
             List<Control> lstLine = lstLineCtl[(Button)sender];
-            // The remaining rows are packed upward again in the dictionary's key order.
-            lstLineCtl.Remove((Button)sender);
+            // The remaining rows are packed upward again in the dictionary's key order. The
+            // dictionary is rebuilt without the row, so no freed slot is reused by a later line.
+            lstLineCtl = lstLineCtl.Where(p => p.Key != sender).ToDictionary(p => p.Key, p => p.Value);
             foreach(Control control in lstLine)
             {
                 pnlLineTemplate.Controls.Remove(control);
@@ -760,7 +761,7 @@ namespace PSDesigner
                     double Xc = Convert.ToDouble(CshForm.paramData.Xr);
                     double Ier = Convert.ToDouble(CshForm.paramData.Ier);
                     //标么值
-                    bXr = Xc / 100 * Ue / (Math.Pow(3, 0.5) * Ier) * Sj / (Math.Pow(Uj, 2));
+                    bXr = Xc / 100 * Ue / (Math.Pow(3, 0.5) * Ier) * Sj * 1000 / (Math.Pow(Uj, 2));
                 }
                 else
                 {

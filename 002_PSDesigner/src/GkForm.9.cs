@@ -228,6 +228,7 @@ namespace PSDesigner
             this.txtTSIdz2.Size = new System.Drawing.Size(80, 23);
             this.txtTSIdz2.TabIndex = 327;
             this.txtTSIdz2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTSIdz2.TextChanged += new System.EventHandler(this.TSMain_ValueChanged);
             // 
             // label111
             // 

@@ -9,12 +9,14 @@ namespace PSDesigner.Tests
 {
     public class GkFormTests
     {
-        private static GkForm Open()
+        private static GkForm Open(bool reactor = false)
         {
             // 高压开关 shows when its flag is set; 基本设置 is saved first, as a user does in a new work area
             GlobalVariables.isShowGK = "1";
             MainForm main = App.Start();
-            main.OpenForm("基本设置").Press("btnSave_Click");
+            Form csh = main.OpenForm("基本设置");
+            csh.Get<CheckBox>("chkReactor").Checked = reactor;
+            csh.Press("btnSave_Click");
             GkForm form = (GkForm)main.OpenForm("高压开关");
             Ui.Pump();
             return form;
@@ -165,6 +167,59 @@ namespace PSDesigner.Tests
                 Ui.WhenShown(f => f is Gk2Form, f => { rows = ((Form)f).Controls.OfType<DataGridView>().Single().Rows.Count; f.Close(); });
                 form.Press("btnPe_Click");
                 Assert.Equal(1, rows);
+            });
+        }
+
+        [Fact]
+        public void ReactorCountsItsPerUnitReactance()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open(true);   // 基本设置 default reactor: 6 %, 500 A at 10 kV
+                form.Get<ComboBox>("cmbLineEndType").SelectedItem = "电抗器";
+                form.Press("btnLineEndType_Click");
+                Assert.Equal("3377", form.Get<TextBox>("txtI3max").Text);   // 5500/(1+0.6284)
+            });
+        }
+
+        [Fact]
+        public void LongitudinalErrorTermIsAPercent()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                Fill(form, "G1");
+                Assert.Equal("19.53", form.Get<TextBox>("txtLDIz").Text);   // (10 % + 5 % + 5 %)·I3max·K/Ki
+            });
+        }
+
+        [Fact]
+        public void TransverseSettingTypedLastIsCalculated()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                Fill(form, "G1");
+                form.Get<CheckBox>("chkTransverse").Checked = true;
+                form.SetText("txtTSIdz2", "5");
+                Assert.Equal("200", form.Get<TextBox>("txtTSIdz").Text);
+            });
+        }
+
+        [Fact]
+        public void EditAfterReloadKeepsTheLineOrder()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                Fill(form, "G1");
+                form.Press("btnLineEndType_Click");
+                form.Get<Dictionary<Button, List<Control>>>("lstLineCtl").Values.Last()[1].Text = "3";
+                form.Press("btnAdd_Click");
+                form.Call("dataGridView_CellClick", form.Get<DataGridView>("dataGridView"), new DataGridViewCellEventArgs(0, 0));
+                form.Press("btnEdit_Click");
+                DataTable lines = TestDb.Query("SELECT 线路长度 FROM 高压开关计算_线路 ORDER BY rowid");
+                Assert.Equal(new[] { 2.0, 3.0 }, lines.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0])));
             });
         }
     }
