@@ -698,6 +698,10 @@ namespace PSDesigner
                 }
 
                 DataRow dr = dsCS.Rows[0];
+                // defaultValue stays "0" while saved values are pushed into the controls, so a
+                // recalculated Iz does not overwrite a stored setting, then goes back to "1" after
+                // the recalculation.
+                GlobalVariables.defaultValue = "0";
                 rdoOK.Checked = (dr["添加校验"].ToString() == "1");
                 rdoNG.Checked = !rdoOK.Checked;
 
@@ -758,10 +762,6 @@ namespace PSDesigner
                     udSLoad.Value = Convert.ToDecimal(dr["倍数"].ToString());
                 }
                 udSKm.Value = Convert.ToDecimal(dr["灵敏度校验基准"].ToString());
-
-                // defaultValue stays "0" while saved values are pushed into the controls, then
-                // goes back to "1" after the recalculation.
-                GlobalVariables.defaultValue = "0";
 
                 //加载线路
                 LoadLineDB();

@@ -640,6 +640,10 @@ namespace PSDesigner
                 }
 
                 DataRow dr = dt.Rows[0];
+                // defaultValue is "0" while the stored values and the line panels are loaded, so a
+                // recalculated Iz does not overwrite the stored setting, and is set back to "1" once
+                // loading ends.
+                GlobalVariables.defaultValue = "0";
                 rdoOK.Checked = dr["添加校验"].ToString() == "1";
                 // The two radio buttons are exclusive: a stored "1" means an already-checked
                 // transformer, and anything else means a transformer chosen by series and type.
@@ -701,9 +705,6 @@ namespace PSDesigner
                 #endregion
 
                 #region 加载线路
-                // defaultValue is "0" while the line panels are rebuilt from the database and is
-                // set back to "1" once loading ends.
-                GlobalVariables.defaultValue = "0";
                 LoadLineDB();
                 // Reactor visibility is set after the lines load and before the relayout, so the
                 // layout includes or leaves out the reactor panel.

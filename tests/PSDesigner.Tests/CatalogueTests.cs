@@ -104,6 +104,23 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void TransformerTableRefusesParametersWithNoReactance()
+        {
+            Ui.Run(() =>
+            {
+                BYQMag mag = OpenByqMag(App.Start());
+                FillTransformer(mag, "KBSG", "KBSG-BAD");
+                // Ur = Dp/(10·Seb) = 999.99 % > Uz: Ux = √(Uz² − Ur²) is NaN
+                mag.SetText("txtSeb", "10");
+                mag.SetText("txtUz", "4");
+                mag.SetText("txtDp", "99999");
+                mag.Press("btnAdd_Click");
+                Assert.Empty(Transformer("KBSG-BAD").Rows);
+                Assert.Equal("请核对变压器参数，尤其短路损耗是否过大", mag.Get<ErrorProvider>("errorProvider3").GetError(mag.Get<Control>("txtUx")));
+            });
+        }
+
+        [Fact]
         public void TransformerTableExportsAWorkbookWithTheListedRows()
         {
             string dir = Path.Combine(Path.GetTempPath(), "psd-export-" + Guid.NewGuid().ToString("N"));
@@ -231,6 +248,25 @@ namespace PSDesigner.Tests
                 grid.Rows[2].Selected = true;
                 mag.Press("btnMoveDown_Click");
                 Assert.Contains("只支持连续行选择！", Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void ImpedanceTableSortsANewRowLastAndMovesIt()
+        {
+            Ui.Run(() =>
+            {
+                XLZKMag mag = (XLZKMag)App.Start().OpenForm("线路阻抗表");
+                mag.SetText("cmbCategory", "铜芯");
+                mag.SetText("cmbType", "MY-3×300");
+                mag.Press("btnAdd_Click");
+                DataGridView grid = mag.Get<DataGridView>("dataGridView1");
+                int last = grid.Rows.Count - 1;
+                Assert.Equal("MY-3×300", grid.Rows[last].Cells["线路类型"].Value);
+                grid.ClearSelection();
+                grid.Rows[last].Selected = true;
+                mag.Press("btnMoveUp_Click");
+                Assert.Equal("MY-3×300", grid.Rows[last - 1].Cells["线路类型"].Value);
             });
         }
 

@@ -221,6 +221,43 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void ReloadKeepsTheStoredSettings()
+        {
+            Ui.Run(() =>
+            {
+                // L1's 100 kW is listed in the 负荷总功率 boxes; under Mono a listed value is put into
+                // the box without a change event.
+                MainForm main = App.Start();
+                Form dx = main.OpenForm("低压线路");
+                dx.SetText("txtNo", "L1");
+                dx.SetText("txtLineLen", "0.5");
+                dx.SetText("txtPes", "100");
+                dx.SetText("txtPed", "50");
+                dx.Press("btnAdd_Click");
+                foreach (string[] t in new[] { new[] { "相敏保护", "校验_相敏保护", "txtIdz2" }, new[] { "低压开关", "校验_低压开关", "txtOVIdz2" } })
+                {
+                    BaseForm f = (BaseForm)main.OpenForm(t[0]);
+                    f.SetText("txtNo", "S1");
+                    f.SetText("txtPes", "100");
+                    f.SetText("txtPed", "50");
+                    f.SetText(t[2], "90");
+                    f.Press("btnAdd_Click");
+                    object[] stored = Rows(t[1], "S1").Rows[0].ItemArray;
+                    // The second load is the one after a record has been viewed.
+                    for (int i = 0; i < 2; i++)
+                    {
+                        f.SetText("txtNo", "");
+                        f.SetText("txtPes", "120");
+                        f.Call("dataGridView_CellClick", null, null);
+                    }
+                    Assert.Equal("90", f.Get<Control>(t[2]).Text);
+                    f.Press("btnEdit_Click");
+                    Assert.Equal(stored, Rows(t[1], "S1").Rows[0].ItemArray);
+                }
+            });
+        }
+
+        [Fact]
         public void BreakingCapacityRecordIsAddedEditedAndDeleted()
         {
             With("低压短路校验", f =>

@@ -328,12 +328,12 @@ namespace PSDesigner.DBManage
                 // Ux% = sqrt(Uz² − Ur²). If Ur exceeds Uz, the radicand is negative and Math.Pow
                 // returns NaN. Example: Uz=4, Ur=0.9524 gives Ux ≈ 3.885.
                 Double uX = Math.Pow(uZ * uZ - uR * uR, 0.5);
-                txtUx.Text = Math.Round(uX, 4).ToString();
+                txtUx.Text = double.IsNaN(uX) ? "非数字" : Math.Round(uX, 4).ToString();
 
                 errorProvider3.Clear();
-                // NaN.ToString() under the Chinese culture renders as "非数字". That text is the only
-                // NaN signal, and the add and update handlers test for the same string, so a
-                // different UI culture would bypass both checks.
+                // A NaN is shown as "非数字", as .NET's Chinese culture prints it, under any culture
+                // (Mono prints "NaN"). That text is the only NaN signal, and the add and update
+                // handlers test for the same string.
                 if (txtUx.Text == "非数字")
                 {
                     errorProvider3.SetError(txtUx, "请核对变压器参数，尤其短路损耗是否过大");
@@ -347,7 +347,7 @@ namespace PSDesigner.DBManage
 
                 // X = Ux%/100 · U2e²·1000/Seb in ohms. Example: 3.885/100·0.69²·1000/630 ≈ 0.0294.
                 Double X = uX / 100 * U2E * U2E * 1000 / S;
-                txtX.Text = Math.Round(X, 4).ToString();
+                txtX.Text = double.IsNaN(X) ? "非数字" : Math.Round(X, 4).ToString();
 
                 errorProvider4.Clear();
                 if (txtX.Text == "非数字")
