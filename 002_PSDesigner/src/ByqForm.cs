@@ -609,8 +609,8 @@ namespace PSDesigner
             try
             {
                 CalcEventSC();
-                // Runs after CalcEventSC because later steps are meant to use the short-circuit
-                // results.
+                CalcEventSC1();     // 系统阻抗和短路电流
+                // Runs after CalcEventSC1 because later steps use the short-circuit results.
                 CalcEventMain();    // 变压器保护整定计算
 
                 if (chkZD.Checked)  // 变压器后备保护整定计算

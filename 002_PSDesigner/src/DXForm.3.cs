@@ -742,6 +742,7 @@ and 校验_变压器.编号 = 校验_变压器_线路.编号 where 校验_变压
             // 从数据库中载入相应的线路单元参数
             LoadLineDBatInit();
             ReLayoutLineType();
+            CalcEventTotal();
         }
 
         private void btnCF_MouseEnter(object sender, EventArgs e)

@@ -530,9 +530,9 @@ namespace PSDesigner
             g_dsTrans = SQLiteHelper.ExecuteDataSet(strSQL, null);
             cmbTrans.SelectedIndexChanged -= new EventHandler(cmbTrans_SelectedIndexChanged);
             DataTable dt = g_dsTrans.Tables[0].DefaultView.ToTable(true, new string[] { "编号" });
-            cmbTrans.DataSource = dt;
-            cmbTrans.SelectedIndexChanged += new EventHandler(cmbTrans_SelectedIndexChanged);
             cmbTrans.DisplayMember = "编号";
+            cmbTrans.SelectedIndexChanged += new EventHandler(cmbTrans_SelectedIndexChanged);
+            cmbTrans.DataSource = dt;
             if (dt.Rows.Count > 0)
             {
                 cmbTrans.SelectedIndex = 0;
@@ -550,8 +550,8 @@ namespace PSDesigner
             string strSQL = string.Format(@"SELECT * FROM 校验_低压线路 WHERE 工作区id=" + GlobalVariables.QUYU_ID.ToString() + " AND 工作电压=" + g_byqData.Ue2.ToString());
             g_dsLV = SQLiteHelper.ExecuteDataSet(strSQL, null);
             DataTable dt = g_dsLV.Tables[0].DefaultView.ToTable(true, new string[] { "编号" });
-            cb.DataSource = dt;
             cb.DisplayMember = "编号";
+            cb.DataSource = dt;
             if (dt.Rows.Count > 0)
             {
                 cb.SelectedIndex = 0;
@@ -749,6 +749,7 @@ namespace PSDesigner
             }
 
             ReLayoutToolBar();
+            CalcEventTotal();
         }
 
         /// <summary>
@@ -1726,9 +1727,6 @@ namespace PSDesigner
         private Dictionary<string, string> OperateOther(string orgNo, string newNo, bool editFlag)
         {
             Dictionary<string, string> dicOther = new Dictionary<string, string>();
-            // This replaces the Ue taken from the chosen motor with CshForm.paramData.Ue, and
-            // every later recalculation uses that value.
-            Ue = CshForm.paramData.Ue;
 
             // Line rows (线路类型 1) joined to the line table for their series, type, current, length
             // and power factor.

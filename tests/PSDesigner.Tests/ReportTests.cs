@@ -312,8 +312,6 @@ namespace PSDesigner.Tests
                 MainForm main = Start();
                 AddLine(main);
                 Form dyhl = Open(main, "低压回路");
-                // Mono raises no SelectedIndexChanged when the DisplayMember is set (README)
-                dyhl.Call("cmbTrans_SelectedIndexChanged", dyhl.Get<ComboBox>("cmbTrans"), EventArgs.Empty);
                 dyhl.SetText("txtNo", "H1");
                 dyhl.Press("btnAdd_Click");
                 Ui.Pump();

@@ -59,6 +59,32 @@ namespace PSDesigner.Tests
             }
         }
 
+        /// <summary>B1, its line L1, then 低压回路 as the menu opens it.</summary>
+        private static Form OpenCircuit(MainForm main)
+        {
+            AddTransformer(main);
+            Form dx = main.OpenForm("低压线路");
+            FillLine(dx, "L1");
+            dx.Press("btnAdd_Click");
+            return main.OpenForm("低压回路");
+        }
+
+        [Fact]
+        public void TransformerFeederSettingsGetTheirShortCircuitCurrentsAndAreStored()
+        {
+            Ui.Run(() =>
+            {
+                Form byq = AddTransformer(Start());
+                byq.Call("dataGridView_CellClick", null, null);
+                byq.Get<CheckBox>("chkZD").Checked = true;
+                byq.SetText("txtOLIdz2", "5");
+                byq.SetText("txtSIdz2", "10");
+                byq.Press("btnEdit_Click");
+                // Ij·1000/(Xmin + 10·Uz·Sj/Seb) = 5498.6/(1 + 7.14)
+                Assert.Equal("675", TestDb.Query("select 变压器出口最大三相短路电流高压 from 校验_变压器").Rows[0][0].ToString());
+            });
+        }
+
         [Fact]
         public void LVLineIsCheckedStoredListedAndLoadedBack()
         {
@@ -97,6 +123,27 @@ namespace PSDesigner.Tests
                 Assert.Equal("0.5", dx.Get<Control>("txtLineLen").Text);
                 Assert.Single(Rows(dx, "lstLineCtl"));
                 Assert.Single(Rows(dx, "lstLVLineCtl"));
+            });
+        }
+
+        [Fact]
+        public void PickingTheTransformerChecksTheLineWithItsLines()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Start();
+                Form byq = AddTransformer(main);
+                byq.SetText("txtNo", "B2");
+                byq.Press("btnAdd_Click");
+                Form dx = main.OpenForm("低压线路");
+                dx.Get<CheckBox>("chkHot").Checked = true;
+                string bare = dx.Get<TextBox>("txtI3max").Text; // B1 has no lines of its own
+                FillLine(dx, "L2");
+                ComboBox no = dx.Get<ComboBox>("cmbByqNo");
+                no.SelectedIndex = no.FindStringExact("B2");
+                dx.Call("cmbByqNo_SelectionChangeCommitted", no, EventArgs.Empty);
+                dx.Press("btnAdd_Click");
+                Assert.Equal(bare, TestDb.Query("select 首端最大三相短路电流 from 校验_低压线路 where 已校验编号='B2'").Rows[0][0].ToString());
             });
         }
 
@@ -196,10 +243,7 @@ namespace PSDesigner.Tests
                 dx.Press("btnAdd_Click");
 
                 Form dyhl = main.OpenForm("低压回路");
-                ComboBox trans = dyhl.Get<ComboBox>("cmbTrans");
-                Assert.Equal("B1", trans.Text);
-                // under .NET the DisplayMember refresh after loading selects it; Mono raises no event there
-                dyhl.Call("cmbTrans_SelectedIndexChanged", trans, EventArgs.Empty);
+                Assert.Equal("B1", dyhl.Get<ComboBox>("cmbTrans").Text);
                 // the first line row is the form's own; + adds more, - removes them
                 Assert.Equal("L1", dyhl.Get<ComboBox>("cmbLV").Text);
                 dyhl.Press("btnAddRow_Click");
@@ -242,6 +286,50 @@ namespace PSDesigner.Tests
                 dx.Press("btnDel_Click");
                 Assert.Equal("0 0 0", Count("校验_低压线路") + " " + Count("校验_低压线路_线路", "编号='L2'") + " " + Count("校验_低压线路_其他"));
                 Assert.Equal(0, dx.Get<DataGridView>("dataGridView").Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void CircuitOpensOnItsTransformerAndLinesWithTheirValues()
+        {
+            Ui.Run(() =>
+            {
+                Form dyhl = OpenCircuit(Start());
+                Assert.Equal("1140", dyhl.Get<Control>("txtWorkU").Text);
+                Assert.Equal("0.5", dyhl.Get<Control>("txtLineLen").Text);
+                dyhl.Press("btnAddRow_Click");
+                Assert.Equal("0.5", dyhl.Get<List<KeyValuePair<Control, List<Control>>>>("lstCtl").Single().Value[3].Text);
+            });
+        }
+
+        [Fact]
+        public void StoringTheCircuitKeepsTheMotorsVoltage()
+        {
+            Ui.Run(() =>
+            {
+                Form dyhl = OpenCircuit(Start());
+                dyhl.Get<CheckBox>("chkMotor").Checked = true;
+                string uq = dyhl.Get<Control>("txtUqPercent").Text;
+                dyhl.SetText("txtNo", "H1");
+                dyhl.Press("btnAdd_Click");
+                dyhl.Get<ComboBox>("cbodUb").SelectedIndex = 1; // another allowed loss recalculates
+                Assert.Equal(uq, dyhl.Get<Control>("txtUqPercent").Text);
+                Assert.Equal("1.14", TestDb.Query("select Ue from 校验_低压回路电压损失_其他 where 编号='H1'").Rows[0][0]);
+            });
+        }
+
+        [Fact]
+        public void ClearingTheAddedLinesRecalculatesTheCircuit()
+        {
+            Ui.Run(() =>
+            {
+                Form dyhl = OpenCircuit(Start());
+                string total = dyhl.Get<Control>("txtAlldU").Text;
+                dyhl.Press("btnAddRow_Click");
+                dyhl.Press("btnClear_Click");
+                dyhl.SetText("txtNo", "H1");
+                dyhl.Press("btnAdd_Click");
+                Assert.Equal(total, TestDb.Query("select 总电压损失 from 校验_低压回路电压损失 where 编号='H1'").Rows[0][0].ToString());
             });
         }
     }
