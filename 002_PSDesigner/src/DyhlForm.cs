@@ -189,9 +189,9 @@ namespace PSDesigner
                 //获取当前选中项
                 int nIndex = cmbTrans.SelectedIndex == -1 ? 0 : cmbTrans.SelectedIndex;
 
-                cmbTrans.DataSource = dtTrans;
-                cmbTrans.SelectedIndexChanged += new EventHandler(cmbTrans_SelectedIndexChanged);
                 cmbTrans.DisplayMember = "编号";
+                cmbTrans.SelectedIndexChanged += new EventHandler(cmbTrans_SelectedIndexChanged);
+                cmbTrans.DataSource = dtTrans;
                 if (dtTrans.Rows.Count > 0)
                 {
                     // Keeps the earlier selection when it is still in range. Otherwise it goes

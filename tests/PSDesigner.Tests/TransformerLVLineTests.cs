@@ -303,6 +303,20 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void CircuitOpenedBeforeItsTransformerShowsItWithItsValues()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Start();
+                Form early = main.OpenForm("低压回路");
+                Form dyhl = OpenCircuit(main);
+                Assert.Same(early, dyhl);
+                Assert.Equal("1140", dyhl.Get<Control>("txtWorkU").Text);
+                Assert.Equal("0.5", dyhl.Get<Control>("txtLineLen").Text);
+            });
+        }
+
+        [Fact]
         public void StoringTheCircuitKeepsTheMotorsVoltage()
         {
             Ui.Run(() =>
