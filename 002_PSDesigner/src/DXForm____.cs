@@ -81,19 +81,19 @@ namespace PSDesigner
             }
         }
 
-        public void UpdateLineDB()
+        public void UpdateLineDB(string strNo)
         {
-            // The update is a full replace keyed on the current txtNo, so txtNo must already hold
-            // the number that the segments belong to.
-            DeleteLineDB();
+            // The update is a full replace: the old number strNo's segments go, the current ones are
+            // inserted under txtNo.
+            DeleteLineDB(strNo);
             InsertLineDB();
         }
 
-        public void DeleteLineDB()
+        public void DeleteLineDB(string strNo)
         {
             // Only this workspace's segments are removed, because the same number may exist in
             // other workspaces.
-            string sql = "DELETE FROM 校验_低压线路_线路 WHERE 编号='" + SqlText(txtNo.Text) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";
+            string sql = "DELETE FROM 校验_低压线路_线路 WHERE 编号='" + SqlText(strNo) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";
             SQLiteHelper.ExecuteScalarDirect(sql);
         }
 

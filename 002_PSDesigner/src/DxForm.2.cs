@@ -600,9 +600,8 @@ select * from   (
             {
                 try
                 {
-                    // The old number's line rows go first, so a rename leaves none behind.
-                    SQLiteHelper.ExecuteScalarDirect("DELETE FROM 校验_低压线路_线路 WHERE 编号=@no AND 工作区id=@id", new object[] { strNo, GlobalVariables.QUYU_ID });
-                    UpdateLineDB();
+                    // The old number's line rows are replaced, so a rename leaves none behind.
+                    UpdateLineDB(strNo);
                     UpdateDBData(strNo);
                     InsertLUC();
 

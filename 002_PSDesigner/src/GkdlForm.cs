@@ -696,14 +696,14 @@ namespace PSDesigner
                 SQLiteHelper.ExecuteScalarDirect(strSQL);
             }
         }
-        public void UpdateLineDB()
+        public void UpdateLineDB(string strNo)
         {
-            DeleteLineDB();
+            DeleteLineDB(strNo);
             InsertLineDB();
         }
-        public void DeleteLineDB()
+        public void DeleteLineDB(string strNo)
         {
-            string strSQL = "DELETE FROM 校验_高压开关短路校验_线路 WHERE 编号='" + EscapeSql(txtNo.Text) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";            
+            string strSQL = "DELETE FROM 校验_高压开关短路校验_线路 WHERE 编号='" + EscapeSql(strNo) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";            
             SQLiteHelper.ExecuteScalarDirect(strSQL);
         }
         /// <summary>
@@ -1332,9 +1332,8 @@ namespace PSDesigner
             {
                 try
                 {
-                    // The old number's line rows go first, so a rename leaves none behind.
-                    SQLiteHelper.ExecuteScalarDirect("DELETE FROM 校验_高压开关短路校验_线路 WHERE 编号=@no AND 工作区id=@id", new object[] { strNo, GlobalVariables.QUYU_ID });
-                    UpdateLineDB();
+                    // The old number's line rows are replaced, so a rename leaves none behind.
+                    UpdateLineDB(strNo);
                     UpdateDBData(strNo);
                     tran.Commit();
                     // The side table is updated from strNo to the new number after the commit, so
