@@ -254,15 +254,15 @@ namespace DBUtility
 							case "SMALLINT":
 							case "SMALLMONEY":
 							case "TINYINT":
-								sql = "update " + TableName + " set " + columnName + "=@defaultValue";
+								sql = "update " + TableName + " set " + columnName + "=" + defaultValue;
 								break;
 							default:
-								sql = "update " + TableName + " set " + columnName + "=@defaultValue"; //TEXT类型
+								sql = "update " + TableName + " set " + columnName + "=" + defaultValue; //TEXT类型
 								break;
 						}
-						// This sets every existing row, not only NULLs, to the bound default
-						// value. It runs only in the call that added the column.
-						SQLiteHelper.ExecuteScalarDirect(sql, new string[] { defaultValue });
+						// This sets every existing row, not only NULLs, to the default value,
+						// given as SQL text as in ALTER. It runs only in the call that added the column.
+						SQLiteHelper.ExecuteScalarDirect(sql);
 					}
 
 
