@@ -141,17 +141,18 @@ namespace PSDesigner
 			}
 
 			cmbKj.SelectedIndex = 0;
-			// The rating values are read from row 0 of the filtered view, which is the row with
-			// the smallest seb, not the row chosen in cmbType. When gType selects another type
-			// above, the rating text boxes still show that first row.
-			txtSeb.Text= dv.ToTable().Rows[0]["seb"].ToString();
+			// The rating values are read from the row of the filtered view that is chosen in
+			// cmbType, so a type selected through gType above also sets the rating text boxes.
+			// A gType that is not in the list can leave no selection; row 0 is read then.
+			int typeIdx = Math.Max(cmbType.SelectedIndex, 0);
+			txtSeb.Text= dv.ToTable().Rows[typeIdx]["seb"].ToString();
 			Seb = double.Parse(txtSeb.Text);
-			U2e = double.Parse(dv.ToTable().Rows[0]["u2e"].ToString());
+			U2e = double.Parse(dv.ToTable().Rows[typeIdx]["u2e"].ToString());
             // Ue2 feeds LoadLVSwitchFromDB, which filters low-voltage switches by this voltage.
             // That is why the transformer has to be loaded before the low-voltage switch list is
             // refreshed.
-            Ue2= double.Parse(dv.ToTable().Rows[0]["ue2"].ToString());
-			Uz= double.Parse(dv.ToTable().Rows[0]["uz"].ToString());
+            Ue2= double.Parse(dv.ToTable().Rows[typeIdx]["ue2"].ToString());
+			Uz= double.Parse(dv.ToTable().Rows[typeIdx]["uz"].ToString());
 			// Rated currents come from the rated power split over three phases: I = S / (√3 · U).
 			// For example, with Seb 630 and Ue 10 this gives about 36.4, using the units the table
 			// stores.
