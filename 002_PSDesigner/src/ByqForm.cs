@@ -413,9 +413,9 @@ namespace PSDesigner
                     // Value is assigned only after the range check above, because setting a
                     // NumericUpDown Value outside Minimum..Maximum throws.
                     o.Value = decimal.Parse(o.Text);
-                    // Puts the caret after the text with trailing zeros trimmed. For example, with
-                    // "1.500" the caret goes to position 3.
-                    o.Select(o.Text.TrimEnd('0').Length, 0);
+                    // Puts the caret after the text, with trailing zeros after a decimal separator
+                    // trimmed. For example, with "1.500" the caret goes to position 3.
+                    o.Select(o.Text.Contains(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) ? o.Text.TrimEnd('0').Length : o.Text.Length, 0);
                 }
             }catch{
                 this.errorProvider1.SetError(o,
