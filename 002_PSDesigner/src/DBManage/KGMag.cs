@@ -185,7 +185,7 @@ namespace PSDesigner.DBManage
             errorProvider2.Clear();
             errorProvider3.Clear();
 
-            if (IsUserd(lblCategory.Text, lbltype.Text, cboUe.Text))
+            if (IsUserd(lblCategory.Text, lbltype.Text, lblue.Text))
             {
                 if (cmbCategory.Text != lblCategory.Text || cmbType.Text != lbltype.Text || cboUe.Text != lblue.Text ||
                     txtIe.Text != lblIe.Text)
