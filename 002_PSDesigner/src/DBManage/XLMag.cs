@@ -60,6 +60,7 @@ namespace PSDesigner.DBManage
             // Fills the edit boxes from the current row and remembers its key in the hidden
             // labels; SetCurrRow also calls it with null arguments, so it must only read
             // CurrentRow and never the event args.
+            if (dataGridView1.CurrentRow == null) return;
             cmbCategory.SelectedIndex = cmbCategory.FindStringExact(dataGridView1.CurrentRow.Cells[0].Value.ToString());
             cmbType.SelectedIndex = cmbType.FindStringExact(dataGridView1.CurrentRow.Cells[1].Value.ToString());
             txtIe.Text = dataGridView1.CurrentRow.Cells[2].Value.ToString();
@@ -93,8 +94,14 @@ namespace PSDesigner.DBManage
             else
             {
                 // Normalises the current through decimal.Parse, so "010" or "10.50" are stored as
-                // "10" and "10.50" as typed; the KeyPress filter is what keeps this parse from
-                // meeting letters or a second dot.
+                // "10" and "10.50" as typed; the KeyPress filter keeps letters and a second dot out
+                // of typed text, and pasted text that is no number is refused here.
+                decimal ieValue;
+                if (!string.IsNullOrEmpty(txtIe.Text) && !decimal.TryParse(txtIe.Text.Trim(), out ieValue))
+                {
+                    errorProvider1.SetError(this.txtIe, "额定电流必须为数字");
+                    return;
+                }
                 txtIe.Text = string.IsNullOrEmpty(txtIe.Text) ? "" : decimal.Parse(txtIe.Text.Trim()).ToString();
                 // The column order (type, category, Ie, a, xltype, zktype, state) must match the
                 // physical column order of the table, since the insert lists no column names; '0'
@@ -131,6 +138,12 @@ namespace PSDesigner.DBManage
             }
             if (MessageBox.Show("确定要修改当前选择的" + tableName + "吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 return;
+            decimal ieValue;
+            if (!string.IsNullOrEmpty(txtIe.Text) && !decimal.TryParse(txtIe.Text.Trim(), out ieValue))
+            {
+                errorProvider1.SetError(this.txtIe, "额定电流必须为数字");
+                return;
+            }
             txtIe.Text = string.IsNullOrEmpty(txtIe.Text) ? "" : decimal.Parse(txtIe.Text.Trim()).ToString();
 
             // The WHERE clause uses the key captured when the row was selected, so a row can be
