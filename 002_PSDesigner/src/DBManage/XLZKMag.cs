@@ -477,9 +477,9 @@ namespace PSDesigner.DBManage
                 // The two statements differ in their text, so using the SQL as the key never
                 // collides. Both are handed to ExecuteSqlTran together.
                 Hashtable ht = new Hashtable();
-                string sql = "update 线路阻抗表 set 排序=排序-1 where category='" + SqlText(category) + "' and type='" + SqlText(type) + "'";
+                string sql = "update " + tableName + " set 排序=排序-1 where category='" + SqlText(category) + "' and type='" + SqlText(type) + "'";
                 ht.Add(sql, null);
-                sql = "update 线路阻抗表 set 排序=排序+1 where category='" + SqlText(category1) + "' and type='" + SqlText(type1) + "'";
+                sql = "update " + tableName + " set 排序=排序+1 where category='" + SqlText(category1) + "' and type='" + SqlText(type1) + "'";
                 ht.Add(sql, null);
                 SQLiteHelper.ExecuteSqlTran(ht);
                 LoadData(1);
@@ -495,9 +495,9 @@ namespace PSDesigner.DBManage
                 string type1 = this.dataGridView1.Rows[e.RowIndex + 1].Cells["线路类型"].Value.ToString();
 
                 Hashtable ht = new Hashtable();
-                string sql = "update 线路阻抗表 set 排序=排序+1 where category='" + SqlText(category) + "' and type='" + SqlText(type) + "'";
+                string sql = "update " + tableName + " set 排序=排序+1 where category='" + SqlText(category) + "' and type='" + SqlText(type) + "'";
                 ht.Add(sql, null);
-                sql = "update 线路阻抗表 set 排序=排序-1 where category='" + SqlText(category1) + "' and type='" + SqlText(type1) + "'";
+                sql = "update " + tableName + " set 排序=排序-1 where category='" + SqlText(category1) + "' and type='" + SqlText(type1) + "'";
                 ht.Add(sql, null);
                 SQLiteHelper.ExecuteSqlTran(ht);
                 LoadData(1);
@@ -529,7 +529,7 @@ namespace PSDesigner.DBManage
                 string category = this.dataGridView1.SelectedRows[i].Cells["阻抗类别"].Value.ToString();
                 string type = this.dataGridView1.SelectedRows[i].Cells["线路类型"].Value.ToString();
 
-                sql = "update 线路阻抗表 set 排序=排序-1 where category='" + SqlText(category) + "' and type='" + SqlText(type) + "'";
+                sql = "update " + tableName + " set 排序=排序-1 where category='" + SqlText(category) + "' and type='" + SqlText(type) + "'";
                 ht.Add(sql, null);
                 if (i == dataGridView1.SelectedRows.Count - 1)
                 {
@@ -540,7 +540,7 @@ namespace PSDesigner.DBManage
                     // Each selected row's sort value drops by 1, and the row just above the block
                     // rises by the block size. For example, with a block at 4, 5, 6 and the
                     // neighbour at 3, the block becomes 3, 4, 5 and the neighbour becomes 6.
-                    sql = "update 线路阻抗表 set 排序=排序+" + (i + 1) + " where category='" + SqlText(category1) + "' and type='" + SqlText(type1) + "'";
+                    sql = "update " + tableName + " set 排序=排序+" + (i + 1) + " where category='" + SqlText(category1) + "' and type='" + SqlText(type1) + "'";
                     ht.Add(sql, null);
                 }
             }
@@ -571,7 +571,7 @@ namespace PSDesigner.DBManage
                 string category = this.dataGridView1.SelectedRows[i].Cells["阻抗类别"].Value.ToString();
                 string type = this.dataGridView1.SelectedRows[i].Cells["线路类型"].Value.ToString();
 
-                sql = "update 线路阻抗表 set 排序=排序+1 where category='" + SqlText(category) + "' and type='" + SqlText(type) + "'";
+                sql = "update " + tableName + " set 排序=排序+1 where category='" + SqlText(category) + "' and type='" + SqlText(type) + "'";
                 ht.Add(sql, null);
                 if (i == dataGridView1.SelectedRows.Count - 1)
                 {
@@ -581,7 +581,7 @@ namespace PSDesigner.DBManage
                     string category1 = this.dataGridView1.Rows[rowIndex].Cells["阻抗类别"].Value.ToString();
                     string type1 = this.dataGridView1.Rows[rowIndex].Cells["线路类型"].Value.ToString();
 
-                    sql = "update 线路阻抗表 set 排序=排序-" + (i + 1) + " where category='" + SqlText(category1) + "' and type='" + SqlText(type1) + "'";
+                    sql = "update " + tableName + " set 排序=排序-" + (i + 1) + " where category='" + SqlText(category1) + "' and type='" + SqlText(type1) + "'";
                     ht.Add(sql, null);
                 }
             }
@@ -597,7 +597,7 @@ namespace PSDesigner.DBManage
 
         private void BtnImport_Click(object sender, EventArgs e)
         {
-            string sql = "select max(排序) as 排序 from 线路阻抗表";
+            string sql = "select max(排序) as 排序 from " + tableName;
             // max() is NULL on an empty table. Its text falls back to "0" so the import still gets
             // a starting sort number.
             string iSort = (SQLiteHelper.ExecuteScalarDirect(sql)).ToString();
@@ -622,7 +622,7 @@ namespace PSDesigner.DBManage
             // name.
             columns.Add("排序", iSort);
 
-            ExcelHelper.ImportByExcel("线路阻抗表", columns);
+            ExcelHelper.ImportByExcel(tableName, columns);
             LoadData(1);
         }
     }
