@@ -118,6 +118,10 @@ namespace PSDesigner.DBManage
 			// SetCurrRow also calls this with null arguments, so it must read only CurrentRow and
 			// never the event args. Columns 0–4 follow the select order in LoadData: category,
 			// type, Ue, Se, typename.
+			if (this.dataGridView1.CurrentRow == null)
+			{
+				return;
+			}
 			this.cmbCategory.SelectedIndex = this.cmbCategory.FindStringExact(this.dataGridView1.CurrentRow.Cells[0].Value.ToString());
 			this.cmbType.SelectedIndex = this.cmbType.FindStringExact(this.dataGridView1.CurrentRow.Cells[1].Value.ToString());
 			this.cboUe.SelectedIndex = this.cboUe.FindStringExact(this.dataGridView1.CurrentRow.Cells[2].Value.ToString());
@@ -632,7 +636,7 @@ namespace PSDesigner.DBManage
 			dictionary.Add("额定容量", "se");
 			dictionary.Add("类型", "typename");
 			dictionary.Add("状态", "state");
-			ExcelHelper.ImportByExcel("综保", dictionary);
+			ExcelHelper.ImportByExcel(this.tableName, dictionary);
 			// Reloads with workType 1 so the selection stays on the labelled row if it still
 			// exists after import. Other windows are then told the device data changed.
 			this.LoadData(1);
