@@ -439,7 +439,12 @@ and 校验_变压器.编号 = 校验_变压器_线路.编号 where 校验_变压
                     pnlLVTemplate.Controls.Remove(ct);
                 }
             }
+            if (lstLVLineCtl.Count > 0)
+            {
+                pnlLVTemplate.Height -= (cmbLVLine.Height + 5) * (lstLVLineCtl.Count - 1);
+            }
             lstLVLineCtl.Clear();
+            pnlLVTemplate.Visible = false;
 
             // Panel sizes changed, so the layout is restacked. Totals are not recalculated here;
             // callers decide when to do that.
