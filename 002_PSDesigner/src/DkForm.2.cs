@@ -335,7 +335,12 @@ namespace PSDesigner
                     this.pnlLVTemplate.Controls.Remove(ctl);
                 }
             }
+            if (lstLVLineCtl.Count > 1)
+            {
+                this.pnlLVTemplate.Height -= (cmbLVLine.Height + 5) * (lstLVLineCtl.Count - 1);
+            }
             lstLVLineCtl.Clear();
+            this.pnlLVTemplate.Visible = false;
             ReLayoutLineType();
         }
 
