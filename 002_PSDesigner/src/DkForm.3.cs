@@ -341,6 +341,9 @@ namespace PSDesigner
                     return;
                 string orgNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
                 UpdateData(orgNo);
+                LoadDBGridData();
+                //重新选择当前行
+                SetCurrRow();
                 //创建试验报告       
                 string reportPath = CreateWord("低压开关整定说明书", "6.0低压开关整定说明书.xslt");
                 // An empty path means no document was produced, so nothing is opened.
