@@ -279,7 +279,7 @@ namespace PSDesigner
 
             string strNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
             UpdateData(strNo);
-            var filePath = CreateWord("低压开关短路校验说明书", "6.1低压开关短路校验说明书.xslt", strNo, false);
+            var filePath = CreateWord("低压开关短路校验说明书", "6.1低压开关短路校验说明书.xslt", txtNo.Text, false);
             if (!string.IsNullOrEmpty(filePath))
             {
                 Utility.OpenWordDocument(filePath);
@@ -305,7 +305,7 @@ namespace PSDesigner
         {
             Dictionary<string, string> txtDic = new Dictionary<string, string>();
             Ue = CshForm.paramData.Ue;
-            string strSql = "SELECT * FROM 校验_低压开关短路校验_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + EscapeSql(orgNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
+            string strSql = "SELECT * FROM 校验_低压开关短路校验_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + EscapeSql(newNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
             DataTable dt = SQLiteHelper.ExecuteDataSet(strSql);
             string strHVR = "";
             string strHVX = "";
@@ -675,7 +675,7 @@ namespace PSDesigner
 
             // The line rows and the main row are written in one transaction, so a failure in
             // either leaves neither behind. OperateOther runs after Commit and is therefore not
-            // part of it; a failure there rolls back an already committed transaction.
+            // part of it; a failure there leaves the committed rows in place.
             using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
             {
                 string strNo = txtNo.Text;
@@ -691,7 +691,7 @@ namespace PSDesigner
                 }
                 catch (Exception err)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     MessageBox.Show(err.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -765,18 +765,18 @@ dLen.ToString() + "," + isParallel.ToString() + ")";
             }
         }
 
-        public void UpdateLineDB()
+        public void UpdateLineDB(string strNo)
         {
-            // Replacing the lines means deleting all rows for the number in txtNo and inserting
-            // the current panel rows. This keeps the stored order equal to the on-screen order,
-            // which LoadLineDB relies on.
-            DeleteLineDB();
+            // Replacing the lines means deleting all rows for the old number strNo and inserting
+            // the current panel rows under txtNo. This keeps the stored order equal to the
+            // on-screen order, which LoadLineDB relies on, and a rename leaves no rows behind.
+            DeleteLineDB(strNo);
             InsertLineDB();
         }
 
-        public void DeleteLineDB()
+        public void DeleteLineDB(string strNo)
         {
-            string strSql = "DELETE FROM 校验_低压开关短路校验_线路 WHERE 编号='" + EscapeSql(txtNo.Text) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";
+            string strSql = "DELETE FROM 校验_低压开关短路校验_线路 WHERE 编号='" + EscapeSql(strNo) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";
             SQLiteHelper.ExecuteScalarDirect(strSql);
         }
 
@@ -1486,7 +1486,7 @@ dLen.ToString() + "," + isParallel.ToString() + ")";
             {
                 try
                 {
-                    UpdateLineDB();
+                    UpdateLineDB(strNo);
                     // The main row is looked up by the old number strNo and renamed to txtNo.Text
                     // in the same statement.
                     UpdateDBData(strNo);
@@ -1495,7 +1495,7 @@ dLen.ToString() + "," + isParallel.ToString() + ")";
                 }
                 catch (Exception err)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     MessageBox.Show(err.ToString(), "数据库操作错误。");
                     return;
                 }
