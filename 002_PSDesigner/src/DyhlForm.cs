@@ -287,14 +287,16 @@ namespace PSDesigner
                         switch (ctlIn.Name)
                         {
                             case "txtLineLen":
-                                dLastLen = Convert.ToDouble(((TextBox)ctlIn).Text);
+                                double.TryParse(((TextBox)ctlIn).Text, out dLastLen);
                                 break;
                             case "txtdU":
-                                dLastdU = Convert.ToDouble(((TextBox)ctlIn).Text);
-                                dTotal += Convert.ToDouble(((TextBox)ctlIn).Text);
+                                double.TryParse(((TextBox)ctlIn).Text, out dLastdU);
+                                dTotal += dLastdU;
                                 break;
                             case "txtdUPercent":
-                                dPercentTotal += Convert.ToDouble(((TextBox)ctlIn).Text.Replace("%", ""));
+                                double dRowPercent;
+                                double.TryParse(((TextBox)ctlIn).Text.Replace("%", ""), out dRowPercent);
+                                dPercentTotal += dRowPercent;
                                 break;
                             default:
                                 break;
@@ -1666,7 +1668,7 @@ namespace PSDesigner
                 string currStrNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
                 UpdateData(currStrNo);
                 //生成word
-                string strWordPath = CreateWord("低压回路电压损失说明书", "5.1低压回路电压损失校验说明书.xslt", currStrNo, false);
+                string strWordPath = CreateWord("低压回路电压损失说明书", "5.1低压回路电压损失校验说明书.xslt", txtNo.Text, false);
                 if (!string.IsNullOrEmpty(strWordPath))
                 {
                     Utility.OpenWordDocument(strWordPath);
@@ -1720,7 +1722,7 @@ namespace PSDesigner
         }
 
         /// <summary>
-        /// Builds the values for the report from the saved rows of orgNo and, when editFlag is set,
+        /// Builds the values for the report from the saved rows of newNo and, when editFlag is set,
         /// stores them in the report table keyed from orgNo to newNo. The record must already be
         /// saved: dt.Rows[0] throws when no transformer row exists.
         /// </summary>
@@ -1730,7 +1732,7 @@ namespace PSDesigner
 
             // Line rows (线路类型 1) joined to the line table for their series, type, current, length
             // and power factor.
-            string strSQL = "SELECT *,t1.系列 as 线路系列,t1.型号 as 线路型号 FROM 校验_低压回路电压损失 t left join 校验_低压线路 t1 on t.[低压线路编号]=t1.[编号] WHERE t.线路类型=1 and t.[编号]='" + EscapeSql(orgNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + ";";
+            string strSQL = "SELECT *,t1.系列 as 线路系列,t1.型号 as 线路型号 FROM 校验_低压回路电压损失 t left join 校验_低压线路 t1 on t.[低压线路编号]=t1.[编号] WHERE t.线路类型=1 and t.[编号]='" + EscapeSql(newNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + ";";
             DataTable dt2 = SQLiteHelper.ExecuteDataSet(strSQL);
             dt2.TableName = "线路电压损失";
 
