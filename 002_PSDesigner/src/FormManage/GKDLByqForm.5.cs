@@ -234,6 +234,10 @@ namespace PSDesigner.FormManage
                 {
                     txtGL2Result2.Text = "不合格";
                 }
+                if (Utility.IsDoubleZero(VIdz1))
+                {
+                    txtKm1.Text = txtKm2.Text = txtGL2Result1.Text = txtGL2Result2.Text = "";
+                }
             }
             if (cbPh2.Checked)
             {
@@ -262,6 +266,10 @@ namespace PSDesigner.FormManage
                 else
                 {
                     txtGL2Result3.Text = "不合格";
+                }
+                if (Utility.IsDoubleZero(Idz2temp))
+                {
+                    txtKm3.Text = txtGL2Result3.Text = "";
                 }
             }
             // GetResult runs after all the enabled sections have been recalculated, so it sees the
@@ -446,6 +454,10 @@ namespace PSDesigner.FormManage
                 {
                     txtDQResult1.Text = "不合格";
                 }
+                if (Utility.IsDoubleZero(Idz))
+                {
+                    txtDQKm1.Text = txtDQResult1.Text = "";
+                }
 
                 double Kumin = (double)nudKumin.Value;
                 // The minimum operating voltage is Kumin × Ue × 1000. For example, Kumin 0.7 and
@@ -540,6 +552,10 @@ namespace PSDesigner.FormManage
                 else
                 {
                     txtCDResult1.Text = "不合格";
+                }
+                if (Utility.IsDoubleZero(Idz))
+                {
+                    txtCDKm1.Text = txtCDResult1.Text = "";
                 }
             }
             if (cbCdBhLV.Checked)
