@@ -543,7 +543,7 @@ namespace PSDesigner.FormManage
             // Zb = Uz * U2e^2 * 10 / Seb; for example Uz=4, U2e=0.4, Seb=1000 gives 4*0.16*10/1000
             // = 0.0064.
             double Zb = Uz * U2e * U2e * 10 / Seb;
-            ntxtZb.Text = string.Format("{0:#0.##}", Zb);
+            ntxtZb.Text = Zb.ToString();
 
             double Zb0 = 0;
             if (cbxDY.SelectedIndex == 0)
@@ -575,7 +575,7 @@ namespace PSDesigner.FormManage
                 ntxtXb0.ReadOnly = true;
             }
 
-            ntxtZb0.Text = string.Format("{0:#0.##}", Zb0);
+            ntxtZb0.Text = Zb0.ToString();
             // Writing Uf into the box matters because CalcEventLXGL re-reads Uf from this text.
             ntxtUF.Text =  Uf.ToString();
             CalcEventLXGL();
