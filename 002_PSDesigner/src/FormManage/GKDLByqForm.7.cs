@@ -315,9 +315,11 @@ namespace PSDesigner.FormManage
             {
                 return;
             }
-            // CloseWaitForm is reached only if every row completes. Nothing in this method closes
-            // the wait form when an exception occurs.
+            // CloseWaitForm runs in the finally block, so the wait form closes whether every row
+            // completes or an exception occurs.
             WaitFormService.CreateWaitForm("正在更新所有数据，请稍后……");
+            try
+            {
             foreach (DataGridViewRow row in this.dataGridView.Rows)
             {
                 // Selecting the row first makes the grid's current row follow the device being
@@ -327,7 +329,7 @@ namespace PSDesigner.FormManage
                 RemoveAllLine();
                 SetDefaultConfig();
                 // Cells[0] is taken as the device number. A row whose first cell has a null Value
-                // throws here and stops the batch, and the wait form stays open.
+                // throws here and stops the batch, and the wait form is then closed.
                 txtNo.Text = row.Cells[0].Value.ToString();
                 // Passing cmbHVCategory with null args reruns its filter as if the user had typed,
                 // so dependent choices match the defaults just set.
@@ -341,7 +343,11 @@ namespace PSDesigner.FormManage
                 UpdateData(txtNo.Text);
 
             }
-            WaitFormService.CloseWaitForm();
+            }
+            finally
+            {
+                WaitFormService.CloseWaitForm();
+            }
             MessageBox.Show("更新完成！");
         }
 
