@@ -342,7 +342,7 @@ namespace PSDesigner.FormManage
             if (sender is NumericUpDown && (sender as NumericUpDown).Name == udSTime.Name)
             {
                 this.nudDQt.Value = this.udSTime.Value;
-                this.nudDQt.Value = this.nudTLXGL.Value;
+                this.nudTLXGL.Value = this.udSTime.Value;
             }
 
             CalcEventMain();
