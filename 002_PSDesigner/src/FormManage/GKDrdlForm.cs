@@ -193,7 +193,7 @@ namespace PSDesigner.FormManage
                             // table is shorter, setting the old index throws and the combo falls
                             // back to the first row.
                             int nIndex = cbx.SelectedIndex == -1 ? 0 : cbx.SelectedIndex;
-                            cbx.DataSource = dtXL;
+                            cbx.DataSource = dtXL.Copy();
                             if (dtXL.Rows.Count > 0)
                             {
                                 try
@@ -741,7 +741,7 @@ namespace PSDesigner.FormManage
                 }
                 catch (System.Exception ex)
                 {
-                    t.Rollback();
+                    if (t.Connection != null) t.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -913,7 +913,7 @@ namespace PSDesigner.FormManage
                 }
                 catch (System.Exception ex)
                 {
-                    t.Rollback();
+                    if (t.Connection != null) t.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -984,7 +984,7 @@ namespace PSDesigner.FormManage
                 UpdateData(strOldNo);
 
                 //输出计算书
-                string strFileName = CreateWord("高压系统电容电流说明书", "3.4高压系统电容电流计算说明书.xslt", strOldNo, false);
+                string strFileName = CreateWord("高压系统电容电流说明书", "3.4高压系统电容电流计算说明书.xslt", txtNo.Text, false);
                 if (!string.IsNullOrEmpty(strFileName))
                 {
                     Utility.OpenWordDocument(strFileName);
@@ -1051,7 +1051,7 @@ namespace PSDesigner.FormManage
             Ue = CshForm.paramData.Ue;
 
             #region 线路电容电流集合
-            string strSql = "SELECT * FROM 校验_系统电容电流 t left join 电容电流 t1 on t.[线路类型]=t1.[线路类型] WHERE t.[编号]='" + EscapeSql(orgNo) + "'"
+            string strSql = "SELECT * FROM 校验_系统电容电流 t left join 电容电流 t1 on t.[线路类型]=t1.[线路类型] WHERE t.[编号]='" + EscapeSql(newNo) + "'"
                  + " AND t.[工作区id]=" + GlobalVariables.QUYU_ID;
             DataTable dtXLIc1 = SQLiteHelper.ExecuteDataSet(strSql);
             dtXLIc1.TableName = "线路电容电流";
