@@ -102,7 +102,7 @@ namespace PSDesigner
                 if (chkSBaseA.Checked)
                     sice = sk * Kj * Ieb / Kf / Ki;
                 else
-                    sice = sk * Kj * Iq / Kf / Ki;
+                    sice = sk * Kj * this.Iq / Kf / Ki;
                 this.txtSIz.Text = string.Format("{0:#0.##}", sice);
 
                 double sidz2 = 0;
