@@ -256,7 +256,7 @@ namespace PSDesigner
         }
         private string CreateWord(string strWordName, string template, bool clearMark)
         {
-            string strOrgNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
+            string strOrgNo = txtNo.Text;
             Dictionary<string, string> paraDic = new Dictionary<string, string>();
 
             // The "2 as type" column and the 高压保护 table name identify this data set inside the
