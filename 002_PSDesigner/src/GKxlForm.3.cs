@@ -325,7 +325,7 @@ namespace PSDesigner
 
         private string CreateWord(string strWordName, string template, bool clearMark)
         {
-            string no = dataGridView.CurrentRow.Cells[0].Value.ToString();
+            string no = txtNo.Text;
             Dictionary<string, string> Otherdic = new Dictionary<string, string>();
             // The "1 as type" column and the joined 其他 table give the template one combined node.
             // The dataset XML wrapper is stripped so the fragment can be embedded under 高压保护集合.
