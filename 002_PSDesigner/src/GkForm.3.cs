@@ -636,7 +636,7 @@ namespace PSDesigner
                     // @bz0：正序阻抗	=(x0^2+r0^2)^0.5*Sj/Uj^2
                     bz0 = System.Math.Pow(x0 * x0 + r0 * r0, 0.5) * Sj / Uj / Uj;
                     double dlmin = 0;
-                    // When bz0 is zero, the length stays 0 and the check below reduces to al >= 0.
+                    // When bz0 is zero, the length stays 0 and the check below reduces to la >= 0.
                     if (bz0 > 0)
                     {
                         // 最大长度=(2*dK*Al-3^0.5)/(3^0.5-2*dK*dbe)*@bxamax/Bz0 
@@ -647,7 +647,7 @@ namespace PSDesigner
 
                     txtULUlmin.Text = string.Format("{0:#0.##}", dlmin);
                     
-                    if (al >= dlmin)
+                    if (la >= dlmin)
                     {
                         txtULUResult.ForeColor = Color.Black;
                         txtULUResult.Text = "合格";
@@ -742,8 +742,6 @@ namespace PSDesigner
                 bz0 = System.Math.Pow((System.Math.Pow(x0, 2) + System.Math.Pow(r0, 2)), 0.5) * Sj / Math.Pow(Uj, 2);
 
                 bz0 = Math.Round(bz0, GlobalVariables.DECIMAL_LEN);
-                // This shows lmin as it stands at this point, before the recomputation below.
-                txtTPlmin.Text = string.Format("{0:#0.##}", lmin);
                 // When bz0 rounds to zero, lmin keeps its value from the previous run.
                 if (bz0 > 0)
                 {
@@ -752,6 +750,8 @@ namespace PSDesigner
                         / (System.Math.Pow(3, 0.5) - 2 * dK * dbe)
                         * bXamax / bz0;
                 }
+                // This shows lmin as used by the check below.
+                txtTPlmin.Text = string.Format("{0:#0.##}", lmin);
 
                 // Passes when the protected length lmin is no longer than the line length la.
                 if (lmin <= la)
