@@ -925,8 +925,8 @@ namespace PSDesigner
             // lookup.
             if (!InvalidateEmtpy()) return false;
 
-            // Only adding checks for duplicates; editing passes false so the record can keep its
-            // own number.
+            // Adding always checks for duplicates; editing checks only when the number changed,
+            // so the record can keep its own number.
             if (bNoCheck)
             {
                 #region 校验“编号”不能重复
@@ -992,9 +992,9 @@ namespace PSDesigner
         }
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            // False skips the duplicate-number check, so a changed number that collides with
-            // another record is not caught here.
-            if (!DataCheck(false)) return;
+            // The duplicate-number check runs only when the number differs from the selected
+            // record's number.
+            if (!DataCheck(dataGridView.CurrentRow != null && txtNo.Text != dataGridView.CurrentRow.Cells[0].Value.ToString())) return;
 
             if (System.Windows.Forms.MessageBox.Show("确定要修改当前整定开关吗？", "",
              System.Windows.Forms.MessageBoxButtons.OKCancel) ==
