@@ -489,7 +489,7 @@ namespace PSDesigner
                 }
                 catch (Exception x)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null) tran.Rollback();
                     MessageBox.Show(x.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -593,13 +593,13 @@ namespace PSDesigner
                 {
                     UpdateDBData(strNo);
                     tran.Commit();
-                    // OperateOther receives the old number for its lookup and the new one for the
-                    // report-side row.
+                    // OperateOther reads the renamed rows by the new number and moves the
+                    // report-side row from the old number to it.
                     OperateOther(strNo, this.txtNo.Text, true);
                 }
                 catch (Exception x)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null) tran.Rollback();
                     MessageBox.Show(x.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -870,7 +870,7 @@ namespace PSDesigner
             Ue = CshForm.paramData.Ue;  
             // Joins each section row to its line and line type within the same work area, giving
             // one report row per section.
-            string sql = "SELECT * FROM 校验_高压回路电压损失 t left join 校验_高压线路 t1 on t.[高压线路编号]=t1.[编号] left join 高压线路 t3 on t1.[系列]=t3.category and t1.[型号]=t3.type WHERE t.[编号]='" + EscapeSql(orgNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + ";";
+            string sql = "SELECT * FROM 校验_高压回路电压损失 t left join 校验_高压线路 t1 on t.[高压线路编号]=t1.[编号] left join 高压线路 t3 on t1.[系列]=t3.category and t1.[型号]=t3.type WHERE t.[编号]='" + EscapeSql(newNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + ";";
             DataTable dt = SQLiteHelper.ExecuteDataSet(sql);
             dt.TableName = "线路电压损失";
             dt.Columns.Add("No");
