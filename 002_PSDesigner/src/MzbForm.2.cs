@@ -28,9 +28,9 @@ namespace PSDesigner
             {
                 // The fuse's rated current is taken from the first row matching the chosen
                 // category and type. Select returns an empty array rather than null when nothing
-                // matches, so rows[0] is reached with no row.
+                // matches, so the empty case is treated as zero.
                 System.Data.DataRow[] rows = g_dsRT.Tables[0].Select("category='" + cmbRTCategory.Text + "' AND type='" + cmbRTType.Text + "'");
-                if (rows == null)
+                if (rows == null || rows.Length == 0)
                 {
                     txtIdz2.Text = "0";
                 }
@@ -202,7 +202,7 @@ namespace PSDesigner
                 if (chkRT2Type.Checked)
                 {
                     System.Data.DataRow[] rows = g_dsRT2.Tables[0].Select("category='" + cmbRT2Category.Text + "' AND type='" + cmbRT2Type.Text + "'");
-                    if (rows == null)
+                    if (rows == null || rows.Length == 0)
                     {
                         txtRT2Idz2.Text = "0";
                     }
@@ -448,9 +448,9 @@ namespace PSDesigner
             CheckBox chkChk = (CheckBox)ControlFactory.CloneCtrl(chkNextLineParallel, true);
             Button btnBtn = (Button)ControlFactory.CloneCtrl(btnNextDelLine, true);
 
-            // Both this and the upstream row load list type 0, which filters by the first-side
-            // voltage and uses the upstream query.
-            LoadLineTypeFromDB(cmbCBox, 0);
+            // This row loads list type 1, which filters by the second-side voltage and uses the
+            // downstream query.
+            LoadLineTypeFromDB(cmbCBox, 1);
 
             cmbCBox.SelectedIndexChanged += new System.EventHandler(cmbNextLine_SelectedIndexChanged);
             txtCTxt.TextChanged += new System.EventHandler(txtNextLineLen_TextChanged);
