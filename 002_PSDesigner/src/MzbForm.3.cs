@@ -879,10 +879,12 @@ namespace PSDesigner
 
         private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Indexing [0] throws when the chosen category and type have no row in g_dsZB. Ue and
+            // Nothing changes when the chosen category and type have no row in g_dsZB. Ue and
             // Se must parse as double.
-            zbUe = double.Parse(g_dsZB.Tables[0].Select("category='"+ cmbCategory.Text +"' and type='"+ cmbType.Text +"'")[0]["Ue"].ToString());
-            zbSe = double.Parse(g_dsZB.Tables[0].Select("category='" + cmbCategory.Text + "' and type='" + cmbType.Text + "'")[0]["Se"].ToString());
+            DataRow[] zbRows = g_dsZB.Tables[0].Select("category='" + cmbCategory.Text + "' and type='" + cmbType.Text + "'");
+            if (zbRows.Length == 0) return;
+            zbUe = double.Parse(zbRows[0]["Ue"].ToString());
+            zbSe = double.Parse(zbRows[0]["Se"].ToString());
 
             // The transformer and fuse lists are reloaded after the rating changes and before
             // recalculation, so CalcEventTotal sees lists consistent with the new unit.
