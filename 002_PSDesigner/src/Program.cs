@@ -103,11 +103,15 @@ namespace PSDesigner
                                 Application.Run(mainForm);
                             }
                         } catch (Exception ex) {
-                            // Only the SQLite wrong-key message is reported. Any other exception
-                            // ends startup without a message.
+                            // The SQLite wrong-key message gets its own text. Any other exception
+                            // shows its message and ends startup.
                             if (ex.Message.Contains("file is encrypted or is not a database"))
                             {
                                 MessageBox.Show("数据库密码错误，连接失败");
+                            }
+                            else
+                            {
+                                MessageBox.Show(ex.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
