@@ -32,14 +32,14 @@ namespace PSDesigner
                     DataTable dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if(dt2.Select("type='"+dr["type"].ToString() + "' and category='" + dr["category"].ToString() + "' and ue=" + dr["ue"].ToString())
+                        if(dt2.Select("type='"+dr["type"].ToString().Replace("'", "''") + "' and category='" + dr["category"].ToString().Replace("'", "''") + "' and ue=" + dr["ue"].ToString())
                             .Length>0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 高低压开关 (type,category,ue,ie,ied,sed,ilim,ilim2,t,it,state) VALUES ('" + dr["type"].ToString() + "','"
-                                         + dr["category"].ToString() + "'," + ToStringOrNull(dr["ue"].ToString()) + "," + ToStringOrNull(dr["ie"].ToString())
+                            strCmd = "INSERT INTO 高低压开关 (type,category,ue,ie,ied,sed,ilim,ilim2,t,it,state) VALUES ('" + dr["type"].ToString().Replace("'", "''") + "','"
+                                         + dr["category"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["ue"].ToString()) + "," + ToStringOrNull(dr["ie"].ToString())
                                          + "," + ToStringOrNull(dr["ied"].ToString()) + "," + ToStringOrNull(dr["sed"].ToString()) + "," + ToStringOrNull(dr["ilim"].ToString())
                                          + "," + ToStringOrNull(dr["ilim2"].ToString()) + "," + ToStringOrNull(dr["t"].ToString()) + "," + ToStringOrNull(dr["it"].ToString()) + "," + ToStringOrNull(dr["state"].ToString()) + ")";
 
