@@ -291,7 +291,7 @@ namespace PSDesigner
                 }
                 catch (Exception em)
                 {
-                    tranx.Rollback();
+                    if (tranx.Connection != null) tranx.Rollback();
                     MessageBox.Show(em.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -585,7 +585,7 @@ namespace PSDesigner
                 }
                 catch (Exception em)
                 {
-                    tranx.Rollback();
+                    if (tranx.Connection != null) tranx.Rollback();
                     MessageBox.Show(em.ToString(), "数据库操作错误。");
                     return;
                 }
