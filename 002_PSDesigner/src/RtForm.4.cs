@@ -346,7 +346,7 @@ namespace PSDesigner
                 // record back from the database and not from the controls.
                 this.UpdateData(strNo);
 
-                string ret = CreateWord("熔体整定说明书", "6.4熔体整定说明书.xslt", strNo, false);
+                string ret = CreateWord("熔体整定说明书", "6.4熔体整定说明书.xslt", this.txtNo.Text, false);
                 if (!string.IsNullOrEmpty(ret))
                 {
                     Utility.OpenWordDocument(ret);
