@@ -74,6 +74,7 @@ namespace PSDesigner
         {
             //我么新开线程运行对象，所以在这里new WaitForm
             shown = false;
+            waitForm = null;
             waitThread = new Thread(
                 new ThreadStart(() => 
                 {
