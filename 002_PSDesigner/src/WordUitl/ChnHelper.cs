@@ -118,7 +118,7 @@ namespace PSDesigner.WordUitl
                         // Only distinct initials are kept per character. Readings "ZHONG1" and
                         // "ZHONG4" give the single option "Z", while "XING2" and "HANG2" give "X"
                         // and "H".
-                        dic.Add(i, py.Where(p => !string.IsNullOrEmpty(p)).Select(p => p[0].ToString()).Distinct().ToList());
+                        dic.Add(dic.Count, py.Where(p => !string.IsNullOrEmpty(p)).Select(p => p[0].ToString()).Distinct().ToList());
                     }
                 }
             }
