@@ -363,6 +363,7 @@ namespace PSDesigner.WordUitl
                     }
                 }
             }
+            connection.Close();
             return ds;
         }
 
@@ -457,6 +458,11 @@ namespace PSDesigner.WordUitl
                 colName = colName.TrimEnd(new char[] { ',' });
                 colValue = colValue.TrimEnd(new char[] { ',' });
                 string str_Insert = "insert into " + tableName + " (" + colName + ") values (" + colValue + ")";
+                if (htInsert.ContainsKey(str_Insert))
+                {
+                    MessageBox.Show("导入异常，查看是否有重复的数据或已存在导入的数据！");
+                    return;
+                }
                 htInsert.Add(str_Insert, null);
                 sortCount++;
             }
@@ -579,9 +585,8 @@ namespace PSDesigner.WordUitl
                             cValue += "'" + (Convert.ToInt32(dic[dcName.ColumnName].ToString()) + sum).ToString() + "',";
                         else if (dcName.ColumnName == "PYM")
                         {
-                            // PYM is taken from the initials of the value in dic, not from the
-                            // cell.
-                            string strPYM = ChnHelper.GetPY(dic[dcName.ColumnName].ToString(), false);
+                            // PYM is taken from the initials of the cell value.
+                            string strPYM = ChnHelper.GetPY(excelrow[dcName.ColumnName].ToString(), false);
                             cValue += "'" + strPYM.Replace("'", "''") + "',";
                         }
                         else
