@@ -88,8 +88,8 @@ namespace PSDesigner.WordUitl
 
                         string strXslFile = Application.StartupPath + "\\Template\\" + strXslName;
                         // GetXml wraps the tables in NewDataSet. Removing the tags leaves several
-                        // root elements when there is more than one row or table. XmlReader.Create
-                        // would reject that, so the transform would fail.
+                        // root elements when there is more than one row or table. The data reader
+                        // accepts this as a fragment.
                         strWordXML = tableDS.GetXml();
 
                         strWordXML = strWordXML.Replace("<NewDataSet>", "");
@@ -432,9 +432,11 @@ namespace PSDesigner.WordUitl
         private static void Doc2Docx(object sourceFileName, object targetFileName)
         {
             object missing = System.Reflection.Missing.Value;
-            // Each call starts a new Word process. If Open or SaveAs throws, Quit is never reached
-            // and the process stays running.
+            // Each call starts a new Word process. Quit runs in the finally block, even when Open
+            // or SaveAs throws.
             Microsoft.Office.Interop.Word.Application application = new Microsoft.Office.Interop.Word.ApplicationClass();
+            try
+            {
             Document document = application.Documents.Open(ref sourceFileName,
               ref missing, ref missing, ref missing, ref missing,
               ref missing, ref missing, ref missing, ref missing,
@@ -448,7 +450,11 @@ namespace PSDesigner.WordUitl
               ref missing, ref missing, ref missing, ref missing, ref missing,
               ref missing, ref missing, ref missing);
             document.Close(ref missing, ref missing, ref missing);
-            application.Application.Quit(ref missing, ref missing, ref missing);
+            }
+            finally
+            {
+                application.Application.Quit(ref missing, ref missing, ref missing);
+            }
         }
         //------------------------------------------
         // 把docx文档转换为doc称式
@@ -533,9 +539,11 @@ namespace PSDesigner.WordUitl
                 // template file's handle stays open until finalization.
                 sr = new StringReader(tr.ReadToEnd());
                 XmlReader xslt = XmlReader.Create(sr);
-                // strXML must be well-formed with a single root. If it is not, the Exception
-                // handler below reports it as a template error.
-                XmlReader xmlData = XmlReader.Create(new StringReader(@strXML));
+                // strXML must be well-formed, but it may have several top-level elements. If it is
+                // not well-formed, the Exception handler below reports it as a template error.
+                XmlReaderSettings dataSettings = new XmlReaderSettings();
+                dataSettings.ConformanceLevel = ConformanceLevel.Fragment;
+                XmlReader xmlData = XmlReader.Create(new StringReader(@strXML), dataSettings);
                 XslCompiledTransform x = new XslCompiledTransform();
                 XsltArgumentList xslArg = new XsltArgumentList();
                 MemoryStream m = new MemoryStream();
