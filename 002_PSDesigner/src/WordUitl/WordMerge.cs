@@ -449,16 +449,16 @@ namespace PSDesigner.WordUitl
                 if (Directory.Exists(srcfiledir))
                 {
                     // A subfolder is created in the target before recursing, because the recursive
-                    // call passes dir without a trailing backslash. That call copies into dir, not
-                    // into tmpdir.
+                    // call passes tmpdir without a trailing backslash. That call copies into
+                    // tmpdir itself.
                     string tmpdir = dir + "\\" + srcfiledir.Substring(srcfiledir.LastIndexOf("\\") + 1);
                     if (!Directory.Exists(tmpdir))
                     {
                         Directory.CreateDirectory(tmpdir);
                     }
-                    // The recursive call's target is dir, not tmpdir. Files in subfolders land
-                    // directly in dir, so the created subfolders stay empty.
-                    CopyDirectory(srcfiledir, dir);//进行子文件夹的递归
+                    // The recursive call's target is tmpdir. Files in subfolders land in the
+                    // matching subfolder of dir.
+                    CopyDirectory(srcfiledir, tmpdir);//进行子文件夹的递归
                 }
                 //只是文件时
                 else
