@@ -351,8 +351,12 @@ namespace PSDesigner
         void LoadLineTypeFromDB(ComboBox box, int ntype)
         {
             // Type 0 is a high-voltage line, which uses the network voltage from the start form;
-            // any other type uses the transformer secondary Ue2, so g_byqData must be set before
-            // adding a low-voltage line.
+            // any other type uses the transformer secondary Ue2; when g_byqData is not set, the
+            // low-voltage list is left empty.
+            if (ntype != 0 && g_byqData == null)
+            {
+                return;
+            }
             double dUe = ntype == 0 ? CshForm.paramData.Ue : g_byqData.Ue2;
             IList<xlRData> lst = Utility.LoadxlRDataFromDB(ntype, dUe);
             box.ValueMember = "category";
@@ -981,6 +985,7 @@ namespace PSDesigner
                     rdoOK.Checked = false;
                 }
                 LoadByqByNo();
+                GetByqData();
                 //重新选择高低压开关
                 LoadSwitchFromDB();
             }
