@@ -70,7 +70,7 @@ namespace PSDesigner
         {
             DataRow[] rows = g_dsSwitch.Tables[0].Select(
                 "category='" + cmbCategory.Text + "' AND type='" + cmbType.Text + "'");
-            if (rows == null)
+            if (rows == null || rows.Length == 0)
                 return;
 
             txtUe.Text = rows[0]["ue"].ToString();//开关额定电压
