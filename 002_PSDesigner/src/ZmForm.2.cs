@@ -150,7 +150,7 @@ namespace PSDesigner
                     {
                         object value = cmbRTType.SelectedValue;
                         Double DZValue = 0;
-                        Double.TryParse(value.ToString(), out DZValue);
+                        Double.TryParse(Convert.ToString(value), out DZValue);
                         //规格型号选择判断
                         if (Utility.IsDoubleZero(DZValue))
                         {
