@@ -206,7 +206,7 @@ namespace PSDesigner.FormManage
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                 }
             }
