@@ -456,7 +456,7 @@ namespace PSDesigner.FormManage
                 }
                 catch (Exception ex)
                 {
-                    conn.Rollback();
+                    if (conn.Connection != null) conn.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -900,7 +900,7 @@ namespace PSDesigner.FormManage
                 }
                 catch (Exception ex)
                 {
-                    conn.Rollback();
+                    if (conn.Connection != null) conn.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
