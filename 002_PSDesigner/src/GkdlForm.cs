@@ -636,8 +636,8 @@ namespace PSDesigner
             bool bCheck = DataCheck(true, 0);//检查编号是否存在
             if (!bCheck) return;
             // Lines and the main row are written in one transaction so a failure rolls back both.
-            // OperateOther runs after the commit, so if it throws, the rollback comes after the
-            // commit.
+            // OperateOther runs after the commit, so if it throws, the rollback is skipped and the
+            // committed rows stay.
             using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
             {
                 try
@@ -652,7 +652,7 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null) tran.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -1342,7 +1342,7 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null) tran.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
