@@ -465,7 +465,7 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -591,7 +591,7 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                 }
             }
