@@ -291,7 +291,7 @@ namespace PSDesigner
             Ue = CshForm.paramData.Ue; //额定电压
             //加载线路参数
             string strSql = "SELECT * FROM 校验_高压开关变压器保护_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type" +
-                " WHERE t.[编号]='" + (orgNo ?? "").Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID + " and t1.state=0;";
+                " WHERE t.[编号]='" + (newNo ?? "").Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID + " and t1.state=0;";
             DataTable dt = SQLiteHelper.ExecuteDataSet(strSql);
 
             //总阻抗
