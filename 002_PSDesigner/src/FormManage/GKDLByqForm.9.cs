@@ -214,7 +214,7 @@ namespace PSDesigner.FormManage
 
         private string CreateWord(string strWordName, string template, bool clearMark)
         {
-            string no = dataGridView.CurrentRow.Cells[0].Value.ToString();
+            string no = txtNo.Text;
             Dictionary<string, string> paraDic = new Dictionary<string, string>();
             DataSet ds = SQLiteHelper.ExecuteDataSet("select 3 as type, * from 校验_电力变压器保护 t left join 校验_电力变压器保护_其他 t1 on t.编号=t1.编号 and t.工作区id=t1.工作区id where t.编号=@no and t.工作区id=@id",
                 new object[] { no, GlobalVariables.QUYU_ID.ToString() });
@@ -238,7 +238,7 @@ namespace PSDesigner.FormManage
 
             // 线路计算过程：类型 0 为高压侧，1 为低压侧；架空线只计电抗，其余线路计电抗与电阻
             DataTable dt = SQLiteHelper.ExecuteDataSet("SELECT * FROM 校验_电力变压器保护_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]=@no AND t.[工作区id]=@id and t1.state=0",
-                new object[] { orgNo ?? "", GlobalVariables.QUYU_ID }).Tables[0];
+                new object[] { newNo ?? "", GlobalVariables.QUYU_ID }).Tables[0];
             string[] strJk = { "", "" }, strDl = { "", "" }, strR = { "", "" };
             foreach (DataRow r in dt.Rows)
             {
