@@ -2013,7 +2013,7 @@ namespace PSDesigner.FormManage
 
         private string CreateWord(string strWordName,string template,bool clearMark)
         {
-            string no = dataGridView.CurrentRow.Cells[0].Value.ToString();
+            string no = txtNo.Text;
             Dictionary<string, string> hashTable = new Dictionary<string, string>();  //健值对（转换为dataset中能看到的键值对） 
             // The leading constant 4 is a type tag for the report template. The table is renamed
             // so the XML fragment uses the element name 高压保护.
@@ -2034,7 +2034,7 @@ namespace PSDesigner.FormManage
         {
             Dictionary<string, string> hashTable = new Dictionary<string, string>();  //健值对（转换为dataset中能看到的键值对）  
             Ue = CshForm.paramData.Ue;
-            string xx = "SELECT * FROM 校验_电容器保护_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + SqlText(orgNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID + " and t1.state=0;";
+            string xx = "SELECT * FROM 校验_电容器保护_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + SqlText(newNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID + " and t1.state=0;";
             DataTable dt = SQLiteHelper.ExecuteDataSet(xx);
 
             var _XkStr = "";
@@ -2210,7 +2210,7 @@ namespace PSDesigner.FormManage
             hashTable.Add("开关安装处最小两相短路电流", txtI2amin.Text);
             if (editFlag)
             {
-                AddorEditByDic(hashTable, "校验_电容器保护", orgNo, newNo);
+                AddorEditByDic(hashTable, "校验_电容器保护", newNo, newNo);
             }
             return hashTable;
         }
