@@ -73,9 +73,11 @@ namespace PSDesigner
                 {
                     return;
                 }
-                // The wait form stays open for the whole loop and is closed only after the last
-                // record. An exception inside the loop would skip the close.
+                // The wait form stays open for the whole loop and is closed in the finally block,
+                // also when an exception stops the loop.
                 WaitFormService.CreateWaitForm("正在更新所有数据，请稍后……");
+                try
+                {
                 foreach (DataGridViewRow row in dataGridView.Rows)
                 {
                     // Moving CurrentCell first makes the grid's selection follow the record being
@@ -96,7 +98,11 @@ namespace PSDesigner
                     SetChangedState(true);
                     UpdateData(txtNo.Text);
                 }
-                WaitFormService.CloseWaitForm();
+                }
+                finally
+                {
+                    WaitFormService.CloseWaitForm();
+                }
                 MessageBox.Show("更新完成！");
             }
         }
