@@ -1914,6 +1914,8 @@ namespace PSDesigner
                 return;
             }
             WaitFormService.CreateWaitForm("正在更新所有数据，请稍后……");
+            try
+            {
             foreach (DataGridViewRow item in dataGridView.Rows)
             {
                 // Each grid row is loaded into the form and saved again, so every stored result is
@@ -1926,7 +1928,11 @@ namespace PSDesigner
                 LoadDBData();
                 UpdateData(txtNo.Text);
             }
-            WaitFormService.CloseWaitForm();
+            }
+            finally
+            {
+                WaitFormService.CloseWaitForm();
+            }
             MessageBox.Show("更新完成！");
         }
         /// <summary>
