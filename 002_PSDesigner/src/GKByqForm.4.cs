@@ -776,6 +776,8 @@ namespace PSDesigner
             WaitFormService.CreateWaitForm("正在更新所有数据，请稍后……");
             // Each row is loaded into the form with the copy handlers detached and then saved
             // again, so every stored result is recalculated with the current parameters.
+            try
+            {
             foreach (DataGridViewRow row in this.dataGridView.Rows)
             {
                 dataGridView.CurrentCell = row.Cells[0];
@@ -788,7 +790,11 @@ namespace PSDesigner
                 SetChangedState(true);
                 UpdateData(txtNo.Text);
             }
-            WaitFormService.CloseWaitForm();
+            }
+            finally
+            {
+                WaitFormService.CloseWaitForm();
+            }
             MessageBox.Show("更新完成！");
         }
 
