@@ -45,8 +45,9 @@ namespace PSDesigner
                 return;
             }
 
-            // UpdateData runs only after DataCheck passes.
-            if (!DataCheck(false)) return;
+            // UpdateData runs only after DataCheck passes. The duplicate-number check runs only
+            // when the number differs from the selected record's number.
+            if (!DataCheck(dataGridView.CurrentRow != null && txtNo.Text != dataGridView.CurrentRow.Cells[0].Value.ToString())) return;
 
             UpdateData();
         }
