@@ -583,6 +583,10 @@ namespace PSDesigner.FormManage
                 {
                     txtCDResult2.Text = "不合格";
                 }
+                if (Utility.IsDoubleZero(VIdz))
+                {
+                    txtCDKm2.Text = txtCDResult2.Text = "";
+                }
             }
 
             if (cbTa.Checked)

@@ -91,8 +91,8 @@ namespace PSDesigner.FormManage
                 double Idz = 0.0;
                 double.TryParse(ntxtIdz.Text, out Idz);
                 double KmS = (double)nudKmS.Value;
-                // Idz is not guarded like Nlg and Nld; an empty or zero Idz yields Infinity or
-                // NaN, and NaN >= KmS is false, so the result shows the fail text.
+                // An empty or zero Idz blanks the sensitivity and the result, as the other stages
+                // do.
                 double Km = I2zd/Idz;
                 txtKm.Text =  string.Format("{0:#0.##}", Km);
                 if (Km >= KmS)
@@ -102,6 +102,10 @@ namespace PSDesigner.FormManage
                 else
                 {
                     txtBLResult.Text="不合格";
+                }
+                if (Utility.IsDoubleZero(Idz))
+                {
+                    txtKm.Text = txtBLResult.Text = "";
                 }
             }
             // GetResult runs even when the protection is unchecked, so the combined result is
@@ -252,14 +256,15 @@ namespace PSDesigner.FormManage
                 //2-2 计算KM,并且判断是否合格：
                 double dI1bmin = 0.0;
                 double.TryParse(ntxtI1bMin.Text, out dI1bmin);
-                // Sensitivity = I1bmin / Idz(A); a zero Idz gives Infinity (pass) when I1bmin > 0,
-                // NaN (fail) when it is 0.
+                // Sensitivity = I1bmin / Idz(A); a zero Idz blanks the sensitivity and the result.
                 double Km = dI1bmin / Idzxd;
                 txtKmLX.Text = string.Format("{0:#0.##}", Km);
                 if(Km>=KmS)
                     txtLXResult.Text = "合格";
                 else
                     txtLXResult.Text = "不合格";
+                if (Utility.IsDoubleZero(Idzxd))
+                    txtKmLX.Text = txtLXResult.Text = "";
 
             }
             GetResult();
@@ -401,6 +406,8 @@ namespace PSDesigner.FormManage
                         txtLXGLResult1.Text = "合格";
                     else
                         txtLXGLResult1.Text = "不合格";
+                    if (Utility.IsDoubleZero(Idz))
+                        txtKm1LXGL.Text = txtLXGLResult1.Text = "";
                 }
                 if (cbLVCLX.Checked)//测量低压
                 {
@@ -454,6 +461,8 @@ namespace PSDesigner.FormManage
                         txtLXGLResult2.Text = "合格";
                     else
                         txtLXGLResult2.Text = "不合格";
+                    if (Utility.IsDoubleZero(Idz10))
+                        txtKmLXGL.Text = txtLXGLResult2.Text = "";
 
                 }
             }
