@@ -296,8 +296,7 @@ namespace PSDesigner
 					double sIdzX = Convert.ToDouble(this.txtSIdzX.Text);
 					double sIzX = sIdzX * this.Ki / this.Kj;
 					this.txtSIzX.Text = string.Format("{0:#0.##}", sIzX);
-					// If sIzX is zero, the division gives infinity or NaN. Infinity passes the
-					// check, while NaN fails it.
+					// If sIzX is zero, the sensitivity and the result are blanked.
 					double sKmX = this.I2min / sIzX;
 					if (sKmX >= sKmXLimit)
 					{
@@ -308,6 +307,10 @@ namespace PSDesigner
 						this.txtSResultX.Text = "不合格";
 					}
 					this.txtSKmX.Text = string.Format("{0:#0.##}", sKmX);
+					if (Utility.IsDoubleZero(sIzX))
+					{
+						this.txtSKmX.Text = this.txtSResultX.Text = "";
+					}
 				}
 			}
 			this.errorProvider1.Clear();
@@ -492,7 +495,7 @@ namespace PSDesigner
 					double qbIdz1Value = 0.0;
 					double.TryParse(this.txtQBIdz_1.Text, out qbIdz1Value);
 					// This reads the displayed primary value back from text, so it uses the
-					// 2-decimal rounded figure. A zero value makes km infinite or NaN.
+					// 2-decimal rounded figure. A zero value blanks the sensitivity and the result.
 					double km = i2amin / qbIdz1Value;
 					this.ntxtKM.Text = string.Format("{0:#0.##}", km);
 					if (km >= Convert.ToDouble(this.udQBKm_2.Value))
@@ -502,6 +505,10 @@ namespace PSDesigner
 					else
 					{
 						this.txtQBResult_2.Text = "不合格";
+					}
+					if (Utility.IsDoubleZero(qbIdz1Value))
+					{
+						this.ntxtKM.Text = this.txtQBResult_2.Text = "";
 					}
 				}
 			}
