@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using PSDesigner.FormManage;
 using Xunit;
@@ -151,6 +152,41 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void TransformerProtectionZeroSequenceTakesTheExactImpedanceAndTheShortTime()
+        {
+            Ui.Run(() =>
+            {
+                GKDLByqForm f = Open<GKDLByqForm>("电力变压器保护");
+                f.Get<CheckBox>("cbHVCLX").Checked = true;
+                f.Get<ComboBox>("cbxDY").SelectedIndex = 1;
+                // Zb = Uz·U2e²·10/Seb is a few milliohms; Zb0 = Zb and Uf = U2e·1000 here
+                double u2e = f.Get<double>("U2e"), zb = f.Get<double>("Uz") * u2e * u2e * 10 / f.Get<double>("Seb");
+                Assert.Equal(string.Format("{0:#0}", Math.Sqrt(3) * u2e * 1000 / (3 * zb)), f.Get<TextBox>("txtI12bmin").Text);
+
+                // the short-delay time is copied to the low-voltage start and the HV zero-sequence times
+                f.Get<NumericUpDown>("udSTime").Value = 0.5m;
+                Assert.Equal(0.5m, f.Get<NumericUpDown>("nudDQt").Value);
+                Assert.Equal(0.5m, f.Get<NumericUpDown>("nudTLXGL").Value);
+            });
+        }
+
+        [Fact]
+        public void TransformerProtectionWithoutASettingShowsNoVerdict()
+        {
+            Ui.Run(() =>
+            {
+                GKDLByqForm f = Open<GKDLByqForm>("电力变压器保护");
+                FillDLByq(f, "T1");
+                f.Get<CheckBox>("cbPh1").Checked = true;
+                f.SetText("ntxtGL2Idz", "");
+                Assert.Equal("", f.Get<TextBox>("txtKm1").Text);
+                Assert.Equal("", f.Get<TextBox>("txtGL2Result1").Text);
+                f.SetText("ntxtGL2Idz", "1");
+                Assert.NotEqual("", f.Get<TextBox>("txtGL2Result1").Text);
+            });
+        }
+
+        [Fact]
         public void CapacitorProtectionAddLoadEditDelete()
         {
             Ui.Run(() =>
@@ -178,6 +214,25 @@ namespace PSDesigner.Tests
                 Assert.Equal("C2", Cell("select 编号 from 校验_电容器保护"));
                 f.Press("btnDel_Click");
                 Assert.Equal(0L, Cell("select count(*) from 校验_电容器保护"));
+            });
+        }
+
+        [Fact]
+        public void CapacitorProtectionRenameKeepsOneRecord()
+        {
+            Ui.Run(() =>
+            {
+                GKDrqForm f = Open<GKDrqForm>("电容器保护");
+                f.SetText("txtNo", "C1");
+                f.SetText("txtPes", "1000");
+                f.SetText("txtOLIdz2", "5");
+                f.SetText("txtOCId2", "8");
+                f.SetText("txtQBIdz2", "20");
+                f.Press("btnAdd_Click");
+                f.SetText("txtNo", "C2");
+                f.Press("btnEdit_Click");
+                // the report values go to the renamed row, not to a second row under the new number
+                Assert.Equal(new object[] { "C2" }, TestDb.Query("select 编号 from 校验_电容器保护").Rows.Cast<DataRow>().Select(r => r[0]));
             });
         }
 
