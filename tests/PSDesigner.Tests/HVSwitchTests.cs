@@ -240,6 +240,49 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void TransformerProtectionShortDelayTakesTheWholePeakCurrent()
+        {
+            Ui.Run(() =>
+            {
+                GKByqForm form = Open<GKByqForm>("变压器保护");
+                form.SetText("txtPes", "800");
+                form.SetText("txtPed", "100");
+                form.Get<CheckBox>("chkSBaseA").Checked = false;
+                // the peak current is the largest motor's start current plus the rest of the load
+                Assert.NotEqual(form.Get<TextBox>("txtSIqd").Text, form.Get<TextBox>("txtSIq").Text);
+                double iz = (double)form.Get<NumericUpDown>("udSK").Value * form.Get<double>("Kj") * form.Get<double>("Iq") / form.Get<double>("Kf") / form.Get<double>("Ki");
+                Assert.Equal(string.Format("{0:#0.##}", iz), form.Get<TextBox>("txtSIz").Text);
+            });
+        }
+
+        [Fact]
+        public void TransformerProtectionRenameKeepsItsLineCalculation()
+        {
+            Ui.Run(() =>
+            {
+                GKByqForm form = Open<GKByqForm>("变压器保护");
+                form.Press("btnAddHV_Click");
+                form.Press("btnAddHV_Click");
+                form.Get<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>>>("lstLineCtl")[0].Value[1].Text = "2";
+                form.SetText("txtNo", "B1");
+                form.SetText("txtPes", "800");
+                form.SetText("txtPed", "100");
+                form.SetText("txtOLIdz2", "2");
+                form.SetText("txtSIdz2", "5");
+                form.Press("btnAdd_Click");
+                DataGridView grid = form.Get<DataGridView>("dataGridView");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                form.Call("dataGridView_CellClick", null, null);
+                object[] before = TestDb.Query("select * from 校验_高压开关变压器保护_其他").Rows.Cast<DataRow>().Single().ItemArray.Skip(1).ToArray();
+                form.SetText("txtNo", "B2");
+                form.Press("btnEdit_Click");
+                DataRow other = TestDb.Query("select * from 校验_高压开关变压器保护_其他").Rows.Cast<DataRow>().Single();
+                Assert.Equal("B2", other["编号"]);
+                Assert.Equal(before, other.ItemArray.Skip(1).ToArray());
+            });
+        }
+
+        [Fact]
         public void ShortCircuitCheckAddsAndDeletes()
         {
             Ui.Run(() =>
