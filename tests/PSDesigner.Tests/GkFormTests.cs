@@ -142,6 +142,47 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void QuickBreakLengthChecksCompareTheLineLength()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                Fill(form, "G1");
+                // 速断: the 2 km line is longer than the 1.41 km minimum protected length
+                form.Get<CheckBox>("chkULU").Checked = true;
+                form.SetText("txtULUIdz2", "5");
+                Assert.Equal("1.41", form.Get<TextBox>("txtULUlmin").Text);
+                Assert.Equal("合格", form.Get<TextBox>("txtULUResult").Text);
+
+                // 三相速断 shows the length its check has just used
+                form.Get<CheckBox>("chkThreePhase").Checked = true;
+                form.SetText("txtTPIdz2", "5");
+                form.Get<NumericUpDown>("udTPK").Value = 1.5m;
+                Assert.Equal(string.Format("{0:#0.##}", form.Get<double>("lmin")), form.Get<TextBox>("txtTPlmin").Text);
+            });
+        }
+
+        [Fact]
+        public void EditToANumberInUseIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                Fill(form, "G1");
+                form.Press("btnAdd_Click");
+                Fill(form, "G2");
+                form.Press("btnAdd_Click");
+                DataGridView grid = form.Get<DataGridView>("dataGridView");
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                form.Call("dataGridView_CellClick", grid, new DataGridViewCellEventArgs(0, 1));
+                form.SetText("txtNo", "G1");
+                form.Press("btnEdit_Click");
+                Assert.Equal("编号不能重复", form.Get<ErrorProvider>("errorProvider1").GetError(form.Get<TextBox>("txtNo")));
+                Assert.Equal(new object[] { "G1", "G2" }, TestDb.Query("SELECT 编号 FROM 高压开关计算 ORDER BY rowid").Rows.Cast<DataRow>().Select(r => r[0]));
+            });
+        }
+
+        [Fact]
         public void BasicSettingsBroadcastReachesTheForm()
         {
             Ui.Run(() =>
