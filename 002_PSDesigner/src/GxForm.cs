@@ -1627,8 +1627,8 @@ select * from   (
                     UpdateDBData(strNo);
                     Utility.InsertLUC(cmbLocation, cmbUse, cmbCompany);
                     sqlTran.Commit();
-                    // Other forms are notified before OperateOther. If OperateOther throws,
-                    // Rollback is called on a transaction that has already committed.
+                    // Other forms are notified before OperateOther. If OperateOther throws, the
+                    // committed transaction is not rolled back.
                     foreach (IMessage message in MainForm.Broadcast)
                     {
                         message.Broadcast(MessageType.GYXLUPDATE);
@@ -1638,7 +1638,7 @@ select * from   (
                 }
                 catch (Exception ex)
                 {
-                    sqlTran.Rollback();
+                    if (sqlTran.Connection != null) sqlTran.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }

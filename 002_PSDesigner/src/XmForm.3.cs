@@ -501,7 +501,7 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }

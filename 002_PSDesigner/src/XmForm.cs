@@ -564,9 +564,9 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    // Every exception rolls back here, including a FormatException from SqlNumber
-                    // on a bad numeric field.
-                    tran.Rollback();
+                    // Every exception before the commit rolls back here, including a
+                    // FormatException from SqlNumber on a bad numeric field.
+                    if (tran.Connection != null) tran.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
