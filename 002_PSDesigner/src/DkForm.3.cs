@@ -399,7 +399,7 @@ namespace PSDesigner
 
             //电阻、电抗等计算过程
             string lineJmSql = "SELECT * FROM 校验_低压开关_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type" +
-                " WHERE t.[编号]='" + orgNo.Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
+                " WHERE t.[编号]='" + newNo.Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
             DataTable dt = SQLiteHelper.ExecuteDataSet(lineJmSql);
             string hvR1Formula = "";//高电压母线电阻计算过程
             string hvX1Formula = "";//高电压母线电抗计算过程

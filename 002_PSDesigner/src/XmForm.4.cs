@@ -279,7 +279,7 @@ namespace PSDesigner
             // Only impedance-table rows with state=0 take part. Because of the left join, a line
             // whose type has no such row is dropped by the WHERE filter, not kept with empty
             // values.
-            string sql = "SELECT * FROM 校验_相敏保护_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + orgNo.Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() +" and t1.state=0;";
+            string sql = "SELECT * FROM 校验_相敏保护_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + newNo.Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() +" and t1.state=0;";
             DataTable dt = DBUtility.SQLiteHelper.ExecuteDataSet(sql);
             string strXg2 = "", strRg2="" ,strXd2="", strRd2="";
             foreach (DataRow row in dt.Rows)
