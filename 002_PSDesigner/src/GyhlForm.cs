@@ -826,7 +826,7 @@ namespace PSDesigner
                 string strNo = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
                 // The record is saved first so the report is built from what is on screen.
                 UpdateData(strNo);
-                string saveFile = CreateWord("高压回路电压损失校验说明书", "2.1高压回路电压损失校验说明书.xslt", strNo, false);
+                string saveFile = CreateWord("高压回路电压损失校验说明书", "2.1高压回路电压损失校验说明书.xslt", this.txtNo.Text, false);
                 if (string.IsNullOrEmpty(saveFile))
                     return;
                 Utility.OpenWordDocument(saveFile);

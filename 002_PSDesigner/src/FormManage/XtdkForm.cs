@@ -539,9 +539,8 @@ namespace PSDesigner.FormManage
 						bool flag4 = !this.UpdateDataCheck();
 						if (!flag4)
 						{
-							string text = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
 							this.AddOrUpdate("Update");
-							string text2 = this.CreateWord(text, "系统电抗计算说明书", "1.2系统电抗计算说明书.xslt", "0");
+							string text2 = this.CreateWord(this.txtNo.Text, "系统电抗计算说明书", "1.2系统电抗计算说明书.xslt", "0");
 							bool flag5 = !string.IsNullOrEmpty(text2);
 							if (flag5)
 							{
