@@ -347,7 +347,12 @@ namespace PSDesigner
         private void LoadLineTypeFromDB(ComboBox box, int ntype)
         {
             // Type 0 loads high-voltage line types for the voltage in CshForm.paramData. Any other
-            // type uses the transformer's secondary voltage Ue2.
+            // type uses the transformer's secondary voltage Ue2; when g_byqData is not set, the
+            // low-voltage list is left empty.
+            if (ntype != 0 && g_byqData == null)
+            {
+                return;
+            }
             double Ue = ntype == 0 ? CshForm.paramData.Ue : g_byqData.Ue2;
             IList<xlRData> ls = Utility.LoadxlRDataFromDB(ntype, Ue);
             // ValueMember and DisplayMember are set before DataSource, so the binding uses the

@@ -2183,8 +2183,12 @@ txtResult5.Text + "'," + //校验结果5
         private void LoadLineTypeFromDB(ComboBox box, int ntype)
         {
             // Type 0 uses the primary voltage from the global parameters. Any other type
-            // (AddLVLine passes 2) uses the transformer's Ue2, which must not be null at that
-            // point.
+            // (AddLVLine passes 2) uses the transformer's Ue2; when g_byqData is not set, the
+            // low-voltage list is left empty.
+            if (ntype != 0 && g_byqData == null)
+            {
+                return;
+            }
             double rue = ntype == 0 ? CshForm.paramData.Ue : g_byqData.Ue2;
             var loads = Utility.LoadxlRDataFromDB(ntype, rue);
             box.ValueMember = "category";
