@@ -2098,7 +2098,12 @@ txtResult5.Text + "'," + //校验结果5
                     pnlLVTemplate.Controls.Remove(ctl);
                 }
             }
+            if (lstLVLineCtl.Count > 1)
+            {
+                pnlLVTemplate.Height -= (cmbLVLine.Height + 5) * (lstLVLineCtl.Count - 1);
+            }
             lstLVLineCtl.Clear();
+            pnlLVTemplate.Visible = false;
             ReLayoutLineType();
         }
 

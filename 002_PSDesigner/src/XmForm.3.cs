@@ -427,7 +427,12 @@ namespace PSDesigner
                     pnlLVTemplate.Controls.Remove(c);
                 }
             }
+            if (lstLVLineCtl.Count > 1)
+            {
+                pnlLVTemplate.Height -= (cmbLVLine.Height + 5) * (lstLVLineCtl.Count - 1);
+            }
             lstLVLineCtl.Clear();
+            pnlLVTemplate.Visible = false;
             ReLayoutLineType();
         }
 

@@ -1004,7 +1004,12 @@ namespace PSDesigner.FormManage
 					this.pnlLVTemplate.Controls.Remove(c2);
 				}
 			}
+			if (this.lstLVLineCtl.Count > 1)
+			{
+				this.pnlLVTemplate.Height -= (this.cmbLVLine.Height + 5) * (this.lstLVLineCtl.Count - 1);
+			}
 			this.lstLVLineCtl.Clear();
+			this.pnlLVTemplate.Visible = false;
 			this.pnlReactorTemplateLV.Visible = false;
 			this.ReLayoutLineType();
 		}
