@@ -1,7 +1,11 @@
 using System;
 using System.Data;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace PSDesigner.Tests
@@ -25,6 +29,36 @@ namespace PSDesigner.Tests
         private static System.Collections.Generic.List<Control> Line(BaseForm f, string list, int i)
         {
             return f.Get<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>>>(list)[i].Value;
+        }
+
+        /// <summary>
+        /// Presses a report button and returns the report's text, one line a paragraph, as ReportTests
+        /// reads it (its templates, no program to open the document, the folder prompt answered No).
+        /// </summary>
+        internal static string Report(Form form, string handler, string file)
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(ReportTests).TypeHandle);
+            string path = Path.Combine(Application.StartupPath, "Word", GlobalVariables.QUYU_ID.ToString(), file + ".docx");
+            File.Delete(path);
+            string pathVar = Environment.GetEnvironmentVariable("PATH");
+            Ui.Confirm = false;
+            try
+            {
+                Environment.SetEnvironmentVariable("PATH", "");
+                form.Press(handler);
+                Ui.Pump();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", pathVar);
+                Ui.Confirm = true;
+            }
+            using (ZipArchive zip = ZipFile.OpenRead(path))
+            using (StreamReader reader = new StreamReader(zip.GetEntry("word/document.xml").Open()))
+            {
+                XNamespace w = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
+                return string.Join("\n", XDocument.Load(reader).Descendants(w + "p").Select(p => string.Concat(p.Descendants(w + "t").Select(t => t.Value))));
+            }
         }
 
         private static void FillDk(BaseForm f, string no)
@@ -255,6 +289,28 @@ namespace PSDesigner.Tests
                     Assert.Equal(stored, Rows(t[1], "S1").Rows[0].ItemArray);
                 }
             });
+        }
+
+        [Fact]
+        public void RenameOnReportMovesTheLinesAndReportsUnderTheNewNumber()
+        {
+            // 菜单, 表, 说明书, then the boxes a record needs
+            foreach (string[] t in new[] { new[] { "低压开关", "校验_低压开关", "低压开关整定说明书", "txtPes=100", "txtPed=50", "txtOVIdz2=90", "txtSIdz2=400" }, new[] { "相敏保护", "校验_相敏保护", "相敏保护开关整定说明书", "txtPes=100", "txtPed=50", "txtIdz2=200" }, new[] { "低压短路校验", "校验_低压开关短路校验", "低压开关短路校验说明书" } })
+            {
+                With(t[0], f =>
+                {
+                    f.SetText("txtNo", "S1");
+                    foreach (string box in t.Skip(3)) f.SetText(box.Split('=')[0], box.Split('=')[1]);
+                    f.Press("btnAddLV_Click");
+                    Line(f, "lstLVLineCtl", 0)[1].Text = "0.3";
+                    f.Press("btnAdd_Click");
+                    f.SetText("txtNo", "S2");
+                    Assert.StartsWith(t[2] + "\n编号：S2\n", Report(f, "btnCreate_Click", t[2] + "_S2"));
+                    Assert.Empty(Rows(t[1] + "_线路", "S1").Rows);
+                    Assert.Single(Rows(t[1] + "_线路", "S2").Rows.Cast<DataRow>());
+                    Assert.NotEqual("", Rows(t[1] + "_其他", "S2").Rows[0]["低压电阻计算过程"]);
+                });
+            }
         }
 
         [Fact]
