@@ -319,6 +319,51 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void RenameOnReportReportsAndStoresUnderTheNewNumber()
+        {
+            Run(main =>
+            {
+                Form gx = Open(main, "高压线路");
+                AddGx(gx, "G1", "1.5", "1000", "800");
+                Form dr = Open(main, "系统电容电流");
+                Rows(dr)[0][1].Text = "2";
+                dr.Press("btnAdd_Click");
+                Form xt = Open(main, "系统电抗计算");
+                xt.SetText("txtNo", "X1");
+                xt.SetText("txtbXxmin", "0.4");
+                xt.SetText("txtbXxmax", "0.5");
+                xt.Press("btnAdd_Click");
+                Form hl = Open(main, "高压回路");
+                hl.SetText("txtNo", "H1");
+                hl.Press("btnAdd_Click");
+                Ui.Pump();
+                foreach (Tuple<Form, string, string> t in new[] { Tuple.Create(gx, "btnCreate_Click", "高压线路校验说明书"), Tuple.Create(dr, "btnCreate_Click", "高压系统电容电流说明书"), Tuple.Create(xt, "button4_Click", "系统电抗计算说明书"), Tuple.Create(hl, "btnCreate_Click", "高压回路电压损失校验说明书") })
+                {
+                    t.Item1.SetText("txtNo", "N2");
+                    Assert.StartsWith(t.Item3 + "\n编号：N2\n", LVSwitchTests.Report(t.Item1, t.Item2, t.Item3 + "_N2"));
+                }
+                // The stored report data is computed from the rows under the new number.
+                Assert.NotEqual("", TestDb.Query("select 电容电流计算过程 from 校验_系统电容电流_其他").Rows[0][0]);
+                Assert.NotEqual("", TestDb.Query("select 以上相加 from 校验_高压回路电压损失_其他").Rows[0][0]);
+            });
+        }
+
+        [Fact]
+        public void GKDrdlFormRowsKeepTheirOwnLineTypeWhenTheCatalogueChanges()
+        {
+            Run(main =>
+            {
+                Form dr = Open(main, "系统电容电流");
+                dr.Press("btnAddHV_Click");
+                ComboBox first = (ComboBox)Rows(dr)[0][0], second = (ComboBox)Rows(dr)[1][0];
+                second.SelectedIndex = second.Items.Count - 1;
+                foreach (IMessage m in MainForm.Broadcast.ToList()) m.Broadcast(MessageType.DRDLUPDATE);
+                Assert.Equal(0, first.SelectedIndex);
+                Assert.Equal(second.Items.Count - 1, second.SelectedIndex);
+            });
+        }
+
+        [Fact]
         public void XtdkFormStoresTheReactanceWithItsLinesAndReactor()
         {
             Run(main =>
