@@ -314,6 +314,23 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void LowVoltageLineIsAddedWhileTheCheckedTransformersTypeIsWithdrawn()
+        {
+            foreach (string menu in new[] { "低压开关", "相敏保护", "低压短路校验" })
+            {
+                With(menu, f =>
+                {
+                    TestDb.Query("insert into 校验_变压器 (编号,工作区id,系列,型号,低压工作电压) values ('B1',@id,'KBSGZY','KBSGZY-630/6/1.2',1.14)", GlobalVariables.QUYU_ID);
+                    TestDb.Query("update 变压器 set state=1 where type='KBSGZY-630/6/1.2'");
+                    foreach (IMessage m in MainForm.Broadcast.ToList()) m.Broadcast(MessageType.BYQUPDATE);
+                    f.Get<RadioButton>("rdoOK").Checked = true;
+                    f.Press("btnAddLV_Click");
+                    Assert.Single(f.Get<System.Collections.IList>("lstLVLineCtl").Cast<object>());
+                });
+            }
+        }
+
+        [Fact]
         public void BreakingCapacityRecordIsAddedEditedAndDeleted()
         {
             With("低压短路校验", f =>
