@@ -134,7 +134,7 @@ namespace PSDesigner
                 {
                     // After a rollback the method returns, so nothing after the failed save runs,
                     // but the caller in btnEdit_Click still reloads the grid.
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     MessageBox.Show(err.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -469,7 +469,7 @@ namespace PSDesigner
                 }
                 catch (Exception err)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     MessageBox.Show(err.ToString(), "数据库操作错误。");
                     return;
                 }

@@ -933,7 +933,7 @@ namespace PSDesigner
         private void UpdateData(String strNo)
         {
             // Commit is reached only if both the record update and the line rewrite return without
-            // throwing. Any exception rolls back and shows the full error.
+            // throwing. An exception before the commit rolls back; any exception shows the full error.
             using (var tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
             {
                 try
@@ -947,7 +947,7 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null) tran.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                 }
             }
