@@ -172,7 +172,7 @@ namespace PSDesigner
 
             // The report is opened only if a file name came back. An empty result means nothing
             // was produced.
-            string filename = CreateWord("煤综保整定说明书", "6.2综保整定说明书.xslt", no, false);
+            string filename = CreateWord("煤综保整定说明书", "6.2综保整定说明书.xslt", txtNo.Text, false);
 
             if (!string.IsNullOrEmpty(filename))
                 Utility.OpenWordDocument(filename);

@@ -293,7 +293,7 @@ namespace PSDesigner
             // data back from the database.
             UpdateData(no);
 
-            string destFile = CreateWord("照明综保整定说明书", "6.2综保整定说明书.xslt", no, false);
+            string destFile = CreateWord("照明综保整定说明书", "6.2综保整定说明书.xslt", txtNo.Text, false);
             if (!string.IsNullOrEmpty(destFile))
             {
                 Utility.OpenWordDocument(destFile);
