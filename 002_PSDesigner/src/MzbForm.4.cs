@@ -217,7 +217,7 @@ namespace PSDesigner
             Dictionary<string, string> dicOther = new Dictionary<string, string>();
 
             //上级阻抗
-            string strSql = @"SELECT * FROM 校验_煤综保_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + (orgNo ?? "").Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID + " and t1.state=0;";
+            string strSql = @"SELECT * FROM 校验_煤综保_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + (newNo ?? "").Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID + " and t1.state=0;";
             DataTable tb = SQLiteHelper.ExecuteDataSet(strSql);
             string strSj = "";//上级计算式子
             string strSjx = "";//上级计算电抗

@@ -387,7 +387,7 @@ namespace PSDesigner
         /// <summary>
         /// Builds the report values from the saved line sections and the current calculation
         /// fields, and stores them in 校验_熔体_其他 only when editFlag is set. The line rows are read
-        /// under orgNo; newNo is the key they are saved under.
+        /// under newNo, the key they are saved under.
         /// </summary>
         private Dictionary<string, string> OperateOther(string orgNo, string newNo, bool editFlag)
         {
@@ -397,7 +397,7 @@ namespace PSDesigner
             // row are dropped, so this left join behaves as an inner join.
             string sql = "SELECT * FROM 校验_熔体_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]=@no AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
 
-            DataTable dtLine = QueryByNo(sql, orgNo).Tables[0];
+            DataTable dtLine = QueryByNo(sql, newNo).Tables[0];
 
             string highResistance = "", highReactance = "", lowReactance = "", lowResistance = "", installResistance = "", installReactance = "";
 

@@ -328,7 +328,7 @@ namespace PSDesigner
             Dictionary<string, string> dicName = new Dictionary<string, string>();
             // The join keeps only line rows whose 线路类型 matches a 线路阻抗表 type with state=0. Lines
             // without such a type are left out of the formula strings below.
-            string strSql = "SELECT * FROM 校验_照明综保_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + (orgNo ?? "").Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
+            string strSql = "SELECT * FROM 校验_照明综保_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + (newNo ?? "").Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
 
             DataTable dtLine = SQLiteHelper.ExecuteDataSet(strSql);
             string sAllRX = "";//上级系统总阻抗计算式
