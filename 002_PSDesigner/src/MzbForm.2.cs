@@ -164,7 +164,7 @@ namespace PSDesigner
                     // thousands of I3amax's unit.
                     object cf = cmbRTType.SelectedValue;
                     double cg = 0;
-                    double.TryParse(cf.ToString(), out cg);
+                    double.TryParse(Convert.ToString(cf), out cg);
                     if (Utility.IsDoubleZero(cg))
                     {
                         txtIf.Text = "未设置";

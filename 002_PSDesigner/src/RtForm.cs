@@ -724,7 +724,7 @@ namespace PSDesigner
 				{
 					object ob = cmbRTType.SelectedValue;
 					double dIe2 = 0;
-					double.TryParse(ob.ToString(), out dIe2);
+					double.TryParse(Convert.ToString(ob), out dIe2);
 
 					if (Utility.IsDoubleZero(dIe2))
 					{
