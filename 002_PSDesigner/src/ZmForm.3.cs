@@ -224,10 +224,12 @@ namespace PSDesigner
         //整定值-号机
         private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Throws if no row matches the category and type, or if Ue or Se is not numeric. Both
-            // values must be set before the dependent lists are reloaded.
-            zbUe = double.Parse(g_dsZB.Tables[0].Select("category='" + this.cmbCategory.Text + "' and type='" + this.cmbType.Text + "'")[0]["Ue"].ToString());
-            zbSe = double.Parse(g_dsZB.Tables[0].Select("category='" + this.cmbCategory.Text + "' and type='" + this.cmbType.Text + "'")[0]["Se"].ToString());
+            // Nothing changes if no row matches the category and type. Throws if Ue or Se is not
+            // numeric. Both values must be set before the dependent lists are reloaded.
+            DataRow[] zbRows = g_dsZB.Tables[0].Select("category='" + this.cmbCategory.Text + "' and type='" + this.cmbType.Text + "'");
+            if (zbRows.Length == 0) return;
+            zbUe = double.Parse(zbRows[0]["Ue"].ToString());
+            zbSe = double.Parse(zbRows[0]["Se"].ToString());
             LoadZBByqFromDB();
             LoadRTFromDB();
             CalcEventTotal();
