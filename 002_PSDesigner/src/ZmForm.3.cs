@@ -76,7 +76,7 @@ namespace PSDesigner
             Label lblNextKM = (Label)ControlFactory.CloneCtrl(this.lblNextKM, true);
             CheckBox chkNextLineParallel = (CheckBox)ControlFactory.CloneCtrl(this.chkNextLineParallel, true);
             Button btnNextDelLine = (Button)ControlFactory.CloneCtrl(this.btnNextDelLine, true);
-            LoadLineTypeFromDB(cmbNextLine, 0);
+            LoadLineTypeFromDB(cmbNextLine, 1);
             cmbNextLine.SelectedIndexChanged += new System.EventHandler(this.cmbNextLine_SelectedIndexChanged);
             txtNextLineLen.TextChanged += new System.EventHandler(this.txtNextLineLen_TextChanged);
             chkNextLineParallel.CheckedChanged += new System.EventHandler(this.chkNextLineParallel_CheckedChanged);
