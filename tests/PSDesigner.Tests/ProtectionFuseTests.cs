@@ -314,5 +314,79 @@ namespace PSDesigner.Tests
                 Assert.Equal(stored, Stored());
             });
         }
+
+        /// <summary>
+        /// With no fuse catalogued for the voltage, a fixed fuse type gives the setting 0 and the breaking
+        /// check 未设置, instead of keeping the values from before.
+        /// </summary>
+        [Theory]
+        [InlineData("熔体")]
+        [InlineData("煤综保")]
+        [InlineData("照明综保")]
+        public void FixedFuseTypeWithNoFuseListedGivesZeroAndUnset(string text)
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start();
+                main.OpenForm("基本设置").Press("btnSave_Click");
+                SQLiteHelper.ExecuteScalarDirect("update 熔体 set state=1");
+                BaseForm f = Show(main, text);
+                f.SetText("txtPes", "3");
+                if (text == "照明综保") f.Get<CheckBox>("cbRT").Checked = true; else f.SetText("txtPed", "1.2");
+                f.SetText("txtIdz2", "6");
+                f.Get<CheckBox>("chkRTType").Checked = true;
+                f.Get<CheckBox>("chkCheck").Checked = true;
+                Assert.Equal("0", Text(f, "txtIdz2"));
+                Assert.Equal("未设置", Text(f, "txtIf"));
+            });
+        }
+
+        /// <summary>A 综保 type selection cleared (as while its list is reloaded) leaves the unit as it was.</summary>
+        [Theory]
+        [InlineData("煤综保")]
+        [InlineData("照明综保")]
+        public void ClearedUnitTypeKeepsTheUnit(string text)
+        {
+            Ui.Run(() =>
+            {
+                BaseForm f = Open(text);
+                string i2min = Text(f, "txtI2min");
+                f.Get<ComboBox>("cmbType").SelectedIndex = -1;
+                Assert.Equal(i2min, Text(f, "txtI2min"));
+            });
+        }
+
+        /// <summary>
+        /// 修改 with a new 编号 moves the lines there; the stored report values still hold their working
+        /// (resistance r0×km, reactance x0×km of the first cable listed, MZ-3×2.5).
+        /// </summary>
+        [Theory]
+        [InlineData("熔体", "校验_熔体", "低压")]
+        [InlineData("煤综保", "校验_煤综保", "上级")]
+        [InlineData("照明综保", "校验_照明综保", "上级")]
+        public void RenamedRecordKeepsItsLineWorking(string text, string table, string side)
+        {
+            Ui.Run(() =>
+            {
+                BaseForm f = Open(text);
+                f.SetText("txtNo", "A");
+                f.SetText("txtPes", "3");
+                if (text == "照明综保") f.Get<CheckBox>("cbRT").Checked = true; else f.SetText("txtPed", "1.2");
+                f.SetText("txtIdz2", "6");
+                if (text == "熔体") AddLine(f, "btnAddLV_Click", "lstLVLineCtl", "0.5");
+                else
+                {
+                    f.SetText("txtRT2Idz2", "15");
+                    AddLine(f, "btnAddPrev_Click", "lstPrevLineCtl", "0.5");
+                }
+                f.Press("btnAdd_Click");
+                f.SetText("txtNo", "B");
+                f.Press("btnEdit_Click");
+                DataRow other = Rows(table + "_其他").Rows.Cast<DataRow>().Single();
+                Assert.Equal("B", other["编号"]);
+                Assert.Equal("8.64×0.5", other[side + "电阻计算过程"]);
+                Assert.Equal("0.104×0.5", other[side + "电抗计算过程"]);
+            });
+        }
     }
 }
