@@ -934,7 +934,7 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null) tran.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -1247,7 +1247,7 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null) tran.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
