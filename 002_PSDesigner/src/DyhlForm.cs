@@ -1517,9 +1517,9 @@ namespace PSDesigner
             string strCurrCmbtran = ((ComboBox)sender).Text;
             // The combo text is placed inside a quoted filter, so a 编号 containing a quote breaks
             // DataTable.Select. Select returns an empty array, not null, when nothing matches, and
-            // drs[0] then throws.
+            // then nothing is changed.
             DataRow[] drs = g_dsTrans.Tables[0].Select("编号='" + strCurrCmbtran + "'");
-            if (drs == null)
+            if (drs == null || drs.Length == 0)
             {
 
             }
