@@ -205,8 +205,9 @@ namespace PSDesigner
                 {
                     ud.Value = decimal.Parse(ud.Text);
                     // Puts the caret after the significant digits, so typing is not disrupted by
-                    // the reformatted value.
-                    ud.Select(ud.Text.TrimEnd('0').Length, 0);
+                    // the reformatted value. Zeros are trimmed only after a decimal separator, so
+                    // an integer such as 10 keeps the caret at its end.
+                    ud.Select(ud.Text.Contains(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) ? ud.Text.TrimEnd('0').Length : ud.Text.Length, 0);
                 }
             }
             catch
