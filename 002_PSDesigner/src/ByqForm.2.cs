@@ -926,7 +926,12 @@ namespace PSDesigner
                     pnlLVTemplate.Controls.Remove(c);
                 }
             }
+            if (this.lstLVLineCtl.Count > 0)
+            {
+                this.pnlLVTemplate.Height -= (cmbLVLine.Height + 5) * (this.lstLVLineCtl.Count - 1);
+            }
             this.lstLVLineCtl.Clear();
+            this.pnlLVTemplate.Visible = false;
             ReLayoutLineType();
         }
 
