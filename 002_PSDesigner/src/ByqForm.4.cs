@@ -571,7 +571,7 @@ namespace PSDesigner
                 }
                 catch(Exception ex)
                 {
-                    sqlTran.Rollback();
+                    if (sqlTran.Connection != null) sqlTran.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
                 }
@@ -820,7 +820,7 @@ namespace PSDesigner
                 }
                 catch (Exception ex)
                 {
-                    sqlTran.Rollback();
+                    if (sqlTran.Connection != null) sqlTran.Rollback();
 
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                     return;
