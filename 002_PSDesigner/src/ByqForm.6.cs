@@ -131,7 +131,7 @@ namespace PSDesigner
             // Ue is refreshed from the shared parameters before any line impedance is looked up.
             Ue = CshForm.paramData.Ue;
             //计算阻抗
-            string sql = "SELECT * FROM 校验_变压器_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + (orgNo ?? "").Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
+            string sql = "SELECT * FROM 校验_变压器_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + (newNo ?? "").Replace("'", "''") + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
             DataTable dt = SQLiteHelper.ExecuteDataSet(sql);
             string YuanStrxAX = "";  //架空线X计算公式
             string DianStrx = "";
