@@ -80,7 +80,7 @@ namespace PSDesigner
         private string CreateWord(string strWordName, string template)
         {
             // Single quotes are doubled because the number is pasted into SQL literals below.
-            var no = dataGridView.CurrentRow.Cells[0].Value.ToString().Replace("'", "''");
+            var no = txtNo.Text.Replace("'", "''");
             Dictionary<string, string> dict = new Dictionary<string, string>();
             string sql = "select * from 校验_变压器 t left join 校验_变压器_其他 t1 on t.编号=t1.编号 and t.工作区id=t1.工作区id where t.编号='" + no + "' and t.工作区id='" + GlobalVariables.QUYU_ID.ToString() + "'";
             DataSet dt = SQLiteHelper.ExecuteDataSet(sql, null);
