@@ -475,7 +475,7 @@ namespace PSDesigner
         {
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             Ue = CshForm.paramData.Ue;
-			string sql = "SELECT * FROM 校验_低压线路_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + SqlText(orgNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
+			string sql = "SELECT * FROM 校验_低压线路_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + SqlText(newNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
             DataTable dataTable = SQLiteHelper.ExecuteDataSet(sql);
             string H4 = "";
             string text2 = "";
