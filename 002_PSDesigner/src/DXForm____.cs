@@ -456,7 +456,7 @@ namespace PSDesigner
         }
 		private string CreateWord(string strWordName, string template, bool clearMark)
         {
-            string strKey = dataGridView.CurrentRow.Cells[0].Value.ToString();
+            string strKey = txtNo.Text;
             Dictionary<string, string> keyValue = new Dictionary<string, string>();
             // The left join keeps the line row even when no 校验_低压线路_其他 row exists yet, so the
             // report can still be built; the missing columns then come back empty.
