@@ -617,7 +617,7 @@ select * from   (
                 }
                 catch (Exception ex)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null) tran.Rollback();
                     MessageBox.Show(ex.ToString(), "数据库操作错误。");
                 }
             }
@@ -815,7 +815,7 @@ select * from   (
                     }
                     catch (Exception ex)
                     {
-                        tran.Rollback();
+                        if (tran.Connection != null) tran.Rollback();
                         MessageBox.Show(ex.ToString(), "数据库操作错误。");
                         return;
                     }
