@@ -86,6 +86,53 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void ReopenedTransformerFormShowsTheRatingsOfTheLastSavedType()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Start();
+                AddTransformer(main).Close();
+                // a second series listed first, so the saved series is picked by a change of series
+                DBUtility.SQLiteHelper.ExecuteScalarDirect("insert into 变压器 values('KBSG-315/10/1.2','KBSG',315,10,1.2,4,2500,1.14,0)");
+                Form byq = main.OpenForm("变压器");
+                Assert.Equal("KBSGZY-630/10/1.2", byq.Get<ComboBox>("cmbType").Text);
+                Assert.Equal("630", byq.Get<Control>("txtSeb").Text); // not the series' first type, 500
+            });
+        }
+
+        [Fact]
+        public void RenamedRecordsKeepTheirLinesInTheStoredReportData()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Start();
+                Form byq = AddTransformer(main);
+                byq.Call("dataGridView_CellClick", null, null);
+                byq.Press("btnAddHV_Click");
+                Rows(byq, "lstLineCtl").Single().Text = "0.3";
+                byq.SetText("txtNo", "B2");
+                byq.Press("btnEdit_Click");
+                Assert.Contains("×0.3", TestDb.Query("select 电缆计算过程 from 校验_变压器_其他 where 编号='B2'").Rows[0][0].ToString());
+
+                Form dx = main.OpenForm("低压线路");
+                FillLine(dx, "L1");
+                dx.Press("btnAdd_Click");
+                dx.Call("dataGridView_CellClick", null, null);
+                dx.SetText("txtNo", "L2");
+                dx.Press("btnEdit_Click");
+                Assert.Contains("×0.3", TestDb.Query("select 低压电阻计算过程 from 校验_低压线路_其他 where 编号='L2'").Rows[0][0].ToString());
+
+                Form dyhl = main.OpenForm("低压回路");
+                dyhl.SetText("txtNo", "H1");
+                dyhl.Press("btnAdd_Click");
+                dyhl.Call("dataGridView_CellClick", null, null);
+                dyhl.SetText("txtNo", "H2");
+                dyhl.Press("btnEdit_Click");
+                Assert.Contains("×0.5", TestDb.Query("select 电阻计算过程 from 校验_低压回路电压损失_其他 where 编号='H2'").Rows[0][0].ToString());
+            });
+        }
+
+        [Fact]
         public void LVLineIsCheckedStoredListedAndLoadedBack()
         {
             Ui.Run(() =>
