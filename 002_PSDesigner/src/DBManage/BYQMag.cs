@@ -45,6 +45,7 @@ namespace PSDesigner.DBManage
 
         private void dataGridView1_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             // Detach the recalculation handler while the row's values are copied in, so it does
             // not fire once per field on half-filled inputs. It is recalculated once at the end
             // instead.
