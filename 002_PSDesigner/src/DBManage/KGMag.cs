@@ -93,6 +93,7 @@ namespace PSDesigner.DBManage
         /// </summary>
         private void dataGridView1_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             cmbCategory.SelectedIndex = cmbCategory.FindStringExact(dataGridView1.CurrentRow.Cells[0].Value.ToString());
             cmbType.SelectedIndex = cmbType.FindStringExact(dataGridView1.CurrentRow.Cells[1].Value.ToString());
             cboUe.SelectedIndex = cboUe.FindStringExact(dataGridView1.CurrentRow.Cells[2].Value.ToString());
