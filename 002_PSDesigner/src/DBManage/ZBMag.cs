@@ -164,7 +164,13 @@ namespace PSDesigner.DBManage
 				{
 					// Rewrites Se through decimal so the stored text is normalised, for example
 					// "007" becomes "7". Empty input is stored as an empty string instead of being
-					// parsed.
+					// parsed; text that is no number is refused.
+					decimal seValue;
+					if (!string.IsNullOrEmpty(this.txtSe.Text) && !decimal.TryParse(this.txtSe.Text, out seValue))
+					{
+						this.errorProvider1.SetError(this.txtSe, "额定容量必须为数字");
+						return;
+					}
 					this.txtSe.Text = ((string.IsNullOrEmpty(this.txtSe.Text) ? "" : decimal.Parse(this.txtSe.Text).ToString()));
 					// Values are positional and must follow the table's column order: type,
 					// category, Ue, Se, typename, then state '0' (active).
@@ -214,6 +220,12 @@ namespace PSDesigner.DBManage
 								this.errorProvider2.SetError(this.cmbType, "修改后的系列型号已经存在，不允许修改");
 								return;
 							}
+						}
+						decimal seValue;
+						if (!string.IsNullOrEmpty(this.txtSe.Text) && !decimal.TryParse(this.txtSe.Text, out seValue))
+						{
+							this.errorProvider1.SetError(this.txtSe, "额定容量必须为数字");
+							return;
 						}
 						if (MessageBox.Show("确定要修改当前选择的" + this.tableName + "吗？", "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
 						{
