@@ -51,14 +51,14 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if(dt2.Select("type='" + dr["type"].ToString() + "' and category='" + dr["category"].ToString() + "'")
+                        if(dt2.Select("type='" + dr["type"].ToString().Replace("'", "''") + "' and category='" + dr["category"].ToString().Replace("'", "''") + "'")
                             .Length>0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 变压器 (type,category,seb,ue,u2e,uz,dp,ue2,state) VALUES ('" + dr["type"].ToString() + "','"
-                                         + dr["category"].ToString() + "'," + ToStringOrNull(dr["seb"].ToString()) + "," + ToStringOrNull(dr["ue"].ToString())
+                            strCmd = "INSERT INTO 变压器 (type,category,seb,ue,u2e,uz,dp,ue2,state) VALUES ('" + dr["type"].ToString().Replace("'", "''") + "','"
+                                         + dr["category"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["seb"].ToString()) + "," + ToStringOrNull(dr["ue"].ToString())
                                          + "," + ToStringOrNull(dr["u2e"].ToString()) + "," + ToStringOrNull(dr["uz"].ToString()) + "," + ToStringOrNull(dr["dp"].ToString())
                                          + "," + ToStringOrNull(dr["ue2"].ToString()) + "," + ToStringOrNull(dr["state"].ToString()) + ")";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
@@ -69,14 +69,14 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if(dt2.Select("type='" + dr["type"].ToString() + "'").Length>0)
+                        if(dt2.Select("type='" + dr["type"].ToString().Replace("'", "''") + "'").Length>0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 高压线路 (type,category,ie,a,xltype,zktype,state) VALUES ('" + dr["type"].ToString() + "','"
-                                         + dr["category"].ToString() + "'," + ToStringOrNull(dr["ie"].ToString()) + "," + ToStringOrNull(dr["a"].ToString())
-                                         + ",'" + dr["xltype"].ToString() + "'," + "'" + dr["zktype"].ToString() + "','" + dr["state"].ToString() + "')";
+                            strCmd = "INSERT INTO 高压线路 (type,category,ie,a,xltype,zktype,state) VALUES ('" + dr["type"].ToString().Replace("'", "''") + "','"
+                                         + dr["category"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["ie"].ToString()) + "," + ToStringOrNull(dr["a"].ToString())
+                                         + ",'" + dr["xltype"].ToString().Replace("'", "''") + "'," + "'" + dr["zktype"].ToString().Replace("'", "''") + "','" + dr["state"].ToString() + "')";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
                         }
                     }
@@ -85,14 +85,14 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if (dt2.Select("type='" + dr["type"].ToString() + "'").Length > 0)
+                        if (dt2.Select("type='" + dr["type"].ToString().Replace("'", "''") + "'").Length > 0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 低压线路 (type,category,ie,a,xltype,zktype,state) VALUES ('" + dr["type"].ToString() + "','"
-                                         + dr["category"].ToString() + "'," + ToStringOrNull(dr["ie"].ToString()) + "," + ToStringOrNull(dr["a"].ToString())
-                                         + ",'" + dr["xltype"].ToString() + "'," + "'" + dr["zktype"].ToString() + "','" + dr["state"].ToString() + "')";
+                            strCmd = "INSERT INTO 低压线路 (type,category,ie,a,xltype,zktype,state) VALUES ('" + dr["type"].ToString().Replace("'", "''") + "','"
+                                         + dr["category"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["ie"].ToString()) + "," + ToStringOrNull(dr["a"].ToString())
+                                         + ",'" + dr["xltype"].ToString().Replace("'", "''") + "'," + "'" + dr["zktype"].ToString().Replace("'", "''") + "','" + dr["state"].ToString() + "')";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
                         }
                     }
@@ -101,16 +101,16 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if(dt2.Select("type='" + dr["type"].ToString() + "' and category='" + dr["category"].ToString() + "'").Length>0)
+                        if(dt2.Select("type='" + dr["type"].ToString().Replace("'", "''") + "' and category='" + dr["category"].ToString().Replace("'", "''") + "'").Length>0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 电动机 (type,category,power,pe,n,ie,ue,cosfe,y,cosfq,规格,参数,state,PYM) VALUES ('" + dr["type"].ToString() + "','"
-                                         + dr["category"].ToString() + "'," + ToStringOrNull(dr["power"].ToString()) + "," + ToStringOrNull(dr["pe"].ToString()) + "," + ToStringOrNull(dr["n"].ToString())
+                            strCmd = "INSERT INTO 电动机 (type,category,power,pe,n,ie,ue,cosfe,y,cosfq,规格,参数,state,PYM) VALUES ('" + dr["type"].ToString().Replace("'", "''") + "','"
+                                         + dr["category"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["power"].ToString()) + "," + ToStringOrNull(dr["pe"].ToString()) + "," + ToStringOrNull(dr["n"].ToString())
                                          + "," + ToStringOrNull(dr["ie"].ToString()) + "," + ToStringOrNull(dr["ue"].ToString()) + "," + ToStringOrNull(dr["cosfe"].ToString())
-                                         + "," + ToStringOrNull(dr["y"].ToString()) + "," + ToStringOrNull(dr["cosfq"].ToString()) + ",'" + dr["规格"].ToString() + "','" + dr["参数"].ToString()
-                                         + "','" + dr["state"].ToString() + "','" + dr["PYM"].ToString()
+                                         + "," + ToStringOrNull(dr["y"].ToString()) + "," + ToStringOrNull(dr["cosfq"].ToString()) + ",'" + dr["规格"].ToString().Replace("'", "''") + "','" + dr["参数"].ToString().Replace("'", "''")
+                                         + "','" + dr["state"].ToString() + "','" + dr["PYM"].ToString().Replace("'", "''")
                                          + "')";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
                         }
@@ -120,16 +120,16 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if (dt2.Select("type='" + dr["type"].ToString() + "'").Length > 0)
+                        if (dt2.Select("type='" + dr["type"].ToString().Replace("'", "''") + "'").Length > 0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 线路阻抗表 (type,kv3r0in,kv3x0in,kv3r0,kv3x0,kv6r0,kv6x0,kv10r0,kv10x0,kv10r0up,kv10x0up,section,category,state,低压调用,排序) VALUES ('" + dr["type"].ToString() + "',"
+                            strCmd = "INSERT INTO 线路阻抗表 (type,kv3r0in,kv3x0in,kv3r0,kv3x0,kv6r0,kv6x0,kv10r0,kv10x0,kv10r0up,kv10x0up,section,category,state,低压调用,排序) VALUES ('" + dr["type"].ToString().Replace("'", "''") + "',"
                                          + ToStringOrNull(dr["kv3r0in"].ToString()) + "," + ToStringOrNull(dr["kv3x0in"].ToString()) + "," + ToStringOrNull(dr["kv3r0"].ToString())
                                          + "," + ToStringOrNull(dr["kv3x0"].ToString()) + "," + ToStringOrNull(dr["kv6r0"].ToString()) + "," + ToStringOrNull(dr["kv6x0"].ToString()) + "," + ToStringOrNull(dr["kv10r0"].ToString())
                                          + "," + ToStringOrNull(dr["kv10x0"].ToString()) + "," + ToStringOrNull(dr["kv10r0up"].ToString()) + "," + ToStringOrNull(dr["kv10x0up"].ToString())
-                                         + "," + ToStringOrNull(dr["section"].ToString()) + ",'" + dr["category"].ToString() + "'," + ToStringOrNull(dr["state"].ToString())
+                                         + "," + ToStringOrNull(dr["section"].ToString()) + ",'" + dr["category"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["state"].ToString())
                                          + "," + ToStringOrNull(dr["低压调用"].ToString()) + "," + ToStringOrNull(dr["排序"].ToString()) + ")";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
                         }
@@ -139,14 +139,14 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if (dt2.Select("type='" + dr["type"].ToString() + "'").Length > 0)
+                        if (dt2.Select("type='" + dr["type"].ToString().Replace("'", "''") + "'").Length > 0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 综保 (type,category,ue,se,typename,state) VALUES ('" + dr["type"].ToString() + "','"
-                                         + dr["category"].ToString() + "'," + ToStringOrNull(dr["ue"].ToString()) + "," + ToStringOrNull(dr["se"].ToString())
-                                         + ",'" + dr["typename"].ToString() + "'," + "'" + dr["state"].ToString() + "')";
+                            strCmd = "INSERT INTO 综保 (type,category,ue,se,typename,state) VALUES ('" + dr["type"].ToString().Replace("'", "''") + "','"
+                                         + dr["category"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["ue"].ToString()) + "," + ToStringOrNull(dr["se"].ToString())
+                                         + ",'" + dr["typename"].ToString().Replace("'", "''") + "'," + "'" + dr["state"].ToString() + "')";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
                         }
                     }
@@ -155,13 +155,13 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if (dt2.Select("type='" + dr["type"].ToString() + "'").Length > 0)
+                        if (dt2.Select("type='" + dr["type"].ToString().Replace("'", "''") + "'").Length > 0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 熔体 (type,category,ue,ie,if,state) VALUES ('" + dr["type"].ToString() + "','"
-                                         + dr["category"].ToString() + "'," + ToStringOrNull(dr["ue"].ToString()) + "," + ToStringOrNull(dr["ie"].ToString())
+                            strCmd = "INSERT INTO 熔体 (type,category,ue,ie,if,state) VALUES ('" + dr["type"].ToString().Replace("'", "''") + "','"
+                                         + dr["category"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["ue"].ToString()) + "," + ToStringOrNull(dr["ie"].ToString())
                                          + "," + ToStringOrNull(dr["if"].ToString()) + ",'" + dr["state"].ToString() + "')";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
                         }
@@ -171,14 +171,14 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if (dt2.Select("线路类型='" + dr["线路类型"].ToString() + "'").Length > 0)
+                        if (dt2.Select("线路类型='" + dr["线路类型"].ToString().Replace("'", "''") + "'").Length > 0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 电容电流 (线路类型,kv6ic0,kv10ic0,kv35ic0,线路类别,截面,state) VALUES ('" + dr["线路类型"].ToString() + "',"
+                            strCmd = "INSERT INTO 电容电流 (线路类型,kv6ic0,kv10ic0,kv35ic0,线路类别,截面,state) VALUES ('" + dr["线路类型"].ToString().Replace("'", "''") + "',"
                                          + ToStringOrNull(dr["kv6ic0"].ToString()) + "," + ToStringOrNull(dr["kv10ic0"].ToString()) + "," + ToStringOrNull(dr["kv35ic0"].ToString())
-                                         + ",'" + dr["线路类别"].ToString() + "'," + ToStringOrNull(dr["截面"].ToString()) + "," + ToStringOrNull(dr["state"].ToString()) + ")";
+                                         + ",'" + dr["线路类别"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["截面"].ToString()) + "," + ToStringOrNull(dr["state"].ToString()) + ")";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
                         }
                     }
@@ -196,7 +196,7 @@ namespace PSDesigner
                         int DataID = Convert.ToInt32(dr["id"].ToString());
 
                         string DataID_Name = dr["工作区名"].ToString();
-                        if(dt2.Select("工作区名='" + DataID_Name + "'").Length>0)
+                        if(dt2.Select("工作区名='" + DataID_Name.Replace("'", "''") + "'").Length>0)
                         {
 
 
@@ -205,7 +205,7 @@ namespace PSDesigner
 
                         //工作区数据：
                         strCmd = string.Format("insert into 工作区 values ({0},'{1}','{2}','{3}',{4},{5},datetime('{6}'))", intCnt,
-                            DataID_Name, dr["Department"].ToString(), dr["CreateUser"].ToString(),
+                            DataID_Name.Replace("'", "''"), dr["Department"].ToString().Replace("'", "''"), dr["CreateUser"].ToString().Replace("'", "''"),
                             dr["IsShowUser"].ToString(), dr["IsShowGuest"].ToString(), dr["CreateTime"].ToString());
 
 
@@ -1167,14 +1167,14 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach (DataRow dr in dt1.Rows)
                     {
-                        if(dt2.Select("CName='" + dr["CName"].ToString() + "' and CType='" + dr["CType"].ToString() + "'").Length>0)
+                        if(dt2.Select("CName='" + dr["CName"].ToString().Replace("'", "''") + "' and CType='" + dr["CType"].ToString().Replace("'", "''") + "'").Length>0)
                         {
                         }
                         else
                         {
-                            strCmd = "INSERT INTO 其他参数([CName],[CValue],[COrder],[CType]) VALUES ('" + dr["CName"].ToString() + "','"
-                                         + dr["CValue"].ToString() + "'," + ToStringOrNull(dr["COrder"].ToString()) + ",'"
-                                         + dr["CType"].ToString() + "')";
+                            strCmd = "INSERT INTO 其他参数([CName],[CValue],[COrder],[CType]) VALUES ('" + dr["CName"].ToString().Replace("'", "''") + "','"
+                                         + dr["CValue"].ToString().Replace("'", "''") + "'," + ToStringOrNull(dr["COrder"].ToString()) + ",'"
+                                         + dr["CType"].ToString().Replace("'", "''") + "')";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
                         }
                     }
@@ -1183,12 +1183,12 @@ namespace PSDesigner
                     dt2 = DBUtility.SQLiteHelper.ExecuteDataSet(strCmd).Tables[0];
                     foreach(DataRow dr in dt1.Rows)
                     {
-                        if(dt2.Select("UserName='" + dr["UserName"].ToString() + "'").Length>0)
+                        if(dt2.Select("UserName='" + dr["UserName"].ToString().Replace("'", "''") + "'").Length>0)
                         {
                         }
                         else {
-                            strCmd = "INSERT INTO 用户([UserName],[UserPass],[RealName],[Department],[Company],[CreateTime],[AutoLogin],[IsGuest]) VALUES ('" + dr["UserName"].ToString() + "','"
-                                         + dr["UserPass"].ToString() + "','" + dr["RealName"].ToString() + "','" + dr["Department"].ToString() + "','" + dr["Company"].ToString() + "',datetime('"
+                            strCmd = "INSERT INTO 用户([UserName],[UserPass],[RealName],[Department],[Company],[CreateTime],[AutoLogin],[IsGuest]) VALUES ('" + dr["UserName"].ToString().Replace("'", "''") + "','"
+                                         + dr["UserPass"].ToString().Replace("'", "''") + "','" + dr["RealName"].ToString().Replace("'", "''") + "','" + dr["Department"].ToString().Replace("'", "''") + "','" + dr["Company"].ToString().Replace("'", "''") + "',datetime('"
                                          + dr["CreateTime"].ToString() + "')," + ToStringOrNull(dr["AutoLogin"].ToString()) + "," + ToStringOrNull(dr["IsGuest"].ToString()) + ")";
                             DBUtility.SQLiteHelper.ExecuteScalarDirect(strCmd);
                         }
