@@ -203,6 +203,92 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void SwitchInUseKeepsItsVoltageWhenOnlyTheVoltageIsEdited()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start();
+                KGMag mag = (KGMag)main.OpenForm("高低压开关表");
+                mag.SetText("cmbCategory", "PJG");
+                mag.SetText("cmbType", "PJG-630");
+                mag.Get<ComboBox>("cboUe").Text = "10";
+                mag.SetText("txtIe", "630");
+                mag.Press("btnAdd_Click");
+                DBUtility.SQLiteHelper.ExecuteScalarDirect("insert into 校验_低压开关 (编号,工作区id,高低压开关系列,高低压开关型号,开关电压) values ('K1',@id,'PJG','PJG-630','10')", new object[] { GlobalVariables.QUYU_ID });
+                mag.Get<ComboBox>("cboUe").Text = "6";
+                mag.Press("btnUpdate_Click");
+                Assert.Equal("10", TestDb.Query("select ue from 高低压开关 where type='PJG-630'").Rows[0][0].ToString());
+                Assert.Equal("当前开关已经使用，不能修改系列、型号、工作电压、额定电流相关信息", mag.Get<ErrorProvider>("errorProvider1").GetError(mag.Get<Control>("btnUpdate")));
+            });
+        }
+
+        /// <summary>Text pasted into a number box passes the key filter; add and update refuse it with a mark.</summary>
+        [Fact]
+        public void TableFormsRefuseAPastedNumberWithItsUnit()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start();
+                XLMag line = (XLMag)main.OpenForm("低压线路表");
+                line.SetText("cmbCategory", "MYJV22");
+                line.SetText("cmbType", "MYJV22-PASTE");
+                line.Get<ComboBox>("cboA").Text = "50";
+                line.SetText("txtIe", "200A");
+                line.Press("btnAdd_Click");
+                Assert.Empty(TestDb.Query("select * from 低压线路 where type='MYJV22-PASTE'").Rows);
+                Assert.Equal("额定电流必须为数字", line.Get<ErrorProvider>("errorProvider1").GetError(line.Get<Control>("txtIe")));
+
+                KGMag sw = (KGMag)main.OpenForm("高低压开关表");
+                sw.SetText("cmbCategory", "PJG");
+                sw.SetText("cmbType", "PJG-PASTE");
+                sw.Get<ComboBox>("cboUe").Text = "10";
+                sw.SetText("txtIe", "630A");
+                sw.Press("btnAdd_Click");
+                Assert.Empty(TestDb.Query("select * from 高低压开关 where type='PJG-PASTE'").Rows);
+
+                BYQMag byq = OpenByqMag(main);
+                FillTransformer(byq, "KBSGZY", "KBSGZY-PASTE");
+                byq.SetText("txtDp", "5.1kW");
+                byq.Press("btnAdd_Click");
+                Assert.Empty(Transformer("KBSGZY-PASTE").Rows);
+
+                DDJMag motor = (DDJMag)main.OpenForm("电动机表");
+                motor.SetText("cmbCategory", "隔爆电机");
+                motor.SetText("cmbType", "YBK2-PASTE");
+                motor.SetText("txtPe", "90kW");
+                motor.Get<ComboBox>("cboUe").Text = "0.66";
+                motor.SetText("txty", "0.9");
+                motor.Press("btnAdd_Click");
+                Assert.Empty(TestDb.Query("select * from 电动机 where type='YBK2-PASTE'").Rows);
+
+                ZBMag unit = (ZBMag)main.OpenForm("综保表");
+                unit.SetText("cmbCategory", "ZBZ");
+                unit.SetText("cmbType", "ZBZ-PASTE");
+                unit.Get<ComboBox>("cboUe").Text = "1.14";
+                unit.SetText("txtSe", "10kVA");
+                unit.Press("btnAdd_Click");
+                Assert.Empty(TestDb.Query("select * from 综保 where type='ZBZ-PASTE'").Rows);
+            });
+        }
+
+        /// <summary>A search that matches nothing empties the grid; a click on its header then finds no current row.</summary>
+        [Fact]
+        public void TableFormsTakeAHeaderClickOnAnEmptyGrid()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start();
+                foreach (string menu in new[] { "变压器表", "高低压开关表", "低压线路表", "综保表" })
+                {
+                    Form mag = main.OpenForm(menu);
+                    mag.SetText("txtSearch", "无此型号");
+                    Assert.Empty(mag.Get<DataGridView>("dataGridView1").Rows);
+                    mag.Call("dataGridView1_CellMouseClick", null, null);
+                }
+            });
+        }
+
+        [Fact]
         public void LineTablesServeTheirOwnTableAndTellTheirOwnForms()
         {
             Ui.Run(() =>
