@@ -107,6 +107,17 @@ namespace PSDesigner.Tests
             Assert.Equal(notes, (long)SQLiteHelper.ExecuteScalarDirect("select count(*) from 注释"));
         }
 
+        /// <summary>A database from before the dUb column gets it with the default 5% in each stored row.</summary>
+        [Fact]
+        public void CheckColumnsAndTablesGivesOldRowsTheDefaultVoltageLossLimit()
+        {
+            TestDb.Fresh();
+            SQLiteHelper.ExecuteScalarDirect("alter table 校验_低压回路电压损失 drop column dUb");
+            SQLiteHelper.ExecuteScalarDirect("insert into 校验_低压回路电压损失 (编号,工作区id) values ('D1',1)");
+            Common.CheckColumnsAndTables();
+            Assert.Equal("5%", TestDb.Query("select dUb from 校验_低压回路电压损失 where 编号='D1'").Rows[0][0]);
+        }
+
         [Fact]
         public void PinyinInitialsComeFromTheChineseCharacters()
         {
