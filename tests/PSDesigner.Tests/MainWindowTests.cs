@@ -308,6 +308,38 @@ namespace PSDesigner.Tests
             }
         }
 
+        /// <summary>Catalogue rows whose type holds an apostrophe come over unchanged.</summary>
+        [Fact]
+        public void MergeCopiesCatalogueTypesWithAnApostrophe()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "psd-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "DB"));
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainForm main = App.Start("合并源");
+                    object[] sw = { "QJZ-120'" }, byq = { "KBSG-500'" };
+                    SQLiteHelper.ExecuteScalarDirect("insert into 高低压开关 (type,category,ue,ie,state) values (@t,'QJZ',1.14,120,0)", sw);
+                    SQLiteHelper.ExecuteScalarDirect("insert into 变压器 (type,category,seb,ue,u2e,state) values (@t,'KBSG',500,10,0.69,0)", byq);
+                    File.Copy(typeof(SQLiteHelper).Get<string>("dbPath"), Path.Combine(dir, "DB", "psdbase1.db"));
+                    SQLiteHelper.ExecuteScalarDirect("delete from 高低压开关 where type=@t", sw);
+                    SQLiteHelper.ExecuteScalarDirect("delete from 变压器 where type=@t", byq);
+                    main.Get<QuyuForm>("quyuForm").Press("btnMergeDB_Click");
+                    Assert.Equal("数据库合并成功！", Ui.Messages.Last());
+                    Assert.Single(TestDb.Query("select * from 高低压开关 where type=@t and category='QJZ'", sw).Rows);
+                    Assert.Single(TestDb.Query("select * from 变压器 where type=@t and category='KBSG'", byq).Rows);
+                });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                SQLiteMergeHelper.SetDBPath(null);
+            }
+        }
+
         [Fact]
         public void MenuAndTreeOpenEachFormOnce()
         {
