@@ -123,6 +123,13 @@ namespace PSDesigner.Tests
             return form.Get<List<KeyValuePair<Control, List<Control>>>>(list)[i].Value;
         }
 
+        /// <summary>Selects the record again and gives it a new number, which 说明书 then saves.</summary>
+        private static void Rename(Form form, string no)
+        {
+            form.Call("dataGridView_CellClick", null, null);
+            form.SetText("txtNo", no);
+        }
+
         /// <summary>Presses the form's 说明书 button, checks the report against the stored record, then the no-record message.</summary>
         private static string Check(Form form, string report, string table, string no, string clear = "btnClear_Click")
         {
@@ -227,6 +234,8 @@ namespace PSDesigner.Tests
                 form.Press("btnAdd_Click");
                 Ui.Pump();
                 Check(form, "变压器保护整定说明书", "校验_高压开关变压器保护", "B1");
+                Rename(form, "B2");
+                Check(form, "变压器保护整定说明书", "校验_高压开关变压器保护", "B2");
             });
         }
 
@@ -240,6 +249,8 @@ namespace PSDesigner.Tests
                 form.Press("btnAdd_Click");
                 Ui.Pump();
                 Check(form, "高压开关短路校验说明书", "校验_高压开关短路校验", "K1");
+                Rename(form, "K2");
+                Check(form, "高压开关短路校验说明书", "校验_高压开关短路校验", "K2");
             });
         }
 
@@ -271,6 +282,8 @@ namespace PSDesigner.Tests
                 byq.Press("btnAdd_Click");
                 Ui.Pump();
                 Check(byq, "变压器校验说明书", "校验_变压器", "B1");
+                Rename(byq, "B2");
+                Check(byq, "变压器校验说明书", "校验_变压器", "B2");
             });
         }
 
@@ -299,8 +312,11 @@ namespace PSDesigner.Tests
         {
             Ui.Run(() =>
             {
-                string text = Check(AddLine(Start()), "低压线路校验说明书", "校验_低压线路", "L1");
+                Form dx = AddLine(Start());
+                string text = Check(dx, "低压线路校验说明书", "校验_低压线路", "L1");
                 Assert.Contains("\nxltype\n橡套电缆\n", text);
+                Rename(dx, "L2");
+                Check(dx, "低压线路校验说明书", "校验_低压线路", "L2");
             });
         }
 
@@ -317,6 +333,8 @@ namespace PSDesigner.Tests
                 Ui.Pump();
                 string text = Check(dyhl, "低压回路电压损失说明书", "校验_低压回路电压损失", "H1");
                 Assert.Contains("\n电压损失集合\n线路类型\n1\n低压线路编号\nL1\n", text);
+                Rename(dyhl, "H2");
+                Check(dyhl, "低压回路电压损失说明书", "校验_低压回路电压损失", "H2");
             });
         }
 
@@ -363,6 +381,8 @@ namespace PSDesigner.Tests
                 form.Press("btnAdd_Click");
                 Ui.Pump();
                 Check(form, "照明综保整定说明书", "校验_照明综保", "Z1");
+                Rename(form, "Z2");
+                Check(form, "照明综保整定说明书", "校验_照明综保", "Z2");
             });
         }
 
@@ -379,6 +399,8 @@ namespace PSDesigner.Tests
                 form.Press("btnAdd_Click");
                 Ui.Pump();
                 Check(form, "熔体整定说明书", "校验_熔体", "R1");
+                Rename(form, "R2");
+                Check(form, "熔体整定说明书", "校验_熔体", "R2");
             });
         }
     }
