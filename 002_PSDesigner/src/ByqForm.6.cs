@@ -69,6 +69,8 @@ namespace PSDesigner
             // values just written.
             var no = dataGridView.CurrentRow.Cells[0].Value.ToString();
             UpdateData(no);
+            LoadDBGridData();
+            SetCurrRow();
             // An empty path means no document was produced, and nothing is opened.
             string filePath = CreateWord("变压器校验说明书", "4.0变压器校验说明书.xslt");
             if (!String.IsNullOrEmpty(filePath))

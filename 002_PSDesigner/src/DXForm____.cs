@@ -447,6 +447,8 @@ namespace PSDesigner
                 string strKey = dataGridView.CurrentRow.Cells[0].Value.ToString();
                 //更新之后调出word模版在内存读取word模版  最后保存word到word文件夹中并调出显示
                 UpdateData(strKey);
+                LoadDBGridData();
+                SetCurrRow();
                 string path = CreateWord("低压线路校验说明书", "5.0低压线路校验说明书.xslt", false);
                 if (!string.IsNullOrEmpty(path))
                 {

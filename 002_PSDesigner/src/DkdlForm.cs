@@ -279,6 +279,8 @@ namespace PSDesigner
 
             string strNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
             UpdateData(strNo);
+            LoadDBGridData();
+            SetCurrRow();
             var filePath = CreateWord("低压开关短路校验说明书", "6.1低压开关短路校验说明书.xslt", txtNo.Text, false);
             if (!string.IsNullOrEmpty(filePath))
             {

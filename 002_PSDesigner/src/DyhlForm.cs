@@ -1668,6 +1668,8 @@ namespace PSDesigner
                 //当前选择行的编号
                 string currStrNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
                 UpdateData(currStrNo);
+                LoadDBGridData();
+                SetCurrRow();
                 //生成word
                 string strWordPath = CreateWord("低压回路电压损失说明书", "5.1低压回路电压损失校验说明书.xslt", txtNo.Text, false);
                 if (!string.IsNullOrEmpty(strWordPath))

@@ -233,6 +233,8 @@ namespace PSDesigner
 
             //单条数据更新
             UpdateData(strNo);
+            LoadDBGridData();
+            SetCurrRow();
 
             string dest = CreateWord("相敏保护开关整定说明书", "6.0低压开关整定说明书.xslt", txtNo.Text, false);
             // An empty path means no document was produced, so nothing is opened.
