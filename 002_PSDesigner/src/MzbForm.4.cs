@@ -169,6 +169,8 @@ namespace PSDesigner
             string no = dataGridView.CurrentRow.Cells[0].Value.ToString();
 
             UpdateData(no);
+            LoadDBGridData();
+            SetCurrRow();
 
             // The report is opened only if a file name came back. An empty result means nothing
             // was produced.

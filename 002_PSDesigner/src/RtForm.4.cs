@@ -345,6 +345,8 @@ namespace PSDesigner
                 // The form is saved before the report is built, because CreateWord reads the
                 // record back from the database and not from the controls.
                 this.UpdateData(strNo);
+                this.LoadDBGridData();
+                this.SetCurrRow();
 
                 string ret = CreateWord("熔体整定说明书", "6.4熔体整定说明书.xslt", this.txtNo.Text, false);
                 if (!string.IsNullOrEmpty(ret))

@@ -294,6 +294,8 @@ namespace PSDesigner
             // The record is saved before the document is generated, because CreateWord reads its
             // data back from the database.
             UpdateData(no);
+            LoadDBGridData();
+            SetCurrRow();
 
             string destFile = CreateWord("照明综保整定说明书", "6.2综保整定说明书.xslt", txtNo.Text, false);
             if (!string.IsNullOrEmpty(destFile))
