@@ -262,6 +262,8 @@ namespace PSDesigner
             // The record is saved before the report so the document reflects what is on screen.
             string no = dataGridView.CurrentRow.Cells[0].Value.ToString();
             UpdateData(no);
+            LoadDBGridData();
+            SetCurrRow();
             string fileName = CreateWord("高压开关短路校验说明书", "3.1高压开关短路校验说明书.xslt", txtNo.Text, false);
             if (!string.IsNullOrEmpty(fileName))
             {

@@ -329,6 +329,8 @@ select * from   (
                     return;
                 string strNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
                 UpdateData(strNo);
+                LoadDBGridData();
+                SetCurrRow();
                 string strRecordPath = CreateWord("高压线路校验说明书", "2.0高压线路校验说明书.xslt", txtNo.Text, false);
                 if (!string.IsNullOrEmpty(strRecordPath))
                 {

@@ -826,6 +826,8 @@ namespace PSDesigner
                 string strNo = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
                 // The record is saved first so the report is built from what is on screen.
                 UpdateData(strNo);
+                LoadDBGridData();
+                this.SetCurrRow();
                 string saveFile = CreateWord("高压回路电压损失校验说明书", "2.1高压回路电压损失校验说明书.xslt", this.txtNo.Text, false);
                 if (string.IsNullOrEmpty(saveFile))
                     return;

@@ -982,6 +982,8 @@ namespace PSDesigner.FormManage
                 // on screen.
                 string strOldNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
                 UpdateData(strOldNo);
+                LoadDBGridData();
+                SetCurrRow();
 
                 //输出计算书
                 string strFileName = CreateWord("高压系统电容电流说明书", "3.4高压系统电容电流计算说明书.xslt", txtNo.Text, false);
