@@ -247,6 +247,8 @@ namespace PSDesigner
             // The record is saved before the report is built, so the report reads the values
             // currently shown in the form.
             UpdateData(strOrgNo);
+            LoadDBGridData();
+            SetCurrRow();
 
             string msg = CreateWord("变压器保护整定说明书", "3.0高压开关整定说明书.xslt", false);
             if (!string.IsNullOrEmpty(msg))

@@ -314,6 +314,8 @@ namespace PSDesigner
                 // screen.
                 string oldNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
                 UpdateData(oldNo);
+                LoadDBGridData();
+                SetCurrRow();
 
                 string fileName = CreateWord("高压线路保护说明书", "3.0高压开关整定说明书.xslt", false);
                 if (!string.IsNullOrEmpty(fileName))

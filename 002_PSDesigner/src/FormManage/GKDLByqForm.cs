@@ -887,6 +887,8 @@ namespace PSDesigner.FormManage
             // The current inputs are saved first, so the generated document reflects what is on
             // screen.
             UpdateData(No);
+            LoadDBGridData();
+            SetCurrRow();
 
             var path = CreateWord("电力变压器保护整定说明书", "3.0高压开关整定说明书.xslt", false);
             // An empty path means no document was produced, so nothing is opened.

@@ -2004,6 +2004,8 @@ namespace PSDesigner.FormManage
                 return;
             string strOldNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
             UpdateData(strOldNo);
+            LoadDBGridData();
+            SetCurrRow();
             string saveFileName = CreateWord("电容器保护说明书", "3.0高压开关整定说明书.xslt", false);
             if (!string.IsNullOrEmpty(saveFileName))
             {
