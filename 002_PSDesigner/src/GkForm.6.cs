@@ -50,6 +50,7 @@ namespace PSDesigner
             if (!DataCheck(dataGridView.CurrentRow != null && txtNo.Text != dataGridView.CurrentRow.Cells[0].Value.ToString())) return;
 
             UpdateData();
+            LoadDBGridData();
         }
 
         private void ud_KeyUp(object sender, KeyEventArgs e)
