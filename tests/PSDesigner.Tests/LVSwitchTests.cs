@@ -309,6 +309,12 @@ namespace PSDesigner.Tests
                     Assert.Empty(Rows(t[1] + "_线路", "S1").Rows);
                     Assert.Single(Rows(t[1] + "_线路", "S2").Rows.Cast<DataRow>());
                     Assert.NotEqual("", Rows(t[1] + "_其他", "S2").Rows[0]["低压电阻计算过程"]);
+                    // the grid shows the new number, so a following 修改 finds the record
+                    Assert.Equal("S2", f.Get<DataGridView>("dataGridView").CurrentRow.Cells[0].Value);
+                    f.Get<ComboBox>("cmbType").SelectedIndex = 1;
+                    string type = f.Get<ComboBox>("cmbType").Text;
+                    f.Press("btnEdit_Click");
+                    Assert.Equal(type, Rows(t[1], "S2").Rows.Cast<DataRow>().Single()[t[0] == "低压短路校验" ? "开关型号" : "高低压开关型号"]);
                 });
             }
         }
