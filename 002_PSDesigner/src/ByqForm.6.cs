@@ -69,6 +69,7 @@ namespace PSDesigner
             // values just written.
             var no = dataGridView.CurrentRow.Cells[0].Value.ToString();
             UpdateData(no);
+            UpdateNo();
             LoadDBGridData();
             SetCurrRow();
             // An empty path means no document was produced, and nothing is opened.
