@@ -324,6 +324,12 @@ namespace PSDesigner.Tests
                 Assert.Equal(1, Count("校验_低压回路电压损失", "低压线路编号='B2' and 线路类型=0"));
                 Assert.Equal(1, Count("校验_低压线路", "已校验编号='B2'"));
                 Assert.Contains("B2", ((DataTable)dx.Get<ComboBox>("cmbByqNo").DataSource).Rows.Cast<DataRow>().Select(r => r[0]));
+                // so does a rename on 说明书
+                Ui.Confirm = false;
+                byq.SetText("txtNo", "B3");
+                byq.Press("btnCreate_Click");
+                Ui.Confirm = true;
+                Assert.Equal(1, Count("校验_低压线路", "已校验编号='B3'"));
 
                 // the circuit itself can go, and then the line too
                 dyhl.Call("dataGridView_CellClick", null, null);
