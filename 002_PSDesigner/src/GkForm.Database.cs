@@ -74,7 +74,7 @@ namespace PSDesigner
         #endregion
 
         #region 整定方案数据库操作
-        // 各方案的 添加/修改/删除/读取 方法（GkForm.11.cs），没有的为 null
+        // 各方案的 添加/修改/删除/读取 方法（GkForm.SchemeDatabase.cs），没有的为 null
         private Action<CalcSetType>[] CalcSetDBMethods(CalcSetType type)
         {
             switch (type)
