@@ -191,7 +191,7 @@ namespace DBUtility
 		/// <param name="defaultValue"></param>
 		/// <param name="updateSql"></param>
 		/// <returns></returns>
-		public static bool SqlLiteTableAddColumn(string TableName, string columnName,
+		public static bool SQLiteTableAddColumn(string TableName, string columnName,
 			string DataType, string defaultValue, string updateSql)
 		{
 			bool result = false;
@@ -292,7 +292,7 @@ namespace DBUtility
 		/// <param name="createSql"></param>
 		/// <param name="TableName"></param>
 		/// <returns></returns>
-		public static bool SqlLiteAddTable(string createSql, string TableName)
+		public static bool SQLiteAddTable(string createSql, string TableName)
 		{
 			bool result = false;
 			try
@@ -494,38 +494,38 @@ namespace DBUtility
 		public static void CheckColumnsAndTables()
 		{
 			//低压回路的电压损失
-			SqlLiteTableAddColumn("校验_低压回路电压损失", "dUb", "VARCHAR", "'5%'", null);
+			SQLiteTableAddColumn("校验_低压回路电压损失", "dUb", "VARCHAR", "'5%'", null);
 			// Every step here is idempotent: columns and tables are added only when missing, and
 			// notes only when absent. This lets it run on each startup against an older database.
 			// Failures are swallowed per step, so one bad step does not stop the rest.
-			SqlLiteTableAddColumn("电动机", "PYM", "VARCHAR", null, null);
-			SqlLiteTableAddColumn("校验_照明综保", "整定结论", "VARCHAR", null, null);
-			SqlLiteTableAddColumn("线路阻抗表", "排序", "INTEGER", null, null);
-			SqlLiteTableAddColumn("电动机", "y", "REAL", null, null);
-			SqlLiteTableAddColumn("电动机", "cosfq", "REAL", null, null);
+			SQLiteTableAddColumn("电动机", "PYM", "VARCHAR", null, null);
+			SQLiteTableAddColumn("校验_照明综保", "整定结论", "VARCHAR", null, null);
+			SQLiteTableAddColumn("线路阻抗表", "排序", "INTEGER", null, null);
+			SQLiteTableAddColumn("电动机", "y", "REAL", null, null);
+			SQLiteTableAddColumn("电动机", "cosfq", "REAL", null, null);
 
 
 
 
 			//建立电容电流表
-			SqlLiteAddTable("CREATE TABLE [电容电流] ( [线路类型] VARCHAR NOT NULL, [kv6ic0] REAL, [kv10ic0] REAL, [kv35ic0] REAL, [线路类别] VARCHAR NOT NULL, [截面] REAL, [state] INTEGER DEFAULT 0); ", "电容电流");
+			SQLiteAddTable("CREATE TABLE [电容电流] ( [线路类型] VARCHAR NOT NULL, [kv6ic0] REAL, [kv10ic0] REAL, [kv35ic0] REAL, [线路类别] VARCHAR NOT NULL, [截面] REAL, [state] INTEGER DEFAULT 0); ", "电容电流");
 
 			//增加其他参数表
-			SqlLiteAddTable("CREATE TABLE [其他参数] ( [CName] VARCHAR, [CValue] VARCHAR, [COrder] INTEGER, [CType] VARCHAR); ", "其他参数");
+			SQLiteAddTable("CREATE TABLE [其他参数] ( [CName] VARCHAR, [CValue] VARCHAR, [COrder] INTEGER, [CType] VARCHAR); ", "其他参数");
 
 			//系统电容电流
-			SqlLiteAddTable("CREATE TABLE [校验_系统电容电流] ( [编号] TEXT(64) NOT NULL, [工作区id] INTEGER NOT NULL, [线路类型] TEXT(64) NOT NULL, [线路长度] REAL, [电容电流] REAL, [总电容电流] REAL, [三相浪涌电容电流] REAL, [系统单相接地电容电流] REAL); ", "校验_系统电容电流");
+			SQLiteAddTable("CREATE TABLE [校验_系统电容电流] ( [编号] TEXT(64) NOT NULL, [工作区id] INTEGER NOT NULL, [线路类型] TEXT(64) NOT NULL, [线路长度] REAL, [电容电流] REAL, [总电容电流] REAL, [三相浪涌电容电流] REAL, [系统单相接地电容电流] REAL); ", "校验_系统电容电流");
 
 			//系统电抗
-			SqlLiteAddTable("CREATE TABLE [系统电抗] ( [工作区id] INTEGER, [Sj] REAL, [Ue] REAL, [Uj1] REAL, [Ij1] REAL, [BXxmax] REAL, [BXxmin] REAL, [Seb] INTEGER, [Uz] REAL, [Ue2] REAL, [Uj2] REAL, [Xr1] REAL, [Ier1] REAL, [IsHaveReactor1] INTEGER, [Xr2] REAL, [Ier2] REAL, [IsHaveReactor2] INTEGER, [gongcheng] INTEGER, [bRXmin] REAL, [bRXmax] REAL);", "系统电抗");
+			SQLiteAddTable("CREATE TABLE [系统电抗] ( [工作区id] INTEGER, [Sj] REAL, [Ue] REAL, [Uj1] REAL, [Ij1] REAL, [BXxmax] REAL, [BXxmin] REAL, [Seb] INTEGER, [Uz] REAL, [Ue2] REAL, [Uj2] REAL, [Xr1] REAL, [Ier1] REAL, [IsHaveReactor1] INTEGER, [Xr2] REAL, [Ier2] REAL, [IsHaveReactor2] INTEGER, [gongcheng] INTEGER, [bRXmin] REAL, [bRXmax] REAL);", "系统电抗");
 			//系统电抗线路
-			SqlLiteAddTable("CREATE TABLE [系统电抗_线路] ( [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER); ", "系统电抗_线路");
+			SQLiteAddTable("CREATE TABLE [系统电抗_线路] ( [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER); ", "系统电抗_线路");
 
 			//变压器保护
-			SqlLiteAddTable("CREATE TABLE [校验_电力变压器保护] (  [编号] TEXT(64) NOT NULL,   [工作区id] INTEGER NOT NULL,   [系列] TEXT(64) NOT NULL,   [型号] TEXT(64) NOT NULL,   [位置] TEXT(64),   [用途] TEXT(64),   [单位] TEXT(64),   [负荷总功率] REAL,   [最大负荷功率] REAL,   [加权平均功率因数] REAL,   [最大负荷功率因数] REAL,   [最大启动电流倍数] REAL,   [需用系数] TEXT(32),   [需用系数值] REAL,   [变压器系列] TEXT(64) NOT NULL,   [变压器型号] TEXT(64) NOT NULL,   [变压器额定电流] REAL(64),   [电流互感器变比] REAL,   [返回系数] REAL(32),   [接线系数] TEXT(32),   [过载] INTEGER,   [过载可靠系数] REAL,   [过载按变压器额定电流整定] INTEGER,   [过载整定值] REAL,   [过载时限特性] INTEGER,   [过载时限特性值] TEXT,   [短路] INTEGER,   [短路可靠系数] REAL,   [短路按变压器额定电流整定] INTEGER,   [过负荷系数] REAL,   [短路整定值] REAL,   [短路灵敏度校验基准] REAL,   [短路时限] REAL,   [速断] INTEGER,  [速断可靠系数] REAL,   [躲空载投入时的励磁涌流] INTEGER,   [速断整定值] REAL,   [速断灵敏度校验基准] REAL,   [速断时限] REAL,   [变压器入口最小两相短路电流高压] REAL,   [变压器出口最小两相短路电流高压] REAL,   [变压器出口最大三相短路电流高压] REAL,   [限流电抗器1] INTEGER,   [电抗器百分电抗1] INTEGER,   [电抗器额定电流1] REAL,   [限流电抗器2] INTEGER,   [电抗器百分电抗2] INTEGER,   [电抗器额定电流2] REAL,   [工作电流] REAL,   [高压额定电流] REAL,   [高压持续电流] REAL,   [高压整定结论] TEXT,   [高压工作电压] REAL,   [过流保护2配合低压侧] INTEGER,   [过流保护2配合系数1] REAL,   [过流保护2一次侧定值1] REAL,   [过流保护2过流时限] REAL,   [过流保护2配合低压侧整定值] REAL,   [过流保护2过流时限配合级差] REAL,   [过流保护2灵敏度校验基准1] REAL,   [过流保护2灵敏度校验基准2] REAL,   [过流保护2根据下段] INTEGER,   [过流保护2配合系数2] REAL,   [过流保护2一次侧定值2] REAL,   [过流保护2根据下段整定值] REAL,   [过流保护2时限] REAL,   [过流保护2灵敏度校验基准3] REAL,   [低启过流] INTEGER,   [低启过流可靠系数] REAL,   [低启过流返回系数] REAL,   [低启过流时限] REAL,   [低启过流整定值1] REAL,   [低启过流灵敏度校验基准1] REAL,   [低启过流最低工作倍数] REAL,   [低启过流电压互感器变比] REAL,   [低启过流整定值2] REAL,   [低启过流灵敏度校验基准2] REAL,   [低启过流最大剩余电压] REAL,   [差动保护高压侧] INTEGER,   [差动保护高压侧可靠系数] REAL,   [差动保护高压侧互感器变比] REAL,   [差动保护高压侧灵敏度校验基准] REAL,   [差动保护高压侧整定值] REAL,   [差动保护低压侧] INTEGER,   [差动保护低压侧可靠系数] REAL,   [差动保护低压侧互感器变比] REAL,   [差动保护低压侧灵敏度校验基准] REAL,   [差动保护低压侧整定值] REAL,   [差动保护断线报警] INTEGER,   [差动保护断线报警系数] REAL,   [差动保护断线报警互感器二次侧额定电流] REAL,   [差动保护断线报警整定值] REAL,   [差动保护不平衡电流保护] INTEGER,   [差动保护不平衡系数] REAL,   [差动保护不平衡整定值] REAL,   [差动保护不平衡时限] REAL,   [比率差动] INTEGER,  [比率差动工程实用] INTEGER,   [比率差动不平衡系数] REAL,   [比率差动可靠系数] REAL,   [比率差动电流互感器变比误差] INTEGER,   [比率差动调压误差] REAL,   [比率差动电流互感器变比匹配误差] REAL,   [比率差动高压侧互感器变比] REAL,   [比率差动低压侧互感器变比] REAL,   [比率差动转折点电流计算系数] REAL,   [比率差动比率制动系数] REAL,   [比率差动制动电流线] INTEGER,   [比率差动继电器实际动作电流] REAL,   [比率差动灵敏度校验标准] REAL,   [比率差动二次谐波制动系数] REAL, 零序差动可靠系数 REAL, 零序差动非周期分量系数 REAL, 零序差动电流互感器同行系数 INTEGER, 零序差动电流互感器变比误差 INTEGER, 零序差动变比未完全匹配误差 REAL, 零序差动电流互感器变比 REAL, 零序差动外部单相 INTEGER, 零序差动外部三相 INTEGER, 零序差动励磁涌流 INTEGER, 零序差动短路零序电流 REAL, 零序差动系数 REAL, 零序差动整定值 REAL, 零序差动灵敏度校验标准 REAL, 零序差动接地短路电流 REAL, 零序过流高压侧零序 INTEGER, 零序过流高压侧一次侧定值 REAL, 零序过流高压侧时限 REAL, 零序过流高压侧灵敏度校验标准 REAL, 零序过流零序电阻 REAL, 零序过流零序电抗 REAL, 零序过流接线组 INTEGER, 零序过流相电压 REAL, 零序过流低压侧零序 INTEGER, 零序过流低压侧电流互感器变比 REAL, 零序过流低压侧可靠系数 REAL, 零序过流低压侧整定值 REAL, 零序过流低压侧灵敏度校验标准 REAL, 零序过流低压侧时限 REAL, 零序过流与下级配合 REAL, 零序过流配合系数 REAL, 零序过流下级定值 REAL, 零序过流2三段式 INTEGER, 零序过流2接地零序电流 REAL, 零序过流2三段零序互感器变比 REAL, 零序过流2三段灵敏度校验标准 REAL, 零序过流2三段整定值 REAL, 零序过流2三段时限 VARCHAR, 零序过流2间隙保护 INTEGER, 零序过流2一次侧电流定值 REAL, 零序过流2间隙零序互感器变比 REAL, 零序过流2间隙整定值 REAL, 零序过流2电流保护时限 REAL, 零序过流2电压保护定值 REAL, 零序过流2电压保护时限 REAL, 启动风冷 INTEGER, 启动风冷百分比 REAL, 启动风冷整定值 REAL, 启动风冷时限 REAL,   CONSTRAINT [sqlite_autoindex_校验_电力变压器保护_1] PRIMARY KEY ([编号] ASC, [工作区id])); ", "校验_电力变压器保护");
+			SQLiteAddTable("CREATE TABLE [校验_电力变压器保护] (  [编号] TEXT(64) NOT NULL,   [工作区id] INTEGER NOT NULL,   [系列] TEXT(64) NOT NULL,   [型号] TEXT(64) NOT NULL,   [位置] TEXT(64),   [用途] TEXT(64),   [单位] TEXT(64),   [负荷总功率] REAL,   [最大负荷功率] REAL,   [加权平均功率因数] REAL,   [最大负荷功率因数] REAL,   [最大启动电流倍数] REAL,   [需用系数] TEXT(32),   [需用系数值] REAL,   [变压器系列] TEXT(64) NOT NULL,   [变压器型号] TEXT(64) NOT NULL,   [变压器额定电流] REAL(64),   [电流互感器变比] REAL,   [返回系数] REAL(32),   [接线系数] TEXT(32),   [过载] INTEGER,   [过载可靠系数] REAL,   [过载按变压器额定电流整定] INTEGER,   [过载整定值] REAL,   [过载时限特性] INTEGER,   [过载时限特性值] TEXT,   [短路] INTEGER,   [短路可靠系数] REAL,   [短路按变压器额定电流整定] INTEGER,   [过负荷系数] REAL,   [短路整定值] REAL,   [短路灵敏度校验基准] REAL,   [短路时限] REAL,   [速断] INTEGER,  [速断可靠系数] REAL,   [躲空载投入时的励磁涌流] INTEGER,   [速断整定值] REAL,   [速断灵敏度校验基准] REAL,   [速断时限] REAL,   [变压器入口最小两相短路电流高压] REAL,   [变压器出口最小两相短路电流高压] REAL,   [变压器出口最大三相短路电流高压] REAL,   [限流电抗器1] INTEGER,   [电抗器百分电抗1] INTEGER,   [电抗器额定电流1] REAL,   [限流电抗器2] INTEGER,   [电抗器百分电抗2] INTEGER,   [电抗器额定电流2] REAL,   [工作电流] REAL,   [高压额定电流] REAL,   [高压持续电流] REAL,   [高压整定结论] TEXT,   [高压工作电压] REAL,   [过流保护2配合低压侧] INTEGER,   [过流保护2配合系数1] REAL,   [过流保护2一次侧定值1] REAL,   [过流保护2过流时限] REAL,   [过流保护2配合低压侧整定值] REAL,   [过流保护2过流时限配合级差] REAL,   [过流保护2灵敏度校验基准1] REAL,   [过流保护2灵敏度校验基准2] REAL,   [过流保护2根据下段] INTEGER,   [过流保护2配合系数2] REAL,   [过流保护2一次侧定值2] REAL,   [过流保护2根据下段整定值] REAL,   [过流保护2时限] REAL,   [过流保护2灵敏度校验基准3] REAL,   [低启过流] INTEGER,   [低启过流可靠系数] REAL,   [低启过流返回系数] REAL,   [低启过流时限] REAL,   [低启过流整定值1] REAL,   [低启过流灵敏度校验基准1] REAL,   [低启过流最低工作倍数] REAL,   [低启过流电压互感器变比] REAL,   [低启过流整定值2] REAL,   [低启过流灵敏度校验基准2] REAL,   [低启过流最大剩余电压] REAL,   [差动保护高压侧] INTEGER,   [差动保护高压侧可靠系数] REAL,   [差动保护高压侧互感器变比] REAL,   [差动保护高压侧灵敏度校验基准] REAL,   [差动保护高压侧整定值] REAL,   [差动保护低压侧] INTEGER,   [差动保护低压侧可靠系数] REAL,   [差动保护低压侧互感器变比] REAL,   [差动保护低压侧灵敏度校验基准] REAL,   [差动保护低压侧整定值] REAL,   [差动保护断线报警] INTEGER,   [差动保护断线报警系数] REAL,   [差动保护断线报警互感器二次侧额定电流] REAL,   [差动保护断线报警整定值] REAL,   [差动保护不平衡电流保护] INTEGER,   [差动保护不平衡系数] REAL,   [差动保护不平衡整定值] REAL,   [差动保护不平衡时限] REAL,   [比率差动] INTEGER,  [比率差动工程实用] INTEGER,   [比率差动不平衡系数] REAL,   [比率差动可靠系数] REAL,   [比率差动电流互感器变比误差] INTEGER,   [比率差动调压误差] REAL,   [比率差动电流互感器变比匹配误差] REAL,   [比率差动高压侧互感器变比] REAL,   [比率差动低压侧互感器变比] REAL,   [比率差动转折点电流计算系数] REAL,   [比率差动比率制动系数] REAL,   [比率差动制动电流线] INTEGER,   [比率差动继电器实际动作电流] REAL,   [比率差动灵敏度校验标准] REAL,   [比率差动二次谐波制动系数] REAL, 零序差动可靠系数 REAL, 零序差动非周期分量系数 REAL, 零序差动电流互感器同行系数 INTEGER, 零序差动电流互感器变比误差 INTEGER, 零序差动变比未完全匹配误差 REAL, 零序差动电流互感器变比 REAL, 零序差动外部单相 INTEGER, 零序差动外部三相 INTEGER, 零序差动励磁涌流 INTEGER, 零序差动短路零序电流 REAL, 零序差动系数 REAL, 零序差动整定值 REAL, 零序差动灵敏度校验标准 REAL, 零序差动接地短路电流 REAL, 零序过流高压侧零序 INTEGER, 零序过流高压侧一次侧定值 REAL, 零序过流高压侧时限 REAL, 零序过流高压侧灵敏度校验标准 REAL, 零序过流零序电阻 REAL, 零序过流零序电抗 REAL, 零序过流接线组 INTEGER, 零序过流相电压 REAL, 零序过流低压侧零序 INTEGER, 零序过流低压侧电流互感器变比 REAL, 零序过流低压侧可靠系数 REAL, 零序过流低压侧整定值 REAL, 零序过流低压侧灵敏度校验标准 REAL, 零序过流低压侧时限 REAL, 零序过流与下级配合 REAL, 零序过流配合系数 REAL, 零序过流下级定值 REAL, 零序过流2三段式 INTEGER, 零序过流2接地零序电流 REAL, 零序过流2三段零序互感器变比 REAL, 零序过流2三段灵敏度校验标准 REAL, 零序过流2三段整定值 REAL, 零序过流2三段时限 VARCHAR, 零序过流2间隙保护 INTEGER, 零序过流2一次侧电流定值 REAL, 零序过流2间隙零序互感器变比 REAL, 零序过流2间隙整定值 REAL, 零序过流2电流保护时限 REAL, 零序过流2电压保护定值 REAL, 零序过流2电压保护时限 REAL, 启动风冷 INTEGER, 启动风冷百分比 REAL, 启动风冷整定值 REAL, 启动风冷时限 REAL,   CONSTRAINT [sqlite_autoindex_校验_电力变压器保护_1] PRIMARY KEY ([编号] ASC, [工作区id])); ", "校验_电力变压器保护");
 
 			//校验_电力变压器保护_线路
-			SqlLiteAddTable("CREATE TABLE [校验_电力变压器保护_线路] (  [编号] VARCHAR,   [工作区id] INTEGER NOT NULL,   [类型] INTEGER NOT NULL,   [线路类型] TEXT(64),   [线路长度] REAL(64),   [线路是否并联] INTEGER); ", "校验_电力变压器保护_线路");
+			SQLiteAddTable("CREATE TABLE [校验_电力变压器保护_线路] (  [编号] VARCHAR,   [工作区id] INTEGER NOT NULL,   [类型] INTEGER NOT NULL,   [线路类型] TEXT(64),   [线路长度] REAL(64),   [线路是否并联] INTEGER); ", "校验_电力变压器保护_线路");
 
 			//注释
 			AddZhuShi("主变的输出电压即二次侧额定电压，也等于该电压等级下的基准电压", "系统电抗", "label12", null);
@@ -549,12 +549,12 @@ namespace DBUtility
 			AddZhuShi("参考第3版《煤矿电工手册》第二分册矿井供电（上）P563表5-2-9，定值计算时乘以接线系数的，\r\n保护装置一次侧动作电流=二次侧定值×互感器变比÷接线系数", "高压线路保护", "label62", null);
 
 			//系统电抗
-			SqlLiteTableAddColumn("系统电抗", "编号", "VARCHAR", null, null);
+			SQLiteTableAddColumn("系统电抗", "编号", "VARCHAR", null, null);
 			//系统电抗.其他
-			SqlLiteTableAddColumn("系统电抗_其他", "编号", "VARCHAR", null, null);
+			SQLiteTableAddColumn("系统电抗_其他", "编号", "VARCHAR", null, null);
 
 			//系统电抗线路
-			SqlLiteTableAddColumn("系统电抗_线路", "编号", "VARCHAR", null, null);
+			SQLiteTableAddColumn("系统电抗_线路", "编号", "VARCHAR", null, null);
 			// The 系统电抗 and 系统电抗_线路 tables must exist before their 编号 columns are added, which is
 			// why the CREATE calls come earlier. 系统电抗_其他 is not created here, so its column add
 			// succeeds only if that table already exists.

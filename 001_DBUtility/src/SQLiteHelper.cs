@@ -73,7 +73,7 @@ namespace DBUtility
 			}
 		}
 
-		public static SQLiteConnection GetSQLiteConection()
+		public static SQLiteConnection GetSQLiteConnection()
 		{
 			if (conn == null)
 			{
@@ -135,12 +135,12 @@ namespace DBUtility
 
 		public static SQLiteDataSet ExecuteDataSet(string sql)
 		{
-			return Fill(GetSQLiteConection(), sql, null);
+			return Fill(GetSQLiteConnection(), sql, null);
 		}
 
 		public static SQLiteDataSet ExecuteDataSet(string sql, object[] values)
 		{
-			return Fill(GetSQLiteConection(), sql, values);
+			return Fill(GetSQLiteConnection(), sql, values);
 		}
 
 		public static object ExecuteScalarDirect(string sql)
@@ -150,7 +150,7 @@ namespace DBUtility
 
 		public static object ExecuteScalarDirect(string sql, object[] values)
 		{
-			using (SQLiteCommand cmd = new SQLiteCommand(sql, GetSQLiteConection()))
+			using (SQLiteCommand cmd = new SQLiteCommand(sql, GetSQLiteConnection()))
 			{
 				BindParameters(cmd, sql, values);
 				return cmd.ExecuteScalar();
@@ -162,7 +162,7 @@ namespace DBUtility
 		/// </summary>
 		public static void ExecuteSqlTran(Hashtable sqlToParams)
 		{
-			SQLiteConnection c = GetSQLiteConection();
+			SQLiteConnection c = GetSQLiteConnection();
 			using (SQLiteTransaction trans = c.BeginTransaction())
 			{
 				try

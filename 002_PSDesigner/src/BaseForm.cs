@@ -376,13 +376,13 @@ namespace PSDesigner
             }
             cloumns = cloumns.TrimEnd(',');
             string s = "CREATE TABLE [" + tableName + "] (" + cloumns + ")";
-            Common.SqlLiteAddTable(s, tableName); //没有表则创建
+            Common.SQLiteAddTable(s, tableName); //没有表则创建
 
 
             // Every key gets a column before the insert or update below names it.
             foreach (string key in dic.Keys) //为表添加列
             {
-                Common.SqlLiteTableAddColumn(tableName, key, "VARCHAR", null, null);
+                Common.SQLiteTableAddColumn(tableName, key, "VARCHAR", null, null);
             }
 
             //更新添加到DB
@@ -447,12 +447,12 @@ namespace PSDesigner
             }
             cloumns = cloumns.TrimEnd(',');
             string s = "CREATE TABLE [" + tableName + "] (" + cloumns + ")";
-            Common.SqlLiteAddTable(s, tableName); //没有表则创建
+            Common.SQLiteAddTable(s, tableName); //没有表则创建
             
 
             foreach (string key in dic.Keys) //为表添加列
             {
-                Common.SqlLiteTableAddColumn(tableName, key, "VARCHAR", null, null);
+                Common.SQLiteTableAddColumn(tableName, key, "VARCHAR", null, null);
             }
 
             //更新添加到DB

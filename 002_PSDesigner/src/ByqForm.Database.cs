@@ -180,7 +180,7 @@ namespace PSDesigner
         }
         private static void ExecuteByqCommand(string sql, List<SQLiteParameter> parameters)
         {
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, SQLiteHelper.GetSQLiteConection()))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, SQLiteHelper.GetSQLiteConnection()))
             {
                 cmd.Parameters.AddRange(parameters.ToArray());
                 cmd.ExecuteScalar();
@@ -188,7 +188,7 @@ namespace PSDesigner
         }
         private static DataTable QueryByqTable(string sql, params SQLiteParameter[] parameters)
         {
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, SQLiteHelper.GetSQLiteConection()))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, SQLiteHelper.GetSQLiteConnection()))
             {
                 cmd.Parameters.AddRange(parameters);
                 DataTable dt = new DataTable();
@@ -615,7 +615,7 @@ namespace PSDesigner
                 {
                     return;
                 }
-                using (SQLiteTransaction sqlTransaction = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+                using (SQLiteTransaction sqlTransaction = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
                 {
                     try
                     {

@@ -546,7 +546,7 @@ namespace PSDesigner
 
             // The record insert, the location/use/company lists, the time-limit lists and the line
             // rows are written in one transaction, so a failure leaves none of them behind.
-            using (SQLiteTransaction sqlTran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction sqlTran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -802,7 +802,7 @@ namespace PSDesigner
         {
             // The record update and the line rewrite commit together. Listeners are notified only
             // after the commit succeeds.
-            using (SQLiteTransaction sqlTran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction sqlTran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -186,7 +186,7 @@ namespace PSDesigner
 
                 // Both deletes share one transaction, so the line rows and the main row are
                 // removed together or not at all. On failure the grid is not reloaded.
-                using (SQLiteTransaction tx = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+                using (SQLiteTransaction tx = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
                 {
                     try
                     {

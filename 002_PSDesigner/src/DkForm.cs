@@ -456,7 +456,7 @@ namespace PSDesigner
 
             // The record, the lookup lists and the line rows are written in one transaction, so a
             // failure leaves none of them.
-            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -630,7 +630,7 @@ namespace PSDesigner
 
         private void UpdateData(string strNo)
         {
-            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -678,7 +678,7 @@ namespace PSDesigner
             // The line rows and the main row are written in one transaction, so a failure in
             // either leaves neither behind. OperateOther runs after Commit and is therefore not
             // part of it; a failure there leaves the committed rows in place.
-            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 string strNo = txtNo.Text;
                 try
@@ -1484,7 +1484,7 @@ dLen.ToString() + "," + isParallel.ToString() + ")";
 
         private void UpdateData(string strNo)
         {
-            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -596,7 +596,7 @@ select * from   (
         {
             // The line row, its line data and the location/use/company entries are committed
             // together, or none of them is.
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -796,7 +796,7 @@ select * from   (
             }
             else
             {
-                using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+                using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
                 {
                     try
                     {

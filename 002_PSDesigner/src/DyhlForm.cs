@@ -922,7 +922,7 @@ namespace PSDesigner
             }
             // InsertDBData runs in the transaction. OperateOther, which fills the report table,
             // runs only after the commit succeeds.
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 //记录当前新增项
                 string currStrNo = txtNo.Text;
@@ -1238,7 +1238,7 @@ namespace PSDesigner
         {
             // The commit covers only the main table. OperateOther then writes the report table
             // 校验_低压回路电压损失_其他 after the commit.
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -262,7 +262,7 @@ namespace PSDesigner
 
             // Every insert runs inside one transaction. A failure in the main row, the line
             // sections or the lookup saves rolls them all back, and the grid is not reloaded.
-            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -463,7 +463,7 @@ namespace PSDesigner
         {
             // The main row and the line sections are updated together. Any failure rolls both back
             // and shows the exception text.
-            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -133,7 +133,7 @@ namespace PSDesigner
             }
 
             //删除
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -448,7 +448,7 @@ namespace PSDesigner
             }
             if (!DataCheck(true, 0))
                 return;
-            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -579,7 +579,7 @@ namespace PSDesigner
         /// </summary>
         private void UpdateData(string strNo)
         {
-            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

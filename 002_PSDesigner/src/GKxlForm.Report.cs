@@ -223,7 +223,7 @@ namespace PSDesigner
                     return;
                 // Line segments and the main record are deleted in one transaction, so a failure
                 // leaves both in place.
-                using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+                using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
                 {
                     try
                     {
@@ -346,7 +346,7 @@ namespace PSDesigner
 
         private static DataSet QueryByNo(string sql, string no)
         {
-            using (SQLiteCommand cmd = SQLiteHelper.GetSQLiteConection().CreateCommand())
+            using (SQLiteCommand cmd = SQLiteHelper.GetSQLiteConnection().CreateCommand())
             {
                 cmd.CommandText = sql;
                 cmd.Parameters.AddWithValue("@no", no);

@@ -61,7 +61,7 @@ namespace PSDesigner
 
         private void ud_Leave(object sender, EventArgs e)
         {
-            Utility.NumbericUpDown_Leave(sender);
+            Utility.NumericUpDown_Leave(sender);
             // On leaving the field, the total is always recalculated, after the helper has run.
             CalcEventTotal();
         }

@@ -901,7 +901,7 @@ namespace PSDesigner
             // in other areas.
             string strSqlCommand = @"SELECT 编号 FROM 高压开关计算 WHERE 编号=@no AND 工作区id=" + GlobalVariables.QUYU_ID;
             DataTable dt = new DataTable();
-            using (SQLiteCommand cmd = new SQLiteCommand(strSqlCommand, SQLiteHelper.GetSQLiteConection()))
+            using (SQLiteCommand cmd = new SQLiteCommand(strSqlCommand, SQLiteHelper.GetSQLiteConnection()))
             {
                 cmd.Parameters.AddWithValue("@no", strNo);
                 using (SQLiteDataAdapter da = new SQLiteDataAdapter(cmd))
@@ -960,7 +960,7 @@ namespace PSDesigner
             if (!DataCheck(true)) return;
 
             //开启一个SQLite事务 
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -1012,7 +1012,7 @@ namespace PSDesigner
             string strNoOld = dataGridView.CurrentRow.Cells[0].Value.ToString();
 
             //开启一个SQLite事务 
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -1040,7 +1040,7 @@ namespace PSDesigner
             }
 
             //开启一个SQLite事务 
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -640,7 +640,7 @@ namespace PSDesigner
             // Lines and the main row are written in one transaction so a failure rolls back both.
             // OperateOther runs after the commit, so if it throws, the rollback is skipped and the
             // committed rows stay.
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -1330,7 +1330,7 @@ namespace PSDesigner
         /// </summary>
         private void UpdateData(string strNo)
         {
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

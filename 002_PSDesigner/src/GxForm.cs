@@ -831,7 +831,7 @@ select * from   (
                 return;
             // The line rows, the main row and the location/use/company values are committed
             // together. A failure in any of them rolls all three back.
-            using (SQLiteTransaction sqlTran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction sqlTran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 string strNo = txtNo.Text;
                 try
@@ -1617,7 +1617,7 @@ select * from   (
 
         private void UpdateData(string strNo)
         {
-            using (SQLiteTransaction sqlTran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction sqlTran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -475,7 +475,7 @@ namespace PSDesigner
                 errorProvider1.SetError(txtAlldUPercent, "添加失败，合计电压损失占比超过100%");
                 return;
             }
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 string strNo = txtNo.Text;
                 try
@@ -587,7 +587,7 @@ namespace PSDesigner
         }
         private void UpdateData(string strNo)
         {
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -121,7 +121,7 @@ namespace PSDesigner
         /// </summary>
         private void UpdateData(String strNo)
         {
-            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -385,7 +385,7 @@ namespace PSDesigner
         /// </summary>
         private static void ExecuteSql(string sql, params SQLiteParameter[] parameters)
         {
-            SQLiteConnection conn = SQLiteHelper.GetSQLiteConection();
+            SQLiteConnection conn = SQLiteHelper.GetSQLiteConnection();
             // The shared connection is opened on first use and then left open for later calls.
             if (conn.State != ConnectionState.Open)
             {
@@ -401,7 +401,7 @@ namespace PSDesigner
         private static DataTable QuerySql(string sql, params SQLiteParameter[] parameters)
         {
             DataTable dt = new DataTable();
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, SQLiteHelper.GetSQLiteConection()))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, SQLiteHelper.GetSQLiteConnection()))
             using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
             {
                 cmd.Parameters.AddRange(parameters);
@@ -452,7 +452,7 @@ namespace PSDesigner
                 return;
             }
 
-            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 string strNo = txtNo.Text;
                 try
@@ -574,7 +574,7 @@ namespace PSDesigner
             {
                 return;
             }
-            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -268,7 +268,7 @@ namespace PSDesigner
 
             // The main row, the location/use/company lists and all line rows are written in one
             // transaction, so a failure leaves none of them behind.
-            using (var tranx = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (var tranx = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 // On insert, the old number and the new number are the same, so currNo is passed
                 // as both.
@@ -570,7 +570,7 @@ namespace PSDesigner
 
         private void UpdateData(string strNo)
         {
-            using (SQLiteTransaction tranx = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tranx = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

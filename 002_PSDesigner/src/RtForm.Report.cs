@@ -193,7 +193,7 @@ namespace PSDesigner
 
                 // Line rows and the main record are deleted in one transaction, so a failure in
                 // either leaves both in place.
-                using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+                using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
                 {
                     try
                     {
@@ -376,7 +376,7 @@ namespace PSDesigner
         private static DataSet QueryByNo(string sql, string no)
         {
             DataSet ds = new DataSet();
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, SQLiteHelper.GetSQLiteConection()))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, SQLiteHelper.GetSQLiteConnection()))
             using (SQLiteDataAdapter da = new SQLiteDataAdapter(cmd))
             {
                 // Only 编号 is bound as a parameter; the work area id is written into the SQL text.

@@ -706,7 +706,7 @@ namespace PSDesigner
 		/// Text that does not parse, or that falls below Minimum, is reset to Minimum. Text above
 		/// Maximum is set to Maximum.
 		/// </summary>
-		public static void NumbericUpDown_Leave(object sender)
+		public static void NumericUpDown_Leave(object sender)
 		{
 			NumericUpDown nUpDown = (NumericUpDown)sender;
 			decimal i = 0;

@@ -491,7 +491,7 @@ namespace PSDesigner
 
             // Main record, location/use/company values and line rows are inserted in one
             // transaction, so a failure leaves none of them.
-            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 string strCode = txtNo.Text;
                 try
@@ -609,7 +609,7 @@ namespace PSDesigner
                 return;
             }
             //删除
-            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = DBUtility.SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

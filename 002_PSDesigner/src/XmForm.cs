@@ -551,7 +551,7 @@ namespace PSDesigner
         {
             // The main row and its line rows are written in one transaction, so a failure in
             // either leaves both unchanged.
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -934,7 +934,7 @@ namespace PSDesigner
         {
             // Commit is reached only if both the record update and the line rewrite return without
             // throwing. An exception before the commit rolls back; any exception shows the full error.
-            using (var tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (var tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -509,7 +509,7 @@ namespace PSDesigner
             // The main row, the location/use/company entries and the line rows are committed
             // together, so a failure leaves none of them written. This assumes the helper methods
             // run on the same connection that began the transaction.
-            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 string strNo = txtNo.Text;
                
@@ -754,7 +754,7 @@ namespace PSDesigner
                     return;
                 }
                 //两个数据库同步删除
-                using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+                using (SQLiteTransaction tran = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
                 {
                     try
                     {

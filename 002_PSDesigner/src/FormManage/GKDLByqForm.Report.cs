@@ -194,7 +194,7 @@ namespace PSDesigner.FormManage
         /// </summary>
         private void UpdateData(string strNo)
         {
-            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

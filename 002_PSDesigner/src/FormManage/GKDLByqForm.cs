@@ -726,7 +726,7 @@ namespace PSDesigner.FormManage
 
             // The main record, location/use/company entries, time-limit values and line rows are
             // written in one transaction, so a failure rolls all of them back.
-            using (var trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (var trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -836,7 +836,7 @@ namespace PSDesigner.FormManage
                 {
 
 
-                    using (var trans = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+                    using (var trans = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
                     {
                         try
                         {

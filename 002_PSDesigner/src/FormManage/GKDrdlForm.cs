@@ -726,7 +726,7 @@ namespace PSDesigner.FormManage
             }
 
             if (!DataCheck(true, 0)) return;
-            using (SQLiteTransaction t = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction t = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 string strOldNo = txtNo.Text;
                 try
@@ -901,7 +901,7 @@ namespace PSDesigner.FormManage
         private void UpdateData(string strNo)
         {
             //保存数据至数据库
-            using (SQLiteTransaction t = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (SQLiteTransaction t = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {

@@ -442,7 +442,7 @@ namespace PSDesigner.FormManage
 				return;
             // The insert of the main record, the location/use/company values and the line rows
             // commit or roll back together.
-            using (System.Data.SQLite.SQLiteTransaction conn = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (System.Data.SQLite.SQLiteTransaction conn = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -889,7 +889,7 @@ namespace PSDesigner.FormManage
 
 		private void UpdateData(string strNo)
 		{
-            using (System.Data.SQLite.SQLiteTransaction conn = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (System.Data.SQLite.SQLiteTransaction conn = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
@@ -1050,7 +1050,7 @@ namespace PSDesigner.FormManage
             {
                 return;
             }
-            using (System.Data.SQLite.SQLiteTransaction conn = SQLiteHelper.GetSQLiteConection().BeginTransaction())
+            using (System.Data.SQLite.SQLiteTransaction conn = SQLiteHelper.GetSQLiteConnection().BeginTransaction())
             {
                 try
                 {
