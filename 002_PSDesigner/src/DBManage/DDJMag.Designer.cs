@@ -466,7 +466,7 @@ namespace PSDesigner.DBManage
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "电动机表";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DDJMag_FormClosing);
-            this.Load += new System.EventHandler(this.BYQMag_Load);
+            this.Load += new System.EventHandler(this.DDJMag_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();

@@ -45,7 +45,7 @@ namespace PSDesigner.DBManage
             return value == null ? value : value.Replace("'", "''");
         }
 
-        private void BYQMag_Load(object sender, EventArgs e)
+        private void DDJMag_Load(object sender, EventArgs e)
         {
             BtnExport.Visible = GlobalVariables.showDaoChu == "1";
             if (GlobalVariables.showNote == "1")

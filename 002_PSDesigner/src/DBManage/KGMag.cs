@@ -79,7 +79,7 @@ namespace PSDesigner.DBManage
         /// Setting SelectedIndex to 0 fires cmbState_SelectedIndexChanged, which does the first
         /// LoadData. Without it the grid stays empty until the user picks a state.
         /// </summary>
-        private void BYQMag_Load(object sender, EventArgs e)
+        private void KGMag_Load(object sender, EventArgs e)
         {
             BtnExport.Visible = GlobalVariables.showDaoChu == "1" ? true : false;
             if (GlobalVariables.showNote == "1") DBUtility.Common.SetNote(this, toolTip1, "通用", "1");
@@ -465,7 +465,7 @@ namespace PSDesigner.DBManage
             lbltype.Text = "";
         }
 
-        private void DDJMag_FormClosing(object sender, FormClosingEventArgs e)
+        private void KGMag_FormClosing(object sender, FormClosingEventArgs e)
         {
             Program.mainForm.DeleteTab(this);
         }
@@ -1054,8 +1054,8 @@ namespace PSDesigner.DBManage
         this.Name = "KGMag";
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = "高低压开关表";
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DDJMag_FormClosing);
-        this.Load += new System.EventHandler(this.BYQMag_Load);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.KGMag_FormClosing);
+        this.Load += new System.EventHandler(this.KGMag_Load);
         ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
         this.panel2.ResumeLayout(false);
         this.panel2.PerformLayout();

@@ -351,8 +351,8 @@ namespace PSDesigner.DBManage
             this.Name = "XLMag";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "线路表";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BYQMag_FormClosing);
-            this.Load += new System.EventHandler(this.BYQMag_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.XLMag_FormClosing);
+            this.Load += new System.EventHandler(this.XLMag_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();

@@ -45,7 +45,7 @@ namespace PSDesigner.DBManage
             return value == null ? "" : value.Replace("'", "''");
         }
 
-        private void BYQMag_Load(object sender, EventArgs e)
+        private void XLMag_Load(object sender, EventArgs e)
         {
             this.BtnExport.Visible = GlobalVariables.showDaoChu == "1" ? true : false;
             if (GlobalVariables.showNote == "1")
@@ -345,7 +345,7 @@ namespace PSDesigner.DBManage
             lbltype.Text = "";
         }
 
-        private void BYQMag_FormClosing(object sender, FormClosingEventArgs e)
+        private void XLMag_FormClosing(object sender, FormClosingEventArgs e)
         {
             Program.mainForm.DeleteTab(this);
         }

@@ -642,8 +642,8 @@ namespace PSDesigner.DBManage
             this.Name = "XLZKMag";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "线路阻抗表";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BYQMag_FormClosing);
-            this.Load += new System.EventHandler(this.BYQMag_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.XLZKMag_FormClosing);
+            this.Load += new System.EventHandler(this.XLZKMag_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();

@@ -42,7 +42,7 @@ namespace PSDesigner.DBManage
             }
         }
 
-        private void BYQMag_Load(object sender, EventArgs e)
+        private void XLZKMag_Load(object sender, EventArgs e)
         {
             this.BtnExport.Visible = (GlobalVariables.showDaoChu == "1");
             if (GlobalVariables.showNote == "1") Common.SetNote(this, this.toolTip1, "通用", "1");
@@ -365,7 +365,7 @@ namespace PSDesigner.DBManage
 
         #endregion
 
-        private void BYQMag_FormClosing(object sender, FormClosingEventArgs e)
+        private void XLZKMag_FormClosing(object sender, FormClosingEventArgs e)
         {
             Program.mainForm.DeleteTab(this);
         }

@@ -100,7 +100,7 @@ namespace PSDesigner.DBManage
 			return value == null ? "" : value.Replace("'", "''");
 		}
 
-		private void BYQMag_Load(object sender, EventArgs e)
+		private void ZBMag_Load(object sender, EventArgs e)
 		{
 			// Export is shown only when the global setting is "1".
 			this.BtnExport.Visible = (GlobalVariables.showDaoChu == "1");
@@ -505,7 +505,7 @@ namespace PSDesigner.DBManage
 			this.lbltype.Text = "";
 		}
 
-		private void BYQMag_FormClosing(object sender, FormClosingEventArgs e)
+		private void ZBMag_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			Program.mainForm.DeleteTab(this);
 		}
@@ -918,8 +918,8 @@ namespace PSDesigner.DBManage
 			base.Name = "ZBMag";
 			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "综保表";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BYQMag_FormClosing);
-			this.Load += new System.EventHandler(this.BYQMag_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ZBMag_FormClosing);
+			this.Load += new System.EventHandler(this.ZBMag_Load);
 			((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
 			this.panel2.ResumeLayout(false);
 			this.panel2.PerformLayout();
