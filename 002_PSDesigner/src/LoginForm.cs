@@ -29,9 +29,9 @@ namespace PSDesigner
 
         private void btnLgn_Click(object sender, EventArgs e)
 		{
-			string text = this.cmbUser.Text;
-			string text2 = this.txtPsw.Text;
-			if (string.IsNullOrEmpty(text))
+			string userName = this.cmbUser.Text;
+			string password = this.txtPsw.Text;
+			if (string.IsNullOrEmpty(userName))
 			{
 				this.lblWrg.Visible = true;
 				this.lblWrg.Text = "请输入用户名";
@@ -39,7 +39,7 @@ namespace PSDesigner
 			}
 			else
 			{
-				if (string.IsNullOrEmpty(text2))
+				if (string.IsNullOrEmpty(password))
 				{
 					this.lblWrg.Visible = true;
 					this.lblWrg.Text = "请输入密码";
@@ -50,8 +50,8 @@ namespace PSDesigner
 				{
 					string procStrSQL = "select * from 用户";
 					DataTable dataTable = DBUtility.SQLiteHelper.ExecuteDataSet(procStrSQL, null).Tables[0];
-					string safeUser = text.Replace("'", "''");
-					string safePass = text2.Replace("'", "''");
+					string safeUser = userName.Replace("'", "''");
+					string safePass = password.Replace("'", "''");
 					if (dataTable.Select("UserName='" + safeUser + "'").Length == 0)
 					{
 						this.lblWrg.Visible = true;
@@ -71,8 +71,8 @@ namespace PSDesigner
 						}
 						else
 						{
-							GlobalVariables.userName = text;
-							GlobalVariables.userPass = text2;
+							GlobalVariables.userName = userName;
+							GlobalVariables.userPass = password;
 							GlobalVariables.realName = array[0]["RealName"].ToString();
 							GlobalVariables.Company = array[0]["Company"].ToString();
 							GlobalVariables.Department = array[0]["Department"].ToString();

@@ -19,12 +19,12 @@ namespace PSDesigner
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            bool flag = true;
-            // initiallyOwned is true, so flag comes back false when another instance already holds
+            bool createdNew = true;
+            // initiallyOwned is true, so createdNew comes back false when another instance already holds
             // a mutex with this product name. Keeping it in a static field holds the reference for
             // the whole run.
-            Run = new Mutex(true, Application.ProductName, out flag);
-            if (flag)
+            Run = new Mutex(true, Application.ProductName, out createdNew);
+            if (createdNew)
             {
                 // 授权认证
                 if (Authorize.Author())//强制验证
