@@ -639,9 +639,8 @@ namespace PSDesigner
 		/// </summary>
 		public static bool CheckMatch(TextBox txtBox, string errCaption, ErrorProvider errprovider)
 		{
-			bool flag = System.Text.RegularExpressions.Regex.IsMatch(txtBox.Text, "^[^\\\\/:*?\"<>|,]+$");
-			bool result;
-			if (!flag)
+			bool isValid = System.Text.RegularExpressions.Regex.IsMatch(txtBox.Text, "^[^\\\\/:*?\"<>|,]+$");
+			if (!isValid)
 			{
 				if (errCaption == "")
 				{
@@ -650,8 +649,7 @@ namespace PSDesigner
 				errprovider.SetError(txtBox, errCaption);
 				txtBox.Focus();
 			}
-			result = flag;
-			return result;
+			return isValid;
 		}
 
 		/// <summary>

@@ -429,13 +429,13 @@ namespace PSDesigner.DBManage
 
         private bool GetDataByType(string category, string type)
         {
-            bool flag = false;
+            bool exists = false;
             string cmdText = "select * from " + tableName + " where category='" + EscapeSql(category) + "' and type='" + EscapeSql(type) + "'";
             DataTable t = SQLiteHelper.ExecuteDataSet(cmdText).Tables[0];
             if (t.Rows.Count > 0)
-                flag = true;
+                exists = true;
 
-            return flag;
+            return exists;
         }
 
         /// <summary>

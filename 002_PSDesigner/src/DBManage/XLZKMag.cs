@@ -305,12 +305,12 @@ namespace PSDesigner.DBManage
 
         private bool GetDataByType(string category,string type)
         {
-            bool flag = false;
+            bool exists = false;
             string sql = "select * from " + tableName + " where category='" + SqlText(category) + "' and type='" + SqlText(type) + "'";
             DataTable dt = SQLiteHelper.ExecuteDataSet(sql).Tables[0];
             if (dt.Rows.Count > 0)
-                flag = true;
-            return flag;
+                exists = true;
+            return exists;
         }
 
         /// <summary>

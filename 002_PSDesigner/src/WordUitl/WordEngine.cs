@@ -584,11 +584,10 @@ namespace PSDesigner.WordUitl
         /// (13) are kept, and 32 is already a space. These ranges match characters that XML 1.0
         /// does not allow.
         /// </summary>
-        public static string ReplaceLowOrderASCIICharacters(string tmp)
+        public static string ReplaceLowOrderASCIICharacters(string text)
         {
             StringBuilder result = new StringBuilder();
-            string s = tmp;
-            foreach (char c in s)
+            foreach (char c in text)
             {
                 int asc = (int)c;
                 if (

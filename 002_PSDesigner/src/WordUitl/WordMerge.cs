@@ -399,11 +399,11 @@ namespace PSDesigner.WordUitl
                     // The selection is collapsed at the end of the document, so Delete with
                     // default arguments removes one character before the cursor. That character is
                     // the last line break.
-                    Microsoft.Office.Interop.Word.Selection test = ((Microsoft.Office.Interop.Word._Document)loDoc).Application.Selection;
-                    object itput = System.Type.Missing;
-                    object test1 = System.Type.Missing;
+                    Microsoft.Office.Interop.Word.Selection selection = ((Microsoft.Office.Interop.Word._Document)loDoc).Application.Selection;
+                    object deleteUnit = System.Type.Missing;
+                    object deleteCount = System.Type.Missing;
                     //删除最后一个回车
-                    test.Delete(ref itput, ref test1);
+                    selection.Delete(ref deleteUnit, ref deleteCount);
                 }
             }
             catch
