@@ -651,11 +651,11 @@ namespace PSDesigner.FormManage
 				// The voltage is set without the handler so that loading a record does not prompt
 				// or clear its lines. initUe records the loaded value for later comparison.
 				this.cmbUe.SelectedIndexChanged -= this.cmbUe_SelectedIndexChanged;
-				this.flag = false;
+				this.promptOnUeChange = false;
 				this.cmbUe.Text = dt.Rows[0]["Ue"].ToString();
 				this.initUe = this.cmbUe.Text;
 				this.cmbUe.SelectedIndexChanged += this.cmbUe_SelectedIndexChanged;
-				this.flag = true;
+				this.promptOnUeChange = true;
 				this.txtbXxmin.Text = dt.Rows[0]["BXxmin"].ToString();
 				this.txtbXxmax.Text = dt.Rows[0]["BXxmax"].ToString();
 				this.ntbSeb.Text = dt.Rows[0]["seb"].ToString();
@@ -664,8 +664,8 @@ namespace PSDesigner.FormManage
 				this.cboU2e.Text = this.initUe2;
 				this.radioButton1.Checked = (dt.Rows[0]["gongcheng"].ToString() == "1");
 				this.radioButton2.Checked = (dt.Rows[0]["gongcheng"].ToString() == "0");
-				this.r1 = dt.Rows[0]["IsHaveReactor1"].ToString();
-				this.r2 = dt.Rows[0]["IsHaveReactor2"].ToString();
+				this.isHaveReactor1 = dt.Rows[0]["IsHaveReactor1"].ToString();
+				this.isHaveReactor2 = dt.Rows[0]["IsHaveReactor2"].ToString();
 				this.txtxr.Text = dt.Rows[0]["xr1"].ToString() + "%";
 				this.txtxr2.Text = dt.Rows[0]["xr2"].ToString() + "%";
 				this.txtIer.Text = dt.Rows[0]["ier1"].ToString();
@@ -697,8 +697,8 @@ namespace PSDesigner.FormManage
 			base.Invoke(new EventHandler(delegate(object a, EventArgs c)
 			{
 				this.LoadLineDB();
-				this.pnlReactorTemplate.Visible = (this.r1 == "1");
-				this.pnlReactorTemplateLV.Visible = (this.r2 == "1");
+				this.pnlReactorTemplate.Visible = (this.isHaveReactor1 == "1");
+				this.pnlReactorTemplateLV.Visible = (this.isHaveReactor2 == "1");
 				this.ReLayoutLineType();
 				this.CalcEventTotal();
 			}));
@@ -710,10 +710,11 @@ namespace PSDesigner.FormManage
 
 		private void LoadBiaomoDataFromDB(int nSj)
 		{
-			// Rebinding the combo raises SelectedIndexChanged. The handler is detached and flag
-			// cleared so no prompt or recalculation happens in the middle of rebinding.
+			// Rebinding the combo raises SelectedIndexChanged. The handler is detached and
+			// promptOnUeChange cleared so no prompt or recalculation happens in the middle of
+			// rebinding.
 			this.cmbUe.SelectedIndexChanged -= this.cmbUe_SelectedIndexChanged;
-			this.flag = false;
+			this.promptOnUeChange = false;
 			// Only levels of at least 6 kV are offered.
 			string text = "SELECT ue FROM 标么值基准 WHERE sj=" + nSj.ToString() + " AND ue >= 6";
 			DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(text, null);
@@ -721,7 +722,7 @@ namespace PSDesigner.FormManage
 			this.cmbUe.DataSource = dataSet.Tables[0];
 			this.cmbUe.MaxDropDownItems = dataSet.Tables[0].Rows.Count;
 			this.cmbUe.SelectedIndexChanged += this.cmbUe_SelectedIndexChanged;
-			this.flag = true;
+			this.promptOnUeChange = true;
 			this.initUe2 = this.u2es[0].ToString();
 			this.cboU2e.DataSource = this.u2es;
 			this.initUe2 = "10.5";
@@ -758,9 +759,9 @@ namespace PSDesigner.FormManage
 					bool flag5 = !(this.lstLineCtl.Count <= 0 && this.lstLVLineCtl.Count <= 0 && !this.pnlReactorTemplate.Visible) || this.pnlReactorTemplateLV.Visible;
 					if (flag5)
 					{
-						// this.flag is false while the combo is being rebound programmatically, so
-						// no prompt is shown then.
-						bool flag6 = !this.flag;
+						// this.promptOnUeChange is false while the combo is being rebound
+						// programmatically, so no prompt is shown then.
+						bool flag6 = !this.promptOnUeChange;
 						if (flag6)
 						{
 							return;
@@ -3287,9 +3288,9 @@ namespace PSDesigner.FormManage
 
 		public static XtdkForm cMainForm;
 
-		private string r1;
+		private string isHaveReactor1;
 
-		private string r2 = "0";
+		private string isHaveReactor2 = "0";
 
 		private const int CTL_INTERVAL = 5;
 
@@ -3510,7 +3511,7 @@ namespace PSDesigner.FormManage
 		/// <summary>
 		/// Gates the voltage-change prompt while combo boxes are being rebound in code.
 		/// </summary>
-		private bool flag = true;
+		private bool promptOnUeChange = true;
 
 		/// <summary>
 		/// Secondary base voltages in kV. The nominal level at the same index in ue2s is used for
