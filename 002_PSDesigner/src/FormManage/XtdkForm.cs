@@ -97,159 +97,159 @@ namespace PSDesigner.FormManage
 				this.cmbUe.SelectedIndexChanged -= this.cmbUe_SelectedIndexChanged;
 				// Per-unit values are not recomputed here. The stored bRXmin/bRXmax come from the
 				// last CalcEventSC run.
-				double num = this.rdo100.Checked ? 100.0 : 1000.0;
-				double num2 = double.Parse(this.cmbUe.Text);
-				double num3 = 0.0;
-				double num4 = 0.0;
-				double.TryParse(this.txtbXxmin.Text, out num3);
-				double.TryParse(this.txtbXxmax.Text, out num4);
-				double num5 = 0.0;
-				double num6 = 0.0;
-				double.TryParse(this.txtUj.Text, out num5);
-				double.TryParse(this.txtIj.Text, out num6);
-				int num7 = Convert.ToInt32(this.ntbSeb.Text);
-				double num8 = double.Parse(this.nudUz.Text);
-				double num9 = double.Parse(this.cboU2e.Text);
-				this.U2e = num9;
+				double sj = this.rdo100.Checked ? 100.0 : 1000.0;
+				double ue = double.Parse(this.cmbUe.Text);
+				double xxmin = 0.0;
+				double xxmax = 0.0;
+				double.TryParse(this.txtbXxmin.Text, out xxmin);
+				double.TryParse(this.txtbXxmax.Text, out xxmax);
+				double uj = 0.0;
+				double ij = 0.0;
+				double.TryParse(this.txtUj.Text, out uj);
+				double.TryParse(this.txtIj.Text, out ij);
+				int seb = Convert.ToInt32(this.ntbSeb.Text);
+				double uz = double.Parse(this.nudUz.Text);
+				double u2e = double.Parse(this.cboU2e.Text);
+				this.U2e = u2e;
 				this.Ue2 = this.ue2s[this.cboU2e.SelectedIndex];
-				int num10 = 0;
-				double num11 = 0.0;
-				double num12 = 0.0;
+				int hasReactor1 = 0;
+				double xr1 = 0.0;
+				double ier1 = 0.0;
 				// Without a reactor, 6% and 500 A are stored as placeholders together with the
 				// absence flag 0.
 				bool visible = this.pnlReactorTemplate.Visible;
 				if (visible)
 				{
-					num10 = 1;
-					num11 = double.Parse(this.txtxr.Text.Replace("%", ""));
-					double.TryParse(this.txtIer.Text, out num12);
+					hasReactor1 = 1;
+					xr1 = double.Parse(this.txtxr.Text.Replace("%", ""));
+					double.TryParse(this.txtIer.Text, out ier1);
 				}
 				else
 				{
-					num11 = 6.0;
-					num12 = 500.0;
+					xr1 = 6.0;
+					ier1 = 500.0;
 				}
-				int num13 = 0;
-				double num14 = 0.0;
-				double num15 = 0.0;
+				int hasReactor2 = 0;
+				double xr2 = 0.0;
+				double ier2 = 0.0;
 				bool visible2 = this.pnlReactorTemplateLV.Visible;
 				if (visible2)
 				{
-					num13 = 1;
-					num14 = double.Parse(this.txtxr2.Text.Replace("%", ""));
-					double.TryParse(this.txtIer2.Text, out num15);
+					hasReactor2 = 1;
+					xr2 = double.Parse(this.txtxr2.Text.Replace("%", ""));
+					double.TryParse(this.txtIer2.Text, out ier2);
 				}
 				else
 				{
-					num14 = 6.0;
-					num15 = 500.0;
+					xr2 = 6.0;
+					ier2 = 500.0;
 				}
-				int num16 = this.radioButton1.Checked ? 1 : 0;
-				string text = this.txtNo.Text;
-				string param = "";
+				int gongcheng = this.radioButton1.Checked ? 1 : 0;
+				string newNo = this.txtNo.Text;
+				string orgNo = "";
 				// This query result is never used.
-				string text2 = "SELECT * FROM 系统电抗 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "'";
-				DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(text2, null);
+				string strSql = "SELECT * FROM 系统电抗 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "'";
+				DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(strSql, null);
 				bool flag2 = workType == "Add";
 				if (flag2)
 				{
 					// The column order must match the 系统电抗 table definition exactly, because the
 					// insert names no columns.
-					text2 = string.Concat(new string[]
+					strSql = string.Concat(new string[]
 					{
 						"insert into 系统电抗 values(",
 						GlobalVariables.QUYU_ID.ToString(),
 						",",
-						num.ToString(),
+						sj.ToString(),
 						",",
-						num2.ToString(),
+						ue.ToString(),
 						",",
-						num5.ToString(),
+						uj.ToString(),
 						",",
-						num6.ToString(),
+						ij.ToString(),
 						",",
-						num4.ToString(),
+						xxmax.ToString(),
 						",",
-						num3.ToString(),
+						xxmin.ToString(),
 						",",
-						num7.ToString(),
+						seb.ToString(),
 						",",
-						num8.ToString(),
+						uz.ToString(),
 						",",
 						this.Ue2.ToString(),
 						",",
 						this.U2e.ToString(),
 						",",
-						num11.ToString(),
+						xr1.ToString(),
 						",",
-						num12.ToString(),
+						ier1.ToString(),
 						",",
-						num10.ToString(),
+						hasReactor1.ToString(),
 						",",
-						num14.ToString(),
+						xr2.ToString(),
 						",",
-						num15.ToString(),
+						ier2.ToString(),
 						",",
-						num13.ToString(),
+						hasReactor2.ToString(),
 						",",
-						num16.ToString(),
+						gongcheng.ToString(),
 						",",
 						this.bRXmin.ToString(),
 						",",
 						this.bRXmax.ToString(),
 						",'",
-						XtdkForm.EscapeSql(text),
+						XtdkForm.EscapeSql(newNo),
 						"')"
 					});
-					param = text;
+					orgNo = newNo;
 				}
 				else
 				{
 					bool flag3 = workType == "Update";
 					if (flag3)
 					{
-						text2 = string.Concat(new string[]
+						strSql = string.Concat(new string[]
 						{
 							"UPDATE 系统电抗 SET sj=",
-							num.ToString(),
+							sj.ToString(),
 							",ue=",
-							num2.ToString(),
+							ue.ToString(),
 							",uj1=",
-							num5.ToString(),
+							uj.ToString(),
 							",ij1=",
-							num6.ToString(),
+							ij.ToString(),
 							",bxxmax=",
-							num4.ToString(),
+							xxmax.ToString(),
 							",bxxmin=",
-							num3.ToString(),
+							xxmin.ToString(),
 							",seb=",
-							num7.ToString(),
+							seb.ToString(),
 							",uz=",
-							num8.ToString(),
+							uz.ToString(),
 							",ue2=",
 							this.Ue2.ToString(),
 							",uj2=",
 							this.U2e.ToString(),
 							",xr1=",
-							num11.ToString(),
+							xr1.ToString(),
 							",ier1=",
-							num12.ToString(),
+							ier1.ToString(),
 							",IsHaveReactor1=",
-							num10.ToString(),
+							hasReactor1.ToString(),
 							",xr2=",
-							num14.ToString(),
+							xr2.ToString(),
 							",ier2=",
-							num15.ToString(),
+							ier2.ToString(),
 							",IsHaveReactor2=",
-							num13.ToString(),
+							hasReactor2.ToString(),
 							",gongcheng=",
-							num16.ToString(),
+							gongcheng.ToString(),
 							",bRXmin=",
 							this.bRXmin.ToString(),
 							",bRXmax=",
 							this.bRXmax.ToString(),
 							",编号='",
-							XtdkForm.EscapeSql(text),
+							XtdkForm.EscapeSql(newNo),
 							"' where 工作区id='",
 							GlobalVariables.QUYU_ID.ToString(),
 							"' and 编号='",
@@ -258,16 +258,16 @@ namespace PSDesigner.FormManage
 						});
 						// The update targets the previously selected number, so renaming a record
 						// keeps its row.
-						param = this.lblSelectCode.Text;
+						orgNo = this.lblSelectCode.Text;
 						// The line rows under the old number are dropped, so a rename leaves none behind.
-						DBUtility.SQLiteHelper.ExecuteScalarDirect("DELETE FROM 系统电抗_线路 WHERE 编号=@no AND 工作区id=@id", new object[] { param, GlobalVariables.QUYU_ID });
+						DBUtility.SQLiteHelper.ExecuteScalarDirect("DELETE FROM 系统电抗_线路 WHERE 编号=@no AND 工作区id=@id", new object[] { orgNo, GlobalVariables.QUYU_ID });
 					}
 				}
 				// Line rows are keyed by the new number. UpdateLineDB deletes and re-inserts them
 				// using txtNo.
-				DBUtility.SQLiteHelper.ExecuteScalarDirect(text2);
+				DBUtility.SQLiteHelper.ExecuteScalarDirect(strSql);
 				this.UpdateLineDB();
-				this.OperateOther(param, text);
+				this.OperateOther(orgNo, newNo);
 				this.LoadDBGridData();
 				this.SetCurrRow();
 				this.cmbUe.SelectedIndexChanged += this.cmbUe_SelectedIndexChanged;
