@@ -1227,43 +1227,43 @@ namespace PSDesigner.FormManage
 		/// </summary>
 		private int CalcEventSC()
 		{
-			double num = 0.0;
+			double sj = 0.0;
 			bool @checked = this.rdo100.Checked;
 			if (@checked)
 			{
-				num = 100.0;
+				sj = 100.0;
 			}
 			else
 			{
-				num = 1000.0;
+				sj = 1000.0;
 			}
-			double num2 = double.Parse(this.cmbUe.Text);
-			double num3 = 0.0;
-			double num4 = 0.0;
-			double.TryParse(this.txtbXxmin.Text, out num3);
-			double.TryParse(this.txtbXxmax.Text, out num4);
-			double num5 = 0.0;
-			double num6 = 0.0;
-			double.TryParse(this.txtUj.Text, out num5);
-			double.TryParse(this.txtIj.Text, out num6);
-			double num7 = 0.0;
-			double num8 = 0.0;
+			double ue = double.Parse(this.cmbUe.Text);
+			double xxmin = 0.0;
+			double xxmax = 0.0;
+			double.TryParse(this.txtbXxmin.Text, out xxmin);
+			double.TryParse(this.txtbXxmax.Text, out xxmax);
+			double uj = 0.0;
+			double ij = 0.0;
+			double.TryParse(this.txtUj.Text, out uj);
+			double.TryParse(this.txtIj.Text, out ij);
+			double sumXmin = 0.0;
+			double sumXmax = 0.0;
 			// The system per-unit limits are cached here. OperateOther reads these fields rather
 			// than the text boxes.
-			this.bXxmax = num4;
-			this.bXxmin = num3;
-			double num9 = 0.0;
-			double num10 = 0.0;
+			this.bXxmax = xxmax;
+			this.bXxmin = xxmin;
+			double ier = 0.0;
+			double xr = 0.0;
 			bool visible = this.pnlReactorTemplate.Visible;
 			if (visible)
 			{
-				num10 = double.Parse(this.txtxr.Text.Replace("%", ""));
-				double.TryParse(this.txtIer.Text, out num9);
+				xr = double.Parse(this.txtxr.Text.Replace("%", ""));
+				double.TryParse(this.txtIer.Text, out ier);
 			}
 			else
 			{
-				num10 = 6.0;
-				num9 = 500.0;
+				xr = 6.0;
+				ier = 500.0;
 			}
 			this.Xk = 0.0;
 			this.Xl = 0.0;
@@ -1274,7 +1274,7 @@ namespace PSDesigner.FormManage
 				TextBox textBox = null;
 				CheckBox checkBox = null;
 				List<Control> value = this.lstLineCtl[i].Value;
-				double num11 = 0.0;
+				double parallelFactor = 0.0;
 				foreach (Control control in value)
 				{
 					string name = control.Name;
@@ -1290,11 +1290,11 @@ namespace PSDesigner.FormManage
 								{
 									// A parallel pair of identical lines halves the reactance and
 									// resistance. A single line counts in full.
-									num11 = 0.5;
+									parallelFactor = 0.5;
 								}
 								else
 								{
-									num11 = 1.0;
+									parallelFactor = 1.0;
 								}
 							}
 						}
@@ -1308,24 +1308,24 @@ namespace PSDesigner.FormManage
 						comboBox = (ComboBox)control;
 					}
 				}
-				double num12 = 0.0;
-				double num13 = 0.0;
-				double num14 = 0.0;
+				double x0 = 0.0;
+				double r0 = 0.0;
+				double lineLen = 0.0;
 				// SelectedValue must be non-null here. A combo box with an empty type list would
 				// throw, and CalcEventTotal swallows the exception.
-				this.GetXRValue(comboBox.SelectedValue.ToString(), comboBox.Text, num2, out num12, out num13);
-				double.TryParse(textBox.Text, out num14);
+				this.GetXRValue(comboBox.SelectedValue.ToString(), comboBox.Text, ue, out x0, out r0);
+				double.TryParse(textBox.Text, out lineLen);
 				// Overhead lines accumulate only reactance into Xk. All other line types add both
 				// reactance and resistance.
 				bool flag = comboBox.Text.ToString() == "架空线";
 				if (flag)
 				{
-					this.Xk += num12 * num14 * num11;
+					this.Xk += x0 * lineLen * parallelFactor;
 				}
 				else
 				{
-					this.Xl += num12 * num14 * num11;
-					this.R += num13 * num14 * num11;
+					this.Xl += x0 * lineLen * parallelFactor;
+					this.R += r0 * lineLen * parallelFactor;
 				}
 			}
 			bool visible2 = this.pnlReactorTemplate.Visible;
@@ -1334,7 +1334,7 @@ namespace PSDesigner.FormManage
 				// Current-limiting reactor per-unit on the primary side: xr% × Ue / (√3 × Ier) ×
 				// Sj × 1000 / Uj². Example: 6% at 35 kV, 500 A, Sj 100, Uj 37 gives 0.06 × 35 /
 				// 866.03 × 100000 / 1369 ≈ 0.177.
-				this.bXr = num10 / 100.0 * num2 / (Math.Pow(3.0, 0.5) * num9) * num * 1000.0 / Math.Pow(num5, 2.0);
+				this.bXr = xr / 100.0 * ue / (Math.Pow(3.0, 0.5) * ier) * sj * 1000.0 / Math.Pow(uj, 2.0);
 			}
 			else
 			{
@@ -1342,7 +1342,7 @@ namespace PSDesigner.FormManage
 			}
 			// A zero or unparsed base voltage would divide by zero, so line per-unit values are
 			// forced to 0. bR keeps its previous value on this path.
-			bool flag2 = Math.Abs(num5) <= double.Epsilon;
+			bool flag2 = Math.Abs(uj) <= double.Epsilon;
 			if (flag2)
 			{
 				this.bXk = (this.bXl = 0.0);
@@ -1351,32 +1351,32 @@ namespace PSDesigner.FormManage
 			{
 				// Ohms are converted to per-unit as X × Sj / Uj². Example: 2 Ω at Sj 100 and Uj 37
 				// gives 200 / 1369 ≈ 0.146.
-				this.bXk = this.Xk * num / (num5 * num5);
-				this.bXl = this.Xl * num / (num5 * num5);
-				this.bR = this.R * num / (num5 * num5);
+				this.bXk = this.Xk * sj / (uj * uj);
+				this.bXl = this.Xl * sj / (uj * uj);
+				this.bR = this.R * sj / (uj * uj);
 			}
-			int num15 = Convert.ToInt32(this.ntbSeb.Text);
-			double num16 = double.Parse(this.nudUz.Text);
-			double num17 = double.Parse(this.cboU2e.Text);
-			this.U2e = num17;
+			int seb = Convert.ToInt32(this.ntbSeb.Text);
+			double uz = double.Parse(this.nudUz.Text);
+			double u2e = double.Parse(this.cboU2e.Text);
+			this.U2e = u2e;
 			// cboU2e.SelectedIndex indexes ue2s. u2es and ue2s must stay the same length and in
 			// the same order, and nothing is selected only before the data source is bound.
 			this.Ue2 = this.ue2s[this.cboU2e.SelectedIndex];
 			// Transformer per-unit is uz% × Sj × 1000 / Seb, with Sj in MVA and Seb in kVA.
 			// Example: 8%, 100 MVA, 20000 kVA gives 0.08 × 100000 / 20000 = 0.4.
-			this.bXb = num16 / 100.0 * num * 1000.0 / (double)num15;
-			double num18 = 0.0;
-			double num19 = 0.0;
+			this.bXb = uz / 100.0 * sj * 1000.0 / (double)seb;
+			double ier2 = 0.0;
+			double xr2 = 0.0;
 			bool visible3 = this.pnlReactorTemplateLV.Visible;
 			if (visible3)
 			{
-				num19 = double.Parse(this.txtxr2.Text.Replace("%", ""));
-				double.TryParse(this.txtIer2.Text, out num18);
+				xr2 = double.Parse(this.txtxr2.Text.Replace("%", ""));
+				double.TryParse(this.txtIer2.Text, out ier2);
 			}
 			else
 			{
-				num19 = 6.0;
-				num18 = 500.0;
+				xr2 = 6.0;
+				ier2 = 500.0;
 			}
 			this.Xk2 = 0.0;
 			this.Xl2 = 0.0;
@@ -1387,7 +1387,7 @@ namespace PSDesigner.FormManage
 				TextBox textBox2 = null;
 				CheckBox checkBox2 = null;
 				List<Control> value2 = this.lstLVLineCtl[j].Value;
-				double num20 = 0.0;
+				double parallelFactor2 = 0.0;
 				foreach (Control control2 in value2)
 				{
 					string name2 = control2.Name;
@@ -1401,11 +1401,11 @@ namespace PSDesigner.FormManage
 								bool checked3 = checkBox2.Checked;
 								if (checked3)
 								{
-									num20 = 0.5;
+									parallelFactor2 = 0.5;
 								}
 								else
 								{
-									num20 = 1.0;
+									parallelFactor2 = 1.0;
 								}
 							}
 						}
@@ -1419,22 +1419,22 @@ namespace PSDesigner.FormManage
 						comboBox2 = (ComboBox)control2;
 					}
 				}
-				double num21 = 0.0;
-				double num22 = 0.0;
-				double num23 = 0.0;
+				double x02 = 0.0;
+				double r02 = 0.0;
+				double lineLen2 = 0.0;
 				// Secondary line parameters are looked up by the nominal level Ue2, not by the
 				// base voltage U2e.
-				this.GetXRValue(comboBox2.SelectedValue.ToString(), comboBox2.Text, this.Ue2, out num21, out num22);
-				double.TryParse(textBox2.Text, out num23);
+				this.GetXRValue(comboBox2.SelectedValue.ToString(), comboBox2.Text, this.Ue2, out x02, out r02);
+				double.TryParse(textBox2.Text, out lineLen2);
 				bool flag4 = comboBox2.Text.ToString() == "架空线";
 				if (flag4)
 				{
-					this.Xk2 += num21 * num23 * num20;
+					this.Xk2 += x02 * lineLen2 * parallelFactor2;
 				}
 				else
 				{
-					this.Xl2 += num21 * num23 * num20;
-					this.R2 += num22 * num23 * num20;
+					this.Xl2 += x02 * lineLen2 * parallelFactor2;
+					this.R2 += r02 * lineLen2 * parallelFactor2;
 				}
 			}
 			bool visible4 = this.pnlReactorTemplateLV.Visible;
@@ -1443,14 +1443,14 @@ namespace PSDesigner.FormManage
 				// Secondary reactor uses the nominal level Ue2 in the numerator and the secondary
 				// base voltage U2e in the denominator. Example: 6%, Ue2 10, 500 A, Sj 100, U2e
 				// 10.5 gives 0.06 × 10 / 866.03 × 100000 / 110.25 ≈ 0.628.
-				this.bXr2 = num19 / 100.0 * this.Ue2 / (Math.Pow(3.0, 0.5) * num18) * num * 1000.0 / Math.Pow(this.U2e, 2.0);
+				this.bXr2 = xr2 / 100.0 * this.Ue2 / (Math.Pow(3.0, 0.5) * ier2) * sj * 1000.0 / Math.Pow(this.U2e, 2.0);
 			}
 			else
 			{
 				this.bXr2 = 0.0;
 			}
-			// This guard tests the primary base voltage num5, but the divisions below use U2e.
-			bool flag3 = Math.Abs(num5) <= double.Epsilon;
+			// This guard tests the primary base voltage uj, but the divisions below use U2e.
+			bool flag3 = Math.Abs(uj) <= double.Epsilon;
 			if (flag3)
 			{
 				this.bXl2 = (this.bXk2 = 0.0);
@@ -1459,20 +1459,20 @@ namespace PSDesigner.FormManage
 			{
 				// Secondary-side lines are referred to the secondary base voltage U2e, not to the
 				// primary base voltage.
-				this.bXk2 = this.Xk2 * num / (this.U2e * this.U2e);
-				this.bXl2 = this.Xl2 * num / (this.U2e * this.U2e);
-				this.bR2 = this.R2 * num / (this.U2e * this.U2e);
+				this.bXk2 = this.Xk2 * sj / (this.U2e * this.U2e);
+				this.bXl2 = this.Xl2 * sj / (this.U2e * this.U2e);
+				this.bR2 = this.R2 * sj / (this.U2e * this.U2e);
 			}
 			// Minimum and maximum totals differ only in the system reactance term. Every other
 			// element is added to both.
-			num7 = this.bXxmin + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
-			num8 = this.bXxmax + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
+			sumXmin = this.bXxmin + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
+			sumXmax = this.bXxmax + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
 			// Engineering method: the result is the reactance sum alone and resistance is ignored.
 			bool @checked4 = this.radioButton1.Checked;
 			if (@checked4)
 			{
-				this.bRXmin = num7;
-				this.bRXmax = num8;
+				this.bRXmin = sumXmin;
+				this.bRXmax = sumXmax;
 			}
 			else
 			{
@@ -1481,8 +1481,8 @@ namespace PSDesigner.FormManage
 				{
 					// Full method: impedance magnitude √((bR+bR2)² + X²). Example: R 0.3 and X 0.4
 					// gives 0.5.
-					this.bRXmin = Math.Pow((this.bR + this.bR2) * (this.bR + this.bR2) + num7 * num7, 0.5);
-					this.bRXmax = Math.Pow((this.bR + this.bR2) * (this.bR + this.bR2) + num8 * num8, 0.5);
+					this.bRXmin = Math.Pow((this.bR + this.bR2) * (this.bR + this.bR2) + sumXmin * sumXmin, 0.5);
+					this.bRXmax = Math.Pow((this.bR + this.bR2) * (this.bR + this.bR2) + sumXmax * sumXmax, 0.5);
 				}
 			}
 			this.ntxXxmin.Text = string.Format("{0:#0.######}", this.bRXmin);
