@@ -1538,77 +1538,77 @@ namespace PSDesigner.FormManage
 
 		private void InsertLineDB()
 		{
-			int num = 0;
-			string text = "";
-			double num2 = 0.0;
-			int num3 = 0;
-			num = 0;
+			int lineKind = 0;
+			string lineType = "";
+			double lineLen = 0.0;
+			int parallel = 0;
+			lineKind = 0;
 			foreach (KeyValuePair<Control, List<Control>> item in this.lstLineCtl)
 			{
-				text = "";
-				num2 = 0.0;
-				num3 = 0;
+				lineType = "";
+				lineLen = 0.0;
+				parallel = 0;
 				foreach (Control control in item.Value)
 				{
 					bool flag = control.GetType() == typeof(ComboBox);
 					if (flag)
 					{
-						text = ((ComboBox)control).Text;
+						lineType = ((ComboBox)control).Text;
 					}
 					else
 					{
 						bool flag2 = control.GetType() == typeof(NumericTextBox);
 						if (flag2)
 						{
-							double.TryParse(((NumericTextBox)control).Text, out num2);
+							double.TryParse(((NumericTextBox)control).Text, out lineLen);
 						}
 						else
 						{
 							bool flag3 = control.GetType() == typeof(CheckBox);
 							if (flag3)
 							{
-								num3 = (((CheckBox)control).Checked ? 1 : 0);
+								parallel = (((CheckBox)control).Checked ? 1 : 0);
 							}
 						}
 					}
 				}
 				// Type 0 marks primary-side lines and type 1 secondary-side lines. LoadLineDB and
 				// OperateOther branch on this code.
-				string text2 = "INSERT INTO 系统电抗_线路 VALUES(" + GlobalVariables.QUYU_ID.ToString() + "," + num.ToString() + ",'" + XtdkForm.EscapeSql(text) + "'," + num2.ToString() + "," + num3.ToString() + ",'" + XtdkForm.EscapeSql(this.txtNo.Text) + "')";
-				DBUtility.SQLiteHelper.ExecuteScalarDirect(text2);
+				string strSql = "INSERT INTO 系统电抗_线路 VALUES(" + GlobalVariables.QUYU_ID.ToString() + "," + lineKind.ToString() + ",'" + XtdkForm.EscapeSql(lineType) + "'," + lineLen.ToString() + "," + parallel.ToString() + ",'" + XtdkForm.EscapeSql(this.txtNo.Text) + "')";
+				DBUtility.SQLiteHelper.ExecuteScalarDirect(strSql);
 			}
-			num = 1;
+			lineKind = 1;
 			foreach (KeyValuePair<Control, List<Control>> item2 in this.lstLVLineCtl)
 			{
-				text = "";
-				num2 = 0.0;
-				num3 = 0;
+				lineType = "";
+				lineLen = 0.0;
+				parallel = 0;
 				foreach (Control control2 in item2.Value)
 				{
 					bool flag4 = control2.GetType() == typeof(ComboBox);
 					if (flag4)
 					{
-						text = ((ComboBox)control2).Text;
+						lineType = ((ComboBox)control2).Text;
 					}
 					else
 					{
 						bool flag5 = control2.GetType() == typeof(NumericTextBox);
 						if (flag5)
 						{
-							double.TryParse(((NumericTextBox)control2).Text, out num2);
+							double.TryParse(((NumericTextBox)control2).Text, out lineLen);
 						}
 						else
 						{
 							bool flag6 = control2.GetType() == typeof(CheckBox);
 							if (flag6)
 							{
-								num3 = (((CheckBox)control2).Checked ? 1 : 0);
+								parallel = (((CheckBox)control2).Checked ? 1 : 0);
 							}
 						}
 					}
 				}
-				string text3 = "INSERT INTO 系统电抗_线路 VALUES(" + GlobalVariables.QUYU_ID.ToString() + "," + num.ToString() + ",'" + XtdkForm.EscapeSql(text) + "'," + num2.ToString() + "," + num3.ToString() + ",'" + XtdkForm.EscapeSql(this.txtNo.Text) + "')";
-				DBUtility.SQLiteHelper.ExecuteScalarDirect(text3);
+				string strSql2 = "INSERT INTO 系统电抗_线路 VALUES(" + GlobalVariables.QUYU_ID.ToString() + "," + lineKind.ToString() + ",'" + XtdkForm.EscapeSql(lineType) + "'," + lineLen.ToString() + "," + parallel.ToString() + ",'" + XtdkForm.EscapeSql(this.txtNo.Text) + "')";
+				DBUtility.SQLiteHelper.ExecuteScalarDirect(strSql2);
 			}
 		}
 
