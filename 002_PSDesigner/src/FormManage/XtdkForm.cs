@@ -1646,68 +1646,68 @@ namespace PSDesigner.FormManage
 		private Dictionary<string, string> OperateOther(string orgNo, string newNo)
 		{
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			double num = double.Parse(this.cmbUe.Text);
+			double ue = double.Parse(this.cmbUe.Text);
 			// The inner-join filter t1.state=0 drops line rows whose type has no matching table
 			// entry.
-			string text = "SELECT * FROM 系统电抗_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0 and 编号='" + XtdkForm.EscapeSql(newNo) + "';";
-			DataTable dataTable = DBUtility.SQLiteHelper.ExecuteDataSet(text);
-			string text2 = "";
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
-			string text6 = "";
-			string text7 = "";
-			string text8 = "";
-			string text9 = "";
+			string strSql = "SELECT * FROM 系统电抗_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0 and 编号='" + XtdkForm.EscapeSql(newNo) + "';";
+			DataTable dataTable = DBUtility.SQLiteHelper.ExecuteDataSet(strSql);
+			string overheadFormula = "";
+			string cableFormula = "";
+			string totalXFormula = "";
+			string totalRFormula = "";
+			string overheadFormula2 = "";
+			string totalXFormula2 = "";
+			string totalRFormula2 = "";
+			string cableFormula2 = "";
 			using (IEnumerator<DataRow> enumerator = dataTable.Rows.Cast<DataRow>().GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
 					DataRow dataRow = enumerator.Current;
-					double num2 = 0.0;
-					double num3 = 0.0;
-					double num4 = 0.0;
-					double.TryParse(dataRow["线路长度"].ToString(), out num4);
-					string text10 = dataRow["线路是否并联"].ToString();
-					bool flag = text10 == "1";
+					double x0 = 0.0;
+					double r0 = 0.0;
+					double lineLen = 0.0;
+					double.TryParse(dataRow["线路长度"].ToString(), out lineLen);
+					string parallel = dataRow["线路是否并联"].ToString();
+					bool flag = parallel == "1";
 					if (flag)
 					{
 						bool flag2 = dataRow["类型"].ToString() == "0";
 						if (flag2)
 						{
-							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), num, out num2, out num3);
+							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), ue, out x0, out r0);
 							bool flag3 = dataRow["线路类型"].ToString() == "架空线";
 							if (flag3)
 							{
 								// Each term is written as "x×length" and suffixed "÷2" for
 								// parallel lines, so the report text matches the 0.5 factor used
 								// in the calculation.
-								text2 = text2 + num2.ToString() + "×" + num4.ToString() + "÷2+";
-								text5 = text5 + num3.ToString() + "×" + num4.ToString() + "÷2+";
-								text4 = text4 + num2.ToString() + "×" + num4.ToString() + "÷2+";
+								overheadFormula = overheadFormula + x0.ToString() + "×" + lineLen.ToString() + "÷2+";
+								totalRFormula = totalRFormula + r0.ToString() + "×" + lineLen.ToString() + "÷2+";
+								totalXFormula = totalXFormula + x0.ToString() + "×" + lineLen.ToString() + "÷2+";
 							}
 							else
 							{
-								text3 = text3 + num2.ToString() + "×" + num4.ToString() + "÷2+";
-								text5 = text5 + num3.ToString() + "×" + num4.ToString() + "÷2+";
-								text4 = text4 + num2.ToString() + "×" + num4.ToString() + "÷2+";
+								cableFormula = cableFormula + x0.ToString() + "×" + lineLen.ToString() + "÷2+";
+								totalRFormula = totalRFormula + r0.ToString() + "×" + lineLen.ToString() + "÷2+";
+								totalXFormula = totalXFormula + x0.ToString() + "×" + lineLen.ToString() + "÷2+";
 							}
 						}
 						else
 						{
-							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), this.Ue2, out num2, out num3);
+							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), this.Ue2, out x0, out r0);
 							bool flag4 = dataRow["线路类型"].ToString() == "架空线";
 							if (flag4)
 							{
-								text6 = text6 + num2.ToString() + "×" + num4.ToString() + "÷2+";
-								text8 = text8 + num3.ToString() + "×" + num4.ToString() + "÷2+";
-								text7 = text7 + num2.ToString() + "×" + num4.ToString() + "÷2+";
+								overheadFormula2 = overheadFormula2 + x0.ToString() + "×" + lineLen.ToString() + "÷2+";
+								totalRFormula2 = totalRFormula2 + r0.ToString() + "×" + lineLen.ToString() + "÷2+";
+								totalXFormula2 = totalXFormula2 + x0.ToString() + "×" + lineLen.ToString() + "÷2+";
 							}
 							else
 							{
-								text9 = text9 + num2.ToString() + "×" + num4.ToString() + "÷2+";
-								text8 = text8 + num3.ToString() + "×" + num4.ToString() + "÷2+";
-								text7 = text7 + num2.ToString() + "×" + num4.ToString() + "÷2+";
+								cableFormula2 = cableFormula2 + x0.ToString() + "×" + lineLen.ToString() + "÷2+";
+								totalRFormula2 = totalRFormula2 + r0.ToString() + "×" + lineLen.ToString() + "÷2+";
+								totalXFormula2 = totalXFormula2 + x0.ToString() + "×" + lineLen.ToString() + "÷2+";
 							}
 						}
 					}
@@ -1716,36 +1716,36 @@ namespace PSDesigner.FormManage
 						bool flag5 = dataRow["类型"].ToString() == "0";
 						if (flag5)
 						{
-							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), num, out num2, out num3);
+							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), ue, out x0, out r0);
 							bool flag6 = dataRow["线路类型"].ToString() == "架空线";
 							if (flag6)
 							{
-								text2 = text2 + num2.ToString() + "×" + num4.ToString() + "+";
-								text5 = text5 + num3.ToString() + "×" + num4.ToString() + "+";
-								text4 = text4 + num2.ToString() + "×" + num4.ToString() + "+";
+								overheadFormula = overheadFormula + x0.ToString() + "×" + lineLen.ToString() + "+";
+								totalRFormula = totalRFormula + r0.ToString() + "×" + lineLen.ToString() + "+";
+								totalXFormula = totalXFormula + x0.ToString() + "×" + lineLen.ToString() + "+";
 							}
 							else
 							{
-								text3 = text3 + num2.ToString() + "×" + num4.ToString() + "+";
-								text5 = text5 + num3.ToString() + "×" + num4.ToString() + "+";
-								text4 = text4 + num2.ToString() + "×" + num4.ToString() + "+";
+								cableFormula = cableFormula + x0.ToString() + "×" + lineLen.ToString() + "+";
+								totalRFormula = totalRFormula + r0.ToString() + "×" + lineLen.ToString() + "+";
+								totalXFormula = totalXFormula + x0.ToString() + "×" + lineLen.ToString() + "+";
 							}
 						}
 						else
 						{
-							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), this.Ue2, out num2, out num3);
+							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), this.Ue2, out x0, out r0);
 							bool flag7 = dataRow["线路类型"].ToString() == "架空线";
 							if (flag7)
 							{
-								text6 = text6 + num2.ToString() + "×" + num4.ToString() + "+";
-								text8 = text8 + num3.ToString() + "×" + num4.ToString() + "+";
-								text7 = text7 + num2.ToString() + "×" + num4.ToString() + "+";
+								overheadFormula2 = overheadFormula2 + x0.ToString() + "×" + lineLen.ToString() + "+";
+								totalRFormula2 = totalRFormula2 + r0.ToString() + "×" + lineLen.ToString() + "+";
+								totalXFormula2 = totalXFormula2 + x0.ToString() + "×" + lineLen.ToString() + "+";
 							}
 							else
 							{
-								text9 = text9 + num2.ToString() + "×" + num4.ToString() + "+";
-								text8 = text8 + num3.ToString() + "×" + num4.ToString() + "+";
-								text7 = text7 + num2.ToString() + "×" + num4.ToString() + "+";
+								cableFormula2 = cableFormula2 + x0.ToString() + "×" + lineLen.ToString() + "+";
+								totalRFormula2 = totalRFormula2 + r0.ToString() + "×" + lineLen.ToString() + "+";
+								totalXFormula2 = totalXFormula2 + x0.ToString() + "×" + lineLen.ToString() + "+";
 							}
 						}
 					}
@@ -1753,39 +1753,39 @@ namespace PSDesigner.FormManage
 			}
 			// Terms are joined with a trailing "+". TrimEnd removes the last one, and an empty
 			// list stays empty.
-			text2 = text2.TrimEnd(new char[]
+			overheadFormula = overheadFormula.TrimEnd(new char[]
 			{
 				'+'
 			});
-			text3 = text3.TrimEnd(new char[]
+			cableFormula = cableFormula.TrimEnd(new char[]
 			{
 				'+'
 			});
-			text5 = text5.TrimEnd(new char[]
+			totalRFormula = totalRFormula.TrimEnd(new char[]
 			{
 				'+'
 			});
-			text4 = text4.TrimEnd(new char[]
+			totalXFormula = totalXFormula.TrimEnd(new char[]
 			{
 				'+'
 			});
-			text6 = text6.TrimEnd(new char[]
+			overheadFormula2 = overheadFormula2.TrimEnd(new char[]
 			{
 				'+'
 			});
-			text9 = text9.TrimEnd(new char[]
+			cableFormula2 = cableFormula2.TrimEnd(new char[]
 			{
 				'+'
 			});
-			text8 = text8.TrimEnd(new char[]
+			totalRFormula2 = totalRFormula2.TrimEnd(new char[]
 			{
 				'+'
 			});
-			text7 = text7.TrimEnd(new char[]
+			totalXFormula2 = totalXFormula2.TrimEnd(new char[]
 			{
 				'+'
 			});
-			dictionary.Add("工作电压", num.ToString());
+			dictionary.Add("工作电压", ue.ToString());
 			dictionary.Add("工作电压2", this.Ue2.ToString());
 			dictionary.Add("电抗器存在", (this.bXr > 0.0) ? "1" : "0");
 			dictionary.Add("电抗器标幺值", Math.Round(this.bXr, 4).ToString());
@@ -1794,46 +1794,46 @@ namespace PSDesigner.FormManage
 			bool @checked = this.radioButton2.Checked;
 			if (@checked)
 			{
-				string param = "";
-				bool flag8 = text2 != "" && text3 == "";
+				string lineFormula = "";
+				bool flag8 = overheadFormula != "" && cableFormula == "";
 				if (flag8)
 				{
-					param = text2;
+					lineFormula = overheadFormula;
 				}
 				else
 				{
-					bool flag9 = text2 == "" && text3 != "";
+					bool flag9 = overheadFormula == "" && cableFormula != "";
 					if (flag9)
 					{
-						param = text3;
+						lineFormula = cableFormula;
 					}
 					else
 					{
-						bool flag10 = text2 != "" && text3 != "";
+						bool flag10 = overheadFormula != "" && cableFormula != "";
 						if (flag10)
 						{
-							param = text4;
+							lineFormula = totalXFormula;
 						}
 					}
 				}
 				dictionary.Add("电缆存在", (this.Xl > 0.0 || this.Xk > 0.0) ? "1" : "0");
-				dictionary.Add("电缆计算过程", param);
+				dictionary.Add("电缆计算过程", lineFormula);
 				dictionary.Add("电缆", (this.Xk + this.Xl).ToString());
 				dictionary.Add("电缆标幺值", Math.Round(this.bXl + this.bXk, 4).ToString());
 			}
 			else
 			{
 				dictionary.Add("架空线存在", (this.Xk > 0.0) ? "1" : "0");
-				dictionary.Add("架空线计算过程", text2);
+				dictionary.Add("架空线计算过程", overheadFormula);
 				dictionary.Add("架空线", this.Xk.ToString());
 				dictionary.Add("架空线标幺值", Math.Round(this.bXk, 4).ToString());
 				dictionary.Add("电缆存在", (this.Xl > 0.0) ? "1" : "0");
-				dictionary.Add("电缆计算过程", text3);
+				dictionary.Add("电缆计算过程", cableFormula);
 				dictionary.Add("电缆", Math.Round(this.Xl, 4).ToString());
 				dictionary.Add("电缆标幺值", Math.Round(this.bXl, 4).ToString());
 			}
 			dictionary.Add("变压器标幺值", Math.Round(this.bXb, 4).ToString());
-			dictionary.Add("总电阻计算过程", text5.ToString());
+			dictionary.Add("总电阻计算过程", totalRFormula.ToString());
 			dictionary.Add("总电阻", Math.Round(this.R, 4).ToString());
 			dictionary.Add("电阻标幺值", Math.Round(this.bR, 4).ToString());
 			dictionary.Add("电抗器存在2", (this.bXr2 > 0.0) ? "1" : "0");
@@ -1841,58 +1841,58 @@ namespace PSDesigner.FormManage
 			bool @checked2 = this.radioButton2.Checked;
 			if (@checked2)
 			{
-				string param2 = "";
-				bool flag11 = text6 != "" && text9 == "";
+				string lineFormula2 = "";
+				bool flag11 = overheadFormula2 != "" && cableFormula2 == "";
 				if (flag11)
 				{
-					param2 = text6;
+					lineFormula2 = overheadFormula2;
 				}
 				else
 				{
-					bool flag12 = text6 == "" && text9 != "";
+					bool flag12 = overheadFormula2 == "" && cableFormula2 != "";
 					if (flag12)
 					{
-						param2 = text9;
+						lineFormula2 = cableFormula2;
 					}
 					else
 					{
-						bool flag13 = text6 != "" && text9 != "";
+						bool flag13 = overheadFormula2 != "" && cableFormula2 != "";
 						if (flag13)
 						{
-							param2 = text7;
+							lineFormula2 = totalXFormula2;
 						}
 					}
 				}
 				dictionary.Add("电缆存在2", (this.Xl2 > 0.0 || this.Xk2 > 0.0) ? "1" : "0");
-				dictionary.Add("电缆计算过程2", param2);
+				dictionary.Add("电缆计算过程2", lineFormula2);
 				dictionary.Add("电缆2", (this.Xk2 + this.Xl2).ToString());
 				dictionary.Add("电缆标幺值2", Math.Round(this.bXl2 + this.bXk2, 4).ToString());
 			}
 			else
 			{
 				dictionary.Add("架空线存在2", (this.Xk2 > 0.0) ? "1" : "0");
-				dictionary.Add("架空线计算过程2", text6);
+				dictionary.Add("架空线计算过程2", overheadFormula2);
 				dictionary.Add("架空线2", this.Xk2.ToString());
 				dictionary.Add("架空线标幺值2", Math.Round(this.bXk2, 4).ToString());
 				dictionary.Add("电缆存在2", (this.Xl2 > 0.0) ? "1" : "0");
-				dictionary.Add("电缆计算过程2", text9);
+				dictionary.Add("电缆计算过程2", cableFormula2);
 				dictionary.Add("电缆2", Math.Round(this.Xl2, 4).ToString());
 				dictionary.Add("电缆标幺值2", Math.Round(this.bXl2, 4).ToString());
 			}
-			dictionary.Add("总电阻计算过程2", text8.ToString());
+			dictionary.Add("总电阻计算过程2", totalRFormula2.ToString());
 			dictionary.Add("总电阻2", Math.Round(this.R2, 4).ToString());
 			dictionary.Add("电阻标幺值2", Math.Round(this.bR2, 4).ToString());
-			double num5 = this.bXxmin + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
-			dictionary.Add("Xbmin", Math.Round(num5, 4).ToString());
-			double num6 = this.bXxmax + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
-			dictionary.Add("Xbmax", Math.Round(num6, 4).ToString());
-			string param3 = this.bXxmin.ToString();
-			string param4 = this.bXxmax.ToString();
+			double xbmin = this.bXxmin + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
+			dictionary.Add("Xbmin", Math.Round(xbmin, 4).ToString());
+			double xbmax = this.bXxmax + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
+			dictionary.Add("Xbmax", Math.Round(xbmax, 4).ToString());
+			string minXFormula = this.bXxmin.ToString();
+			string maxXFormula = this.bXxmax.ToString();
 			bool flag14 = this.bXr > 0.0;
 			if (flag14)
 			{
-				param3 = param3 + "+" + Math.Round(this.bXr, 4).ToString();
-				param4 = param4 + "+" + Math.Round(this.bXr, 4).ToString();
+				minXFormula = minXFormula + "+" + Math.Round(this.bXr, 4).ToString();
+				maxXFormula = maxXFormula + "+" + Math.Round(this.bXr, 4).ToString();
 			}
 			bool @checked3 = this.radioButton2.Checked;
 			if (@checked3)
@@ -1900,8 +1900,8 @@ namespace PSDesigner.FormManage
 				bool flag15 = this.bXk > 0.0 || this.bXl > 0.0;
 				if (flag15)
 				{
-					param3 = param3 + "+" + Math.Round(this.bXk + this.bXl, 4).ToString();
-					param4 = param4 + "+" + Math.Round(this.bXk + this.bXl, 4).ToString();
+					minXFormula = minXFormula + "+" + Math.Round(this.bXk + this.bXl, 4).ToString();
+					maxXFormula = maxXFormula + "+" + Math.Round(this.bXk + this.bXl, 4).ToString();
 				}
 			}
 			else
@@ -1909,23 +1909,23 @@ namespace PSDesigner.FormManage
 				bool flag16 = this.bXk > 0.0;
 				if (flag16)
 				{
-					param3 = param3 + "+" + Math.Round(this.bXk, 4).ToString();
-					param4 = param4 + "+" + Math.Round(this.bXk, 4).ToString();
+					minXFormula = minXFormula + "+" + Math.Round(this.bXk, 4).ToString();
+					maxXFormula = maxXFormula + "+" + Math.Round(this.bXk, 4).ToString();
 				}
 				bool flag17 = this.bXl > 0.0;
 				if (flag17)
 				{
-					param3 = param3 + "+" + Math.Round(this.bXl, 4).ToString();
-					param4 = param4 + "+" + Math.Round(this.bXl, 4).ToString();
+					minXFormula = minXFormula + "+" + Math.Round(this.bXl, 4).ToString();
+					maxXFormula = maxXFormula + "+" + Math.Round(this.bXl, 4).ToString();
 				}
 			}
-			param3 = param3 + "+" + Math.Round(this.bXb, 4).ToString();
-			param4 = param4 + "+" + Math.Round(this.bXb, 4).ToString();
+			minXFormula = minXFormula + "+" + Math.Round(this.bXb, 4).ToString();
+			maxXFormula = maxXFormula + "+" + Math.Round(this.bXb, 4).ToString();
 			bool flag18 = this.bXr2 > 0.0;
 			if (flag18)
 			{
-				param3 = param3 + "+" + Math.Round(this.bXr2, 4).ToString();
-				param4 = param4 + "+" + Math.Round(this.bXr2, 4).ToString();
+				minXFormula = minXFormula + "+" + Math.Round(this.bXr2, 4).ToString();
+				maxXFormula = maxXFormula + "+" + Math.Round(this.bXr2, 4).ToString();
 			}
 			bool @checked4 = this.radioButton2.Checked;
 			if (@checked4)
@@ -1933,8 +1933,8 @@ namespace PSDesigner.FormManage
 				bool flag19 = this.bXk2 > 0.0 || this.bXl2 > 0.0;
 				if (flag19)
 				{
-					param3 = param3 + "+" + Math.Round(this.bXk2 + this.bXl2, 4).ToString();
-					param4 = param4 + "+" + Math.Round(this.bXk2 + this.bXl2, 4).ToString();
+					minXFormula = minXFormula + "+" + Math.Round(this.bXk2 + this.bXl2, 4).ToString();
+					maxXFormula = maxXFormula + "+" + Math.Round(this.bXk2 + this.bXl2, 4).ToString();
 				}
 			}
 			else
@@ -1942,23 +1942,23 @@ namespace PSDesigner.FormManage
 				bool flag20 = this.bXk2 > 0.0;
 				if (flag20)
 				{
-					param3 = param3 + "+" + Math.Round(this.bXk2, 4).ToString();
-					param4 = param4 + "+" + Math.Round(this.bXk2, 4).ToString();
+					minXFormula = minXFormula + "+" + Math.Round(this.bXk2, 4).ToString();
+					maxXFormula = maxXFormula + "+" + Math.Round(this.bXk2, 4).ToString();
 				}
 				bool flag21 = this.bXl2 > 0.0;
 				if (flag21)
 				{
-					param3 = param3 + "+" + Math.Round(this.bXl2, 4).ToString();
-					param4 = param4 + "+" + Math.Round(this.bXl2, 4).ToString();
+					minXFormula = minXFormula + "+" + Math.Round(this.bXl2, 4).ToString();
+					maxXFormula = maxXFormula + "+" + Math.Round(this.bXl2, 4).ToString();
 				}
 			}
-			dictionary.Add("最小电抗计算过程", param3);
-			dictionary.Add("最大电抗计算过程", param4);
+			dictionary.Add("最小电抗计算过程", minXFormula);
+			dictionary.Add("最大电抗计算过程", maxXFormula);
 			dictionary.Add("总电阻标幺值", Math.Round(this.bR + this.bR2, 4).ToString());
 			// The impedance is recomputed here with the full formula whatever the method. This
 			// overwrites the fields that CalcEventSC set for the engineering method.
-			this.bRXmin = Math.Pow((this.bR + this.bR2) * (this.bR + this.bR2) + num5 * num5, 0.5);
-			this.bRXmax = Math.Pow((this.bR + this.bR2) * (this.bR + this.bR2) + num6 * num6, 0.5);
+			this.bRXmin = Math.Pow((this.bR + this.bR2) * (this.bR + this.bR2) + xbmin * xbmin, 0.5);
+			this.bRXmax = Math.Pow((this.bR + this.bR2) * (this.bR + this.bR2) + xbmax * xbmax, 0.5);
 			dictionary.Add("RXmin", Math.Round(this.bRXmin, 4).ToString());
 			dictionary.Add("RXmax", Math.Round(this.bRXmax, 4).ToString());
 			// Records which method produced the saved values so the report can branch on it.
