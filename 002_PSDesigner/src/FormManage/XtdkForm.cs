@@ -783,15 +783,15 @@ namespace PSDesigner.FormManage
 			bool flag8 = !this.CheckTextBox();
 			if (!flag8)
 			{
-				string text = this.cmbUe.Text;
-				bool flag9 = text.Trim().Length > 0;
+				string ue = this.cmbUe.Text;
+				bool flag9 = ue.Trim().Length > 0;
 				if (flag9)
 				{
-					int num = this.rdo100.Checked ? 100 : 1000;
+					int sj = this.rdo100.Checked ? 100 : 1000;
 					// cmbUe.Text is inserted into the SQL unquoted, so it must be numeric. It
 					// comes from the 标么值基准 list.
-					string text2 = "SELECT uj,ij FROM 标么值基准 WHERE sj=" + num.ToString() + " AND ue=" + text;
-					DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(text2, null);
+					string strSql = "SELECT uj,ij FROM 标么值基准 WHERE sj=" + sj.ToString() + " AND ue=" + ue;
+					DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(strSql, null);
 					// Assumes the base table has a row for this Sj/Ue pair. An empty result throws
 					// here.
 					this.txtUj.Text = dataSet.Tables[0].Rows[0]["uj"].ToString();
@@ -889,7 +889,7 @@ namespace PSDesigner.FormManage
 			{
 				// After a deletion, rows are repacked from the template top at the same pitch. The
 				// offsets align each control with its combo.
-				int num = (this.cmbHVLine.Height + 5) * i + this.cmbHVLine.Top;
+				int rowTop = (this.cmbHVLine.Height + 5) * i + this.cmbHVLine.Top;
 				using (List<Control>.Enumerator enumerator = this.lstLineCtl[i].Value.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
@@ -898,19 +898,19 @@ namespace PSDesigner.FormManage
 						switch (control.Name)
 						{
 						case "cmbHVLine":
-							control.Top = num;
+							control.Top = rowTop;
 							break;
 						case "txtHVLineLen":
-							control.Top = num + 1;
+							control.Top = rowTop + 1;
 							break;
 						case "lblHVKM":
-							control.Top = num + 4;
+							control.Top = rowTop + 4;
 							break;
 						case "chkHVLineParallel":
-							control.Top = num + 3;
+							control.Top = rowTop + 3;
 							break;
 						case "btnHVDelLine":
-							control.Top = num - 1;
+							control.Top = rowTop - 1;
 							break;
 						}
 					}
@@ -1027,7 +1027,7 @@ namespace PSDesigner.FormManage
 			numericTextBox.TextChanged += this.cmbHVLine_SelectedIndexChanged;
 			checkBox.CheckedChanged += this.cmbHVLine_SelectedIndexChanged;
 			button.Click += this.btnHVDelLine_Click;
-			int num = 0;
+			int rowTop = 0;
 			bool flag = this.lstLineCtl.Count == 0;
 			if (flag)
 			{
@@ -1037,9 +1037,9 @@ namespace PSDesigner.FormManage
 			{
 				// The new row is placed below the existing ones at a pitch of combo height plus 5.
 				// The first row reuses the template position.
-				num = (comboBox.Height + 5) * (this.lstLineCtl.Count - 1) + comboBox.Bottom + 5;
+				rowTop = (comboBox.Height + 5) * (this.lstLineCtl.Count - 1) + comboBox.Bottom + 5;
 				this.pnlHVTemplate.Height += comboBox.Height + 6;
-				comboBox.Top = num + 1;
+				comboBox.Top = rowTop + 1;
 				numericTextBox.Top = comboBox.Top + 1;
 				label.Top = comboBox.Top + 4;
 				checkBox.Top = comboBox.Top + 3;
@@ -1098,7 +1098,7 @@ namespace PSDesigner.FormManage
 			numericTextBox.TextChanged += this.cmbHVLine_SelectedIndexChanged;
 			checkBox.CheckedChanged += this.cmbHVLine_SelectedIndexChanged;
 			button.Click += this.btnLVDelLine_Click;
-			int num = 0;
+			int rowTop = 0;
 			bool flag = this.lstLVLineCtl.Count == 0;
 			if (flag)
 			{
@@ -1107,9 +1107,9 @@ namespace PSDesigner.FormManage
 			else
 			{
 				// Secondary rows use the same pitch, counted from the cloned combo's top.
-				num = (comboBox.Height + 5) * this.lstLVLineCtl.Count + comboBox.Top;
+				rowTop = (comboBox.Height + 5) * this.lstLVLineCtl.Count + comboBox.Top;
 				this.pnlLVTemplate.Height += comboBox.Height + 5;
-				comboBox.Top = num;
+				comboBox.Top = rowTop;
 				numericTextBox.Top = comboBox.Top + 1;
 				label.Top = comboBox.Top + 4;
 				checkBox.Top = comboBox.Top + 3;
@@ -1147,7 +1147,7 @@ namespace PSDesigner.FormManage
 			}
 			for (int i = 0; i < this.lstLVLineCtl.Count; i++)
 			{
-				int num = (this.cmbLVLine.Height + 5) * i + this.cmbLVLine.Top;
+				int rowTop = (this.cmbLVLine.Height + 5) * i + this.cmbLVLine.Top;
 				using (List<Control>.Enumerator enumerator = this.lstLVLineCtl[i].Value.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
@@ -1156,19 +1156,19 @@ namespace PSDesigner.FormManage
 						switch (control.Name)
 						{
 						case "cmbLVLine":
-							control.Top = num;
+							control.Top = rowTop;
 							break;
 						case "txtLVLineLen":
-							control.Top = num + 1;
+							control.Top = rowTop + 1;
 							break;
 						case "lblLVKM":
-							control.Top = num + 4;
+							control.Top = rowTop + 4;
 							break;
 						case "chkLVLineParallel":
-							control.Top = num + 3;
+							control.Top = rowTop + 3;
 							break;
 						case "btnLVDelLine":
-							control.Top = num - 1;
+							control.Top = rowTop - 1;
 							break;
 						}
 					}
@@ -2066,7 +2066,7 @@ namespace PSDesigner.FormManage
 		{
 			string text = this.txtNo.Text;
 			this.txtNo.Text = "";
-			bool flag = false;
+			bool found = false;
 			for (int i = 0; i < this.dataGridView.Rows.Count; i++)
 			{
 				// Assumes no grid cell is null. The dvNo column is bound to 编号.
@@ -2075,11 +2075,11 @@ namespace PSDesigner.FormManage
 				{
 					this.dataGridView.CurrentCell = this.dataGridView.Rows[i].Cells[0];
 					this.dataGridView_CellClick(null, null);
-					flag = true;
+					found = true;
 					break;
 				}
 			}
-			bool flag3 = !flag;
+			bool flag3 = !found;
 			if (flag3)
 			{
 				bool flag4 = this.dataGridView.Rows.Count > 0;
@@ -2110,18 +2110,18 @@ namespace PSDesigner.FormManage
 		/// </summary>
 		private bool UpdateDataCheck()
 		{
-			bool flag = true;
+			bool result = true;
 			string text = this.dataGridView.CurrentRow.Cells["dvNo"].Value.ToString();
 			bool flag2 = text != this.txtNo.Text;
 			if (flag2)
 			{
-				flag = this.DataCheck(true, 1);
+				result = this.DataCheck(true, 1);
 			}
 			else
 			{
-				flag = this.DataCheck(false, 0);
+				result = this.DataCheck(false, 0);
 			}
-			return flag;
+			return result;
 		}
 
 		private void cboU2e_SelectedIndexChanged(object sender, EventArgs e)
