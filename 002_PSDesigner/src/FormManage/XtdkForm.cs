@@ -694,7 +694,7 @@ namespace PSDesigner.FormManage
 		/// </summary>
 		private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
-			base.Invoke(new EventHandler(delegate(object a, EventArgs c)
+			base.Invoke(new EventHandler(delegate
 			{
 				this.LoadLineDB();
 				this.pnlReactorTemplate.Visible = (this.isHaveReactor1 == "1");
