@@ -91,8 +91,7 @@ namespace PSDesigner.FormManage
 		/// </summary>
 		private void AddOrUpdate(string workType)
 		{
-			bool flag = !this.CheckTextBox();
-			if (!flag)
+			if (this.CheckTextBox())
 			{
 				this.cmbUe.SelectedIndexChanged -= this.cmbUe_SelectedIndexChanged;
 				// Per-unit values are not recomputed here. The stored bRXmin/bRXmax come from the
@@ -117,8 +116,7 @@ namespace PSDesigner.FormManage
 				double ier1 = 0.0;
 				// Without a reactor, 6% and 500 A are stored as placeholders together with the
 				// absence flag 0.
-				bool visible = this.pnlReactorTemplate.Visible;
-				if (visible)
+				if (this.pnlReactorTemplate.Visible)
 				{
 					hasReactor1 = 1;
 					xr1 = double.Parse(this.txtxr.Text.Replace("%", ""));
@@ -132,8 +130,7 @@ namespace PSDesigner.FormManage
 				int hasReactor2 = 0;
 				double xr2 = 0.0;
 				double ier2 = 0.0;
-				bool visible2 = this.pnlReactorTemplateLV.Visible;
-				if (visible2)
+				if (this.pnlReactorTemplateLV.Visible)
 				{
 					hasReactor2 = 1;
 					xr2 = double.Parse(this.txtxr2.Text.Replace("%", ""));
@@ -150,8 +147,7 @@ namespace PSDesigner.FormManage
 				// This query result is never used.
 				string strSql = "SELECT * FROM 系统电抗 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "'";
 				DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(strSql, null);
-				bool flag2 = workType == "Add";
-				if (flag2)
+				if (workType == "Add")
 				{
 					// The column order must match the 系统电抗 table definition exactly, because the
 					// insert names no columns.
@@ -205,8 +201,7 @@ namespace PSDesigner.FormManage
 				}
 				else
 				{
-					bool flag3 = workType == "Update";
-					if (flag3)
+					if (workType == "Update")
 					{
 						strSql = string.Concat(new string[]
 						{
@@ -287,8 +282,7 @@ namespace PSDesigner.FormManage
 					return;
 				}
 			}
-			bool flag3 = !this.DataCheck(true, 0);
-			if (!flag3)
+			if (this.DataCheck(true, 0))
 			{
 				this.AddOrUpdate("Add");
 			}
@@ -300,39 +294,32 @@ namespace PSDesigner.FormManage
 		/// </summary>
 		private bool DataCheck(bool bNoCheck, int type)
 		{
-			bool flag = !Utility.CheckEmpty(this.txtNo, "编号不能为空", this.errorProvider1);
 			bool result;
-			if (flag)
+			if (!Utility.CheckEmpty(this.txtNo, "编号不能为空", this.errorProvider1))
 			{
 				this.txtNo.Focus();
 				result = false;
 			}
 			else
 			{
-				bool flag2 = !Utility.CheckMatch(this.txtNo, "", this.errorProvider1);
-				if (flag2)
+				if (!Utility.CheckMatch(this.txtNo, "", this.errorProvider1))
 				{
 					this.txtNo.Focus();
 					result = false;
 				}
 				else
 				{
-					bool flag3 = bNoCheck;
-					if (flag3)
+					if (bNoCheck)
 					{
-						string strNo = this.txtNo.Text;
-						bool flag4 = this.CheckNoExist(strNo);
-						if (flag4)
+						if (this.CheckNoExist(this.txtNo.Text))
 						{
-							bool flag5 = type == 0;
-							if (flag5)
+							if (type == 0)
 							{
 								this.errorProvider1.SetError(this.txtNo, "编号不能重复");
 							}
 							else
 							{
-								bool flag6 = type == 1;
-								if (flag6)
+								if (type == 1)
 								{
 									this.errorProvider1.SetError(this.txtNo, "修改后的编号已经存在，不允许修改");
 								}
@@ -353,11 +340,9 @@ namespace PSDesigner.FormManage
 			bool result = true;
 			this.errorProvider1.Clear();
 			this.errorProvider2.Clear();
-			bool visible = this.pnlReactorTemplate.Visible;
-			if (visible)
+			if (this.pnlReactorTemplate.Visible)
 			{
-				bool flag = this.txtIer.Text.Trim().Length == 0;
-				if (flag)
+				if (this.txtIer.Text.Trim().Length == 0)
 				{
 					this.errorProvider1.SetError(this.txtIer, "输入值必须为正数");
 					this.txtIer.Focus();
@@ -368,8 +353,7 @@ namespace PSDesigner.FormManage
 					double num = double.Parse(this.txtIer.Text);
 					// The range −5E-324..Epsilon catches exactly zero, including negative zero.
 					// Any negative value still passes this check.
-					bool flag2 = num >= -5E-324 && num <= double.Epsilon;
-					if (flag2)
+					if (num >= -5E-324 && num <= double.Epsilon)
 					{
 						this.errorProvider1.SetError(this.txtIer, "输入值必须为正数");
 						this.txtIer.Focus();
@@ -377,11 +361,9 @@ namespace PSDesigner.FormManage
 					}
 				}
 			}
-			bool visible2 = this.pnlReactorTemplateLV.Visible;
-			if (visible2)
+			if (this.pnlReactorTemplateLV.Visible)
 			{
-				bool flag3 = this.txtIer2.Text.Trim().Length == 0;
-				if (flag3)
+				if (this.txtIer2.Text.Trim().Length == 0)
 				{
 					this.errorProvider1.SetError(this.txtIer2, "输入值必须为正数");
 					this.txtIer2.Focus();
@@ -390,8 +372,7 @@ namespace PSDesigner.FormManage
 				else
 				{
 					double num = double.Parse(this.txtIer2.Text);
-					bool flag4 = num >= -5E-324 && num <= double.Epsilon;
-					if (flag4)
+					if (num >= -5E-324 && num <= double.Epsilon)
 					{
 						this.errorProvider1.SetError(this.txtIer2, "输入值必须为正数");
 						this.txtIer2.Focus();
@@ -419,9 +400,8 @@ namespace PSDesigner.FormManage
 				this.txtxr2.Focus();
 				return false;
 			}
-			bool flag5 = this.txtbXxmax.Text.Trim().Length == 0;
 			bool result2;
-			if (flag5)
+			if (this.txtbXxmax.Text.Trim().Length == 0)
 			{
 				this.errorProvider1.SetError(this.txtbXxmax, "输入值必须≥0");
 				this.txtbXxmax.Focus();
@@ -429,8 +409,7 @@ namespace PSDesigner.FormManage
 			}
 			else
 			{
-				bool flag6 = this.txtbXxmin.Text.Trim().Length == 0;
-				if (flag6)
+				if (this.txtbXxmin.Text.Trim().Length == 0)
 				{
 					this.errorProvider1.SetError(this.txtbXxmin, "输入值必须≥0");
 					this.txtbXxmin.Focus();
@@ -438,8 +417,7 @@ namespace PSDesigner.FormManage
 				}
 				else
 				{
-					bool flag7 = this.ntbSeb.Text.Trim().Length == 0;
-					if (flag7)
+					if (this.ntbSeb.Text.Trim().Length == 0)
 					{
 						this.errorProvider1.SetError(this.ntbSeb, "输入值必须为正数");
 						this.ntbSeb.Focus();
@@ -447,8 +425,7 @@ namespace PSDesigner.FormManage
 					}
 					else
 					{
-						bool flag8 = this.nudUz.Text.Trim().Length == 0;
-						if (flag8)
+						if (this.nudUz.Text.Trim().Length == 0)
 						{
 							this.errorProvider1.SetError(this.nudUz, "输入值必须为正数");
 							this.nudUz.Focus();
@@ -457,8 +434,7 @@ namespace PSDesigner.FormManage
 						else
 						{
 							double num = double.Parse(this.txtbXxmax.Text);
-							bool flag9 = num < 0.0;
-							if (flag9)
+							if (num < 0.0)
 							{
 								this.errorProvider1.SetError(this.txtbXxmax, "输入值必须≥0");
 								this.txtbXxmax.Focus();
@@ -467,8 +443,7 @@ namespace PSDesigner.FormManage
 							else
 							{
 								num = double.Parse(this.txtbXxmin.Text);
-								bool flag10 = num < 0.0;
-								if (flag10)
+								if (num < 0.0)
 								{
 									this.errorProvider1.SetError(this.txtbXxmin, "输入值必须≥0");
 									this.txtbXxmin.Focus();
@@ -477,8 +452,7 @@ namespace PSDesigner.FormManage
 								else
 								{
 									num = double.Parse(this.ntbSeb.Text);
-									bool flag11 = num >= -5E-324 && num <= double.Epsilon;
-									if (flag11)
+									if (num >= -5E-324 && num <= double.Epsilon)
 									{
 										this.errorProvider1.SetError(this.ntbSeb, "输入值必须为正数");
 										this.ntbSeb.Focus();
@@ -487,8 +461,7 @@ namespace PSDesigner.FormManage
 									else
 									{
 										num = double.Parse(this.nudUz.Text);
-										bool flag12 = num >= -5E-324 && num <= double.Epsilon;
-										if (flag12)
+										if (num >= -5E-324 && num <= double.Epsilon)
 										{
 											this.errorProvider1.SetError(this.nudUz, "输入值必须为正数");
 											this.nudUz.Focus();
@@ -499,8 +472,7 @@ namespace PSDesigner.FormManage
 											// Minimum greater than maximum flags both boxes, using
 											// the second error provider so the two markers show
 											// together.
-											bool flag13 = double.Parse(this.txtbXxmin.Text) > double.Parse(this.txtbXxmax.Text);
-											if (flag13)
+											if (double.Parse(this.txtbXxmin.Text) > double.Parse(this.txtbXxmax.Text))
 											{
 												this.errorProvider1.SetError(this.txtbXxmax, "电抗标么值的最小值不能大于最大值");
 												this.errorProvider2.SetError(this.txtbXxmin, "电抗标么值的最小值不能大于最大值");
@@ -523,26 +495,21 @@ namespace PSDesigner.FormManage
 
 		private void button4_Click(object sender, EventArgs e)
 		{
-			bool flag = this.dataGridView.Rows.Count == 0;
-			if (!flag)
+			if (this.dataGridView.Rows.Count != 0)
 			{
-				bool flag2 = this.dataGridView.CurrentRow == null;
-				if (!flag2)
+				if (this.dataGridView.CurrentRow != null)
 				{
-					bool flag3 = this.txtNo.Text == "" || this.lblSelectCode.Text == "";
-					if (flag3)
+					if (this.txtNo.Text == "" || this.lblSelectCode.Text == "")
 					{
 						MessageBox.Show("对不起，请先选择一条记录或者先添加一条记录!");
 					}
 					else
 					{
-						bool flag4 = !this.UpdateDataCheck();
-						if (!flag4)
+						if (this.UpdateDataCheck())
 						{
 							this.AddOrUpdate("Update");
 							string text2 = this.CreateWord(this.txtNo.Text, "系统电抗计算说明书", "1.2系统电抗计算说明书.xslt", "0");
-							bool flag5 = !string.IsNullOrEmpty(text2);
-							if (flag5)
+							if (!string.IsNullOrEmpty(text2))
 							{
 								Utility.OpenWordDocument(text2);
 							}
@@ -568,25 +535,20 @@ namespace PSDesigner.FormManage
 
 		private void btnDel_Click(object sender, EventArgs e)
 		{
-			bool flag = this.dataGridView.Rows.Count == 0;
-			if (!flag)
+			if (this.dataGridView.Rows.Count != 0)
 			{
-				bool flag2 = this.dataGridView.CurrentRow == null;
-				if (!flag2)
+				if (this.dataGridView.CurrentRow != null)
 				{
-					bool flag3 = this.txtNo.Text == "" || this.lblSelectCode.Text == "";
-					if (flag3)
+					if (this.txtNo.Text == "" || this.lblSelectCode.Text == "")
 					{
 						MessageBox.Show("对不起，请先选择一条记录或者先添加一条记录!");
 					}
 					else
 					{
 						string text = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
-						bool flag4 = text != this.txtNo.Text;
-						if (!flag4)
+						if (text == this.txtNo.Text)
 						{
-							bool flag5 = MessageBox.Show("确定要删除当前系统电抗计算吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel;
-							if (!flag5)
+							if (MessageBox.Show("确定要删除当前系统电抗计算吗？", "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
 							{
 								// All three tables are keyed by workspace and number and are
 								// cleared together.
@@ -625,20 +587,17 @@ namespace PSDesigner.FormManage
 			this.cmbLineType.SelectedIndex = 0;
 			this.cmbLVLineType.SelectedIndex = 0;
 			string text = "SELECT * FROM 系统电抗 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "' ";
-			bool flag = !string.IsNullOrEmpty(bianhao);
-			if (flag)
+			if (!string.IsNullOrEmpty(bianhao))
 			{
 				text = text + " and 编号='" + XtdkForm.EscapeSql(bianhao) + "'";
 			}
 			DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(text, null);
 			// Exactly one matching row loads the record. Zero or several rows fall back to the
 			// defaults.
-			bool flag2 = dataSet.Tables[0].Rows.Count == 1;
-			if (flag2)
+			if (dataSet.Tables[0].Rows.Count == 1)
 			{
 				DataTable dt = dataSet.Tables[0];
-				bool flag3 = dt.Rows[0]["Sj"].ToString() == "100";
-				if (flag3)
+				if (dt.Rows[0]["Sj"].ToString() == "100")
 				{
 					this.rdo100.Checked = true;
 					this.LoadBiaomoDataFromDB(100);
@@ -670,8 +629,7 @@ namespace PSDesigner.FormManage
 				this.txtxr2.Text = dt.Rows[0]["xr2"].ToString() + "%";
 				this.txtIer.Text = dt.Rows[0]["ier1"].ToString();
 				this.txtIer2.Text = dt.Rows[0]["ier2"].ToString();
-				bool flag4 = !this.backgroundWorker1.IsBusy;
-				if (flag4)
+				if (!this.backgroundWorker1.IsBusy)
 				{
 					this.backgroundWorker1.RunWorkerAsync();
 				}
@@ -735,39 +693,32 @@ namespace PSDesigner.FormManage
 		/// </summary>
 		private void cmbUe_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool flag = sender is TextBox;
-			if (flag)
+			if (sender is TextBox)
 			{
 				TextBox textBox = sender as TextBox;
-				bool flag2 = textBox.Text == "." || textBox.Text.Trim().Length == 0;
-				if (flag2)
+				if (textBox.Text == "." || textBox.Text.Trim().Length == 0)
 				{
 					textBox.Text = "0";
 					return;
 				}
 			}
-			bool flag3 = sender is ComboBox;
-			if (flag3)
+			if (sender is ComboBox)
 			{
 				ComboBox comboBox = sender as ComboBox;
-				bool flag4 = comboBox.Name == "cmbUe" && this.cmbUe.Text != this.initUe;
-				if (flag4)
+				if (comboBox.Name == "cmbUe" && this.cmbUe.Text != this.initUe)
 				{
 					// The prompt appears when any line or reactor depends on the voltage level.
 					// Because of the trailing || it also appears when only a secondary reactor is
 					// present.
-					bool flag5 = !(this.lstLineCtl.Count <= 0 && this.lstLVLineCtl.Count <= 0 && !this.pnlReactorTemplate.Visible) || this.pnlReactorTemplateLV.Visible;
-					if (flag5)
+					if (!(this.lstLineCtl.Count <= 0 && this.lstLVLineCtl.Count <= 0 && !this.pnlReactorTemplate.Visible) || this.pnlReactorTemplateLV.Visible)
 					{
 						// this.promptOnUeChange is false while the combo is being rebound
 						// programmatically, so no prompt is shown then.
-						bool flag6 = !this.promptOnUeChange;
-						if (flag6)
+						if (!this.promptOnUeChange)
 						{
 							return;
 						}
-						bool flag7 = MessageBox.Show("电压等级变化需要重新添加线路，确定要修改电压等级吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel;
-						if (flag7)
+						if (MessageBox.Show("电压等级变化需要重新添加线路，确定要修改电压等级吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
 						{
 							this.cmbUe.SelectedIndexChanged -= this.cmbUe_SelectedIndexChanged;
 							comboBox.Text = this.initUe;
@@ -780,12 +731,10 @@ namespace PSDesigner.FormManage
 					}
 				}
 			}
-			bool flag8 = !this.CheckTextBox();
-			if (!flag8)
+			if (this.CheckTextBox())
 			{
 				string ue = this.cmbUe.Text;
-				bool flag9 = ue.Trim().Length > 0;
-				if (flag9)
+				if (ue.Trim().Length > 0)
 				{
 					int sj = this.rdo100.Checked ? 100 : 1000;
 					// cmbUe.Text is inserted into the SQL unquoted, so it must be numeric. It
@@ -822,8 +771,7 @@ namespace PSDesigner.FormManage
 			{
 				DataRow rw = dataTable.Rows[i];
 				List<Control> list = null;
-				bool flag = rw["类型"].ToString() == "0";
-				if (flag)
+				if (rw["类型"].ToString() == "0")
 				{
 					list = this.AddLine();
 				}
@@ -870,8 +818,7 @@ namespace PSDesigner.FormManage
 			Button keyCtrl = (Button)sender;
 			for (int i = 0; i < this.lstLineCtl.Count; i++)
 			{
-				bool flag = this.lstLineCtl[i].Key == keyCtrl;
-				if (flag)
+				if (this.lstLineCtl[i].Key == keyCtrl)
 				{
 					using (List<Control>.Enumerator enumerator = this.lstLineCtl[i].Value.GetEnumerator())
 					{
@@ -916,8 +863,7 @@ namespace PSDesigner.FormManage
 					}
 				}
 			}
-			bool flag2 = this.lstLineCtl.Count == 0;
-			if (flag2)
+			if (this.lstLineCtl.Count == 0)
 			{
 				this.pnlHVTemplate.Visible = false;
 			}
@@ -936,8 +882,7 @@ namespace PSDesigner.FormManage
 
 		private void AddReactor()
 		{
-			bool visible = this.pnlReactorTemplate.Visible;
-			if (visible)
+			if (this.pnlReactorTemplate.Visible)
 			{
 				MessageBox.Show("电抗器已添加！", "提示", MessageBoxButtons.OK);
 			}
@@ -955,8 +900,7 @@ namespace PSDesigner.FormManage
 		private void ReLayoutLineType()
 		{
 			int num = this.cmbLineType.Bottom - 2;
-			bool visible = this.pnlReactorTemplate.Visible;
-			if (visible)
+			if (this.pnlReactorTemplate.Visible)
 			{
 				num = this.pnlReactorTemplate.Bottom - 5;
 			}
@@ -965,8 +909,7 @@ namespace PSDesigner.FormManage
 			this.grpTransform.Top = this.pnlHVTemplate.Bottom - 8;
 			this.cmbLVLineType.Top = this.grpTransform.Bottom + 3;
 			this.btnAddLV.Top = this.grpTransform.Bottom;
-			bool visible2 = this.pnlReactorTemplateLV.Visible;
-			if (visible2)
+			if (this.pnlReactorTemplateLV.Visible)
 			{
 				this.pnlReactorTemplateLV.Top = this.cmbLVLineType.Bottom + 3;
 				this.pnlLVTemplate.Top = this.pnlReactorTemplateLV.Bottom;
@@ -983,8 +926,7 @@ namespace PSDesigner.FormManage
 		/// </summary>
 		private void RemoveAllLine(bool bOnlyLV = false)
 		{
-			bool flag = !bOnlyLV;
-			if (flag)
+			if (!bOnlyLV)
 			{
 				foreach (KeyValuePair<Control, List<Control>> item in this.lstLineCtl)
 				{
@@ -1028,8 +970,7 @@ namespace PSDesigner.FormManage
 			checkBox.CheckedChanged += this.cmbHVLine_SelectedIndexChanged;
 			button.Click += this.btnHVDelLine_Click;
 			int rowTop = 0;
-			bool flag = this.lstLineCtl.Count == 0;
-			if (flag)
+			if (this.lstLineCtl.Count == 0)
 			{
 				this.pnlHVTemplate.Visible = true;
 			}
@@ -1075,8 +1016,7 @@ namespace PSDesigner.FormManage
 
 		private void AddReactorLV()
 		{
-			bool visible = this.pnlReactorTemplateLV.Visible;
-			if (visible)
+			if (this.pnlReactorTemplateLV.Visible)
 			{
 				MessageBox.Show("电抗器已添加！", "提示", MessageBoxButtons.OK);
 			}
@@ -1099,8 +1039,7 @@ namespace PSDesigner.FormManage
 			checkBox.CheckedChanged += this.cmbHVLine_SelectedIndexChanged;
 			button.Click += this.btnLVDelLine_Click;
 			int rowTop = 0;
-			bool flag = this.lstLVLineCtl.Count == 0;
-			if (flag)
+			if (this.lstLVLineCtl.Count == 0)
 			{
 				this.pnlLVTemplate.Visible = true;
 			}
@@ -1130,8 +1069,7 @@ namespace PSDesigner.FormManage
 			Button keyCtrl = (Button)sender;
 			for (int i = 0; i < this.lstLVLineCtl.Count; i++)
 			{
-				bool flag = this.lstLVLineCtl[i].Key == keyCtrl;
-				if (flag)
+				if (this.lstLVLineCtl[i].Key == keyCtrl)
 				{
 					using (List<Control>.Enumerator enumerator = this.lstLVLineCtl[i].Value.GetEnumerator())
 					{
@@ -1174,8 +1112,7 @@ namespace PSDesigner.FormManage
 					}
 				}
 			}
-			bool flag2 = this.lstLVLineCtl.Count == 0;
-			if (flag2)
+			if (this.lstLVLineCtl.Count == 0)
 			{
 				this.pnlLVTemplate.Visible = false;
 			}
@@ -1200,8 +1137,7 @@ namespace PSDesigner.FormManage
 			box.ValueMember = "category";
 			box.DisplayMember = "type";
 			box.DataSource = list;
-			bool flag = list.Count > 0;
-			if (flag)
+			if (list.Count > 0)
 			{
 				box.SelectedIndex = 0;
 			}
@@ -1213,8 +1149,7 @@ namespace PSDesigner.FormManage
 			box.ValueMember = "category";
 			box.DisplayMember = "type";
 			box.DataSource = list;
-			bool flag = list.Count > 0;
-			if (flag)
+			if (list.Count > 0)
 			{
 				box.SelectedIndex = 0;
 			}
@@ -1228,8 +1163,7 @@ namespace PSDesigner.FormManage
 		private int CalcEventSC()
 		{
 			double sj = 0.0;
-			bool @checked = this.rdo100.Checked;
-			if (@checked)
+			if (this.rdo100.Checked)
 			{
 				sj = 100.0;
 			}
@@ -1254,8 +1188,7 @@ namespace PSDesigner.FormManage
 			this.bXxmin = xxmin;
 			double ier = 0.0;
 			double xr = 0.0;
-			bool visible = this.pnlReactorTemplate.Visible;
-			if (visible)
+			if (this.pnlReactorTemplate.Visible)
 			{
 				xr = double.Parse(this.txtxr.Text.Replace("%", ""));
 				double.TryParse(this.txtIer.Text, out ier);
@@ -1285,8 +1218,7 @@ namespace PSDesigner.FormManage
 							if (name == "chkHVLineParallel")
 							{
 								checkBox = (CheckBox)control;
-								bool @checked2 = checkBox.Checked;
-								if (@checked2)
+								if (checkBox.Checked)
 								{
 									// A parallel pair of identical lines halves the reactance and
 									// resistance. A single line counts in full.
@@ -1317,8 +1249,7 @@ namespace PSDesigner.FormManage
 				double.TryParse(textBox.Text, out lineLen);
 				// Overhead lines accumulate only reactance into Xk. All other line types add both
 				// reactance and resistance.
-				bool flag = comboBox.Text.ToString() == "架空线";
-				if (flag)
+				if (comboBox.Text.ToString() == "架空线")
 				{
 					this.Xk += x0 * lineLen * parallelFactor;
 				}
@@ -1328,8 +1259,7 @@ namespace PSDesigner.FormManage
 					this.R += r0 * lineLen * parallelFactor;
 				}
 			}
-			bool visible2 = this.pnlReactorTemplate.Visible;
-			if (visible2)
+			if (this.pnlReactorTemplate.Visible)
 			{
 				// Current-limiting reactor per-unit on the primary side: xr% × Ue / (√3 × Ier) ×
 				// Sj × 1000 / Uj². Example: 6% at 35 kV, 500 A, Sj 100, Uj 37 gives 0.06 × 35 /
@@ -1342,8 +1272,7 @@ namespace PSDesigner.FormManage
 			}
 			// A zero or unparsed base voltage would divide by zero, so line per-unit values are
 			// forced to 0. bR keeps its previous value on this path.
-			bool flag2 = Math.Abs(uj) <= double.Epsilon;
-			if (flag2)
+			if (Math.Abs(uj) <= double.Epsilon)
 			{
 				this.bXk = (this.bXl = 0.0);
 			}
@@ -1367,8 +1296,7 @@ namespace PSDesigner.FormManage
 			this.bXb = uz / 100.0 * sj * 1000.0 / (double)seb;
 			double ier2 = 0.0;
 			double xr2 = 0.0;
-			bool visible3 = this.pnlReactorTemplateLV.Visible;
-			if (visible3)
+			if (this.pnlReactorTemplateLV.Visible)
 			{
 				xr2 = double.Parse(this.txtxr2.Text.Replace("%", ""));
 				double.TryParse(this.txtIer2.Text, out ier2);
@@ -1398,8 +1326,7 @@ namespace PSDesigner.FormManage
 							if (name2 == "chkLVLineParallel")
 							{
 								checkBox2 = (CheckBox)control2;
-								bool checked3 = checkBox2.Checked;
-								if (checked3)
+								if (checkBox2.Checked)
 								{
 									parallelFactor2 = 0.5;
 								}
@@ -1426,8 +1353,7 @@ namespace PSDesigner.FormManage
 				// base voltage U2e.
 				this.GetXRValue(comboBox2.SelectedValue.ToString(), comboBox2.Text, this.Ue2, out x02, out r02);
 				double.TryParse(textBox2.Text, out lineLen2);
-				bool flag4 = comboBox2.Text.ToString() == "架空线";
-				if (flag4)
+				if (comboBox2.Text.ToString() == "架空线")
 				{
 					this.Xk2 += x02 * lineLen2 * parallelFactor2;
 				}
@@ -1437,8 +1363,7 @@ namespace PSDesigner.FormManage
 					this.R2 += r02 * lineLen2 * parallelFactor2;
 				}
 			}
-			bool visible4 = this.pnlReactorTemplateLV.Visible;
-			if (visible4)
+			if (this.pnlReactorTemplateLV.Visible)
 			{
 				// Secondary reactor uses the nominal level Ue2 in the numerator and the secondary
 				// base voltage U2e in the denominator. Example: 6%, Ue2 10, 500 A, Sj 100, U2e
@@ -1450,8 +1375,7 @@ namespace PSDesigner.FormManage
 				this.bXr2 = 0.0;
 			}
 			// This guard tests the primary base voltage uj, but the divisions below use U2e.
-			bool flag3 = Math.Abs(uj) <= double.Epsilon;
-			if (flag3)
+			if (Math.Abs(uj) <= double.Epsilon)
 			{
 				this.bXl2 = (this.bXk2 = 0.0);
 			}
@@ -1468,16 +1392,14 @@ namespace PSDesigner.FormManage
 			sumXmin = this.bXxmin + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
 			sumXmax = this.bXxmax + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
 			// Engineering method: the result is the reactance sum alone and resistance is ignored.
-			bool @checked4 = this.radioButton1.Checked;
-			if (@checked4)
+			if (this.radioButton1.Checked)
 			{
 				this.bRXmin = sumXmin;
 				this.bRXmax = sumXmax;
 			}
 			else
 			{
-				bool checked5 = this.radioButton2.Checked;
-				if (checked5)
+				if (this.radioButton2.Checked)
 				{
 					// Full method: impedance magnitude √((bR+bR2)² + X²). Example: R 0.3 and X 0.4
 					// gives 0.5.
@@ -1494,8 +1416,7 @@ namespace PSDesigner.FormManage
 		{
 			IList<PSDesigner.Module.xlRData> list = Utility.LoadxlRDataFromDB(0);
 			PSDesigner.Module.xlRData xlRData = list.Where((PSDesigner.Module.xlRData item) => item.Category == strCategory && item.Type == strType).FirstOrDefault<PSDesigner.Module.xlRData>();
-			bool flag = xlRData == null;
-			if (flag)
+			if (xlRData == null)
 			{
 				// An unknown category/type pair contributes zero rather than failing.
 				x0 = (r0 = 0.0);
@@ -1504,24 +1425,21 @@ namespace PSDesigner.FormManage
 			{
 				// Per-km parameters are picked by voltage band: below 6 kV, exactly 6 kV, above 10
 				// kV, otherwise the 10 kV set. So 6 < Ue ≤ 10 uses the 10 kV columns.
-				bool flag2 = dUe < 6.0;
-				if (flag2)
+				if (dUe < 6.0)
 				{
 					x0 = xlRData.kv3x0in;
 					r0 = xlRData.kv3r0in;
 				}
 				else
 				{
-					bool flag3 = Utility.IsDoubleZero(dUe - 6.0);
-					if (flag3)
+					if (Utility.IsDoubleZero(dUe - 6.0))
 					{
 						x0 = xlRData.kv6x0;
 						r0 = xlRData.kv6r0;
 					}
 					else
 					{
-						bool flag4 = dUe > 10.0;
-						if (flag4)
+						if (dUe > 10.0)
 						{
 							x0 = xlRData.kv10x0up;
 							r0 = xlRData.kv10r0up;
@@ -1550,22 +1468,19 @@ namespace PSDesigner.FormManage
 				parallel = 0;
 				foreach (Control control in item.Value)
 				{
-					bool flag = control.GetType() == typeof(ComboBox);
-					if (flag)
+					if (control.GetType() == typeof(ComboBox))
 					{
 						lineType = ((ComboBox)control).Text;
 					}
 					else
 					{
-						bool flag2 = control.GetType() == typeof(NumericTextBox);
-						if (flag2)
+						if (control.GetType() == typeof(NumericTextBox))
 						{
 							double.TryParse(((NumericTextBox)control).Text, out lineLen);
 						}
 						else
 						{
-							bool flag3 = control.GetType() == typeof(CheckBox);
-							if (flag3)
+							if (control.GetType() == typeof(CheckBox))
 							{
 								parallel = (((CheckBox)control).Checked ? 1 : 0);
 							}
@@ -1585,22 +1500,19 @@ namespace PSDesigner.FormManage
 				parallel = 0;
 				foreach (Control control2 in item2.Value)
 				{
-					bool flag4 = control2.GetType() == typeof(ComboBox);
-					if (flag4)
+					if (control2.GetType() == typeof(ComboBox))
 					{
 						lineType = ((ComboBox)control2).Text;
 					}
 					else
 					{
-						bool flag5 = control2.GetType() == typeof(NumericTextBox);
-						if (flag5)
+						if (control2.GetType() == typeof(NumericTextBox))
 						{
 							double.TryParse(((NumericTextBox)control2).Text, out lineLen);
 						}
 						else
 						{
-							bool flag6 = control2.GetType() == typeof(CheckBox);
-							if (flag6)
+							if (control2.GetType() == typeof(CheckBox))
 							{
 								parallel = (((CheckBox)control2).Checked ? 1 : 0);
 							}
@@ -1668,16 +1580,12 @@ namespace PSDesigner.FormManage
 					double r0 = 0.0;
 					double lineLen = 0.0;
 					double.TryParse(dataRow["线路长度"].ToString(), out lineLen);
-					string parallel = dataRow["线路是否并联"].ToString();
-					bool flag = parallel == "1";
-					if (flag)
+					if (dataRow["线路是否并联"].ToString() == "1")
 					{
-						bool flag2 = dataRow["类型"].ToString() == "0";
-						if (flag2)
+						if (dataRow["类型"].ToString() == "0")
 						{
 							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), ue, out x0, out r0);
-							bool flag3 = dataRow["线路类型"].ToString() == "架空线";
-							if (flag3)
+							if (dataRow["线路类型"].ToString() == "架空线")
 							{
 								// Each term is written as "x×length" and suffixed "÷2" for
 								// parallel lines, so the report text matches the 0.5 factor used
@@ -1696,8 +1604,7 @@ namespace PSDesigner.FormManage
 						else
 						{
 							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), this.Ue2, out x0, out r0);
-							bool flag4 = dataRow["线路类型"].ToString() == "架空线";
-							if (flag4)
+							if (dataRow["线路类型"].ToString() == "架空线")
 							{
 								overheadFormula2 = overheadFormula2 + x0.ToString() + "×" + lineLen.ToString() + "÷2+";
 								totalRFormula2 = totalRFormula2 + r0.ToString() + "×" + lineLen.ToString() + "÷2+";
@@ -1713,12 +1620,10 @@ namespace PSDesigner.FormManage
 					}
 					else
 					{
-						bool flag5 = dataRow["类型"].ToString() == "0";
-						if (flag5)
+						if (dataRow["类型"].ToString() == "0")
 						{
 							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), ue, out x0, out r0);
-							bool flag6 = dataRow["线路类型"].ToString() == "架空线";
-							if (flag6)
+							if (dataRow["线路类型"].ToString() == "架空线")
 							{
 								overheadFormula = overheadFormula + x0.ToString() + "×" + lineLen.ToString() + "+";
 								totalRFormula = totalRFormula + r0.ToString() + "×" + lineLen.ToString() + "+";
@@ -1734,8 +1639,7 @@ namespace PSDesigner.FormManage
 						else
 						{
 							this.GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), this.Ue2, out x0, out r0);
-							bool flag7 = dataRow["线路类型"].ToString() == "架空线";
-							if (flag7)
+							if (dataRow["线路类型"].ToString() == "架空线")
 							{
 								overheadFormula2 = overheadFormula2 + x0.ToString() + "×" + lineLen.ToString() + "+";
 								totalRFormula2 = totalRFormula2 + r0.ToString() + "×" + lineLen.ToString() + "+";
@@ -1791,26 +1695,22 @@ namespace PSDesigner.FormManage
 			dictionary.Add("电抗器标幺值", Math.Round(this.bXr, 4).ToString());
 			// The full method reports overhead and cable as one combined term. When both kinds
 			// exist, the combined sequence is used.
-			bool @checked = this.radioButton2.Checked;
-			if (@checked)
+			if (this.radioButton2.Checked)
 			{
 				string lineFormula = "";
-				bool flag8 = overheadFormula != "" && cableFormula == "";
-				if (flag8)
+				if (overheadFormula != "" && cableFormula == "")
 				{
 					lineFormula = overheadFormula;
 				}
 				else
 				{
-					bool flag9 = overheadFormula == "" && cableFormula != "";
-					if (flag9)
+					if (overheadFormula == "" && cableFormula != "")
 					{
 						lineFormula = cableFormula;
 					}
 					else
 					{
-						bool flag10 = overheadFormula != "" && cableFormula != "";
-						if (flag10)
+						if (overheadFormula != "" && cableFormula != "")
 						{
 							lineFormula = totalXFormula;
 						}
@@ -1838,26 +1738,22 @@ namespace PSDesigner.FormManage
 			dictionary.Add("电阻标幺值", Math.Round(this.bR, 4).ToString());
 			dictionary.Add("电抗器存在2", (this.bXr2 > 0.0) ? "1" : "0");
 			dictionary.Add("电抗器标幺值2", Math.Round(this.bXr2, 4).ToString());
-			bool @checked2 = this.radioButton2.Checked;
-			if (@checked2)
+			if (this.radioButton2.Checked)
 			{
 				string lineFormula2 = "";
-				bool flag11 = overheadFormula2 != "" && cableFormula2 == "";
-				if (flag11)
+				if (overheadFormula2 != "" && cableFormula2 == "")
 				{
 					lineFormula2 = overheadFormula2;
 				}
 				else
 				{
-					bool flag12 = overheadFormula2 == "" && cableFormula2 != "";
-					if (flag12)
+					if (overheadFormula2 == "" && cableFormula2 != "")
 					{
 						lineFormula2 = cableFormula2;
 					}
 					else
 					{
-						bool flag13 = overheadFormula2 != "" && cableFormula2 != "";
-						if (flag13)
+						if (overheadFormula2 != "" && cableFormula2 != "")
 						{
 							lineFormula2 = totalXFormula2;
 						}
@@ -1888,17 +1784,14 @@ namespace PSDesigner.FormManage
 			dictionary.Add("Xbmax", Math.Round(xbmax, 4).ToString());
 			string minXFormula = this.bXxmin.ToString();
 			string maxXFormula = this.bXxmax.ToString();
-			bool flag14 = this.bXr > 0.0;
-			if (flag14)
+			if (this.bXr > 0.0)
 			{
 				minXFormula = minXFormula + "+" + Math.Round(this.bXr, 4).ToString();
 				maxXFormula = maxXFormula + "+" + Math.Round(this.bXr, 4).ToString();
 			}
-			bool @checked3 = this.radioButton2.Checked;
-			if (@checked3)
+			if (this.radioButton2.Checked)
 			{
-				bool flag15 = this.bXk > 0.0 || this.bXl > 0.0;
-				if (flag15)
+				if (this.bXk > 0.0 || this.bXl > 0.0)
 				{
 					minXFormula = minXFormula + "+" + Math.Round(this.bXk + this.bXl, 4).ToString();
 					maxXFormula = maxXFormula + "+" + Math.Round(this.bXk + this.bXl, 4).ToString();
@@ -1906,14 +1799,12 @@ namespace PSDesigner.FormManage
 			}
 			else
 			{
-				bool flag16 = this.bXk > 0.0;
-				if (flag16)
+				if (this.bXk > 0.0)
 				{
 					minXFormula = minXFormula + "+" + Math.Round(this.bXk, 4).ToString();
 					maxXFormula = maxXFormula + "+" + Math.Round(this.bXk, 4).ToString();
 				}
-				bool flag17 = this.bXl > 0.0;
-				if (flag17)
+				if (this.bXl > 0.0)
 				{
 					minXFormula = minXFormula + "+" + Math.Round(this.bXl, 4).ToString();
 					maxXFormula = maxXFormula + "+" + Math.Round(this.bXl, 4).ToString();
@@ -1921,17 +1812,14 @@ namespace PSDesigner.FormManage
 			}
 			minXFormula = minXFormula + "+" + Math.Round(this.bXb, 4).ToString();
 			maxXFormula = maxXFormula + "+" + Math.Round(this.bXb, 4).ToString();
-			bool flag18 = this.bXr2 > 0.0;
-			if (flag18)
+			if (this.bXr2 > 0.0)
 			{
 				minXFormula = minXFormula + "+" + Math.Round(this.bXr2, 4).ToString();
 				maxXFormula = maxXFormula + "+" + Math.Round(this.bXr2, 4).ToString();
 			}
-			bool @checked4 = this.radioButton2.Checked;
-			if (@checked4)
+			if (this.radioButton2.Checked)
 			{
-				bool flag19 = this.bXk2 > 0.0 || this.bXl2 > 0.0;
-				if (flag19)
+				if (this.bXk2 > 0.0 || this.bXl2 > 0.0)
 				{
 					minXFormula = minXFormula + "+" + Math.Round(this.bXk2 + this.bXl2, 4).ToString();
 					maxXFormula = maxXFormula + "+" + Math.Round(this.bXk2 + this.bXl2, 4).ToString();
@@ -1939,14 +1827,12 @@ namespace PSDesigner.FormManage
 			}
 			else
 			{
-				bool flag20 = this.bXk2 > 0.0;
-				if (flag20)
+				if (this.bXk2 > 0.0)
 				{
 					minXFormula = minXFormula + "+" + Math.Round(this.bXk2, 4).ToString();
 					maxXFormula = maxXFormula + "+" + Math.Round(this.bXk2, 4).ToString();
 				}
-				bool flag21 = this.bXl2 > 0.0;
-				if (flag21)
+				if (this.bXl2 > 0.0)
 				{
 					minXFormula = minXFormula + "+" + Math.Round(this.bXl2, 4).ToString();
 					maxXFormula = maxXFormula + "+" + Math.Round(this.bXl2, 4).ToString();
@@ -1976,33 +1862,26 @@ namespace PSDesigner.FormManage
 
 		private void btnUpdate_Click(object sender, EventArgs e)
 		{
-			bool flag = this.dataGridView.Rows.Count == 0;
-			if (!flag)
+			if (this.dataGridView.Rows.Count != 0)
 			{
-				bool flag2 = this.dataGridView.CurrentRow == null;
-				if (!flag2)
+				if (this.dataGridView.CurrentRow != null)
 				{
-					bool flag3 = this.txtNo.Text == "" || this.lblSelectCode.Text == "";
-					if (flag3)
+					if (this.txtNo.Text == "" || this.lblSelectCode.Text == "")
 					{
 						MessageBox.Show("对不起，请先选择一条记录或者先添加一条记录!");
 					}
 					else
 					{
-						bool flag4 = !this.UpdateDataCheck();
-						if (!flag4)
+						if (this.UpdateDataCheck())
 						{
-							bool flag5 = MessageBox.Show("确定要修改当前系统电抗吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel;
-							if (!flag5)
+							if (MessageBox.Show("确定要修改当前系统电抗吗？", "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
 							{
 								string text = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
-								bool flag6 = text != this.txtNo.Text;
-								if (flag6)
+								if (text != this.txtNo.Text)
 								{
 									// On rename, the report file under the old number is deleted
 									// so it does not outlive the record.
-									bool flag7 = Directory.Exists(Application.StartupPath + "\\Word\\" + GlobalVariables.QUYU_ID.ToString());
-									if (flag7)
+									if (Directory.Exists(Application.StartupPath + "\\Word\\" + GlobalVariables.QUYU_ID.ToString()))
 									{
 										File.Delete(string.Concat(new string[]
 										{
@@ -2041,11 +1920,9 @@ namespace PSDesigner.FormManage
 
 		private void dataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			bool flag = this.dataGridView.Rows.Count == 0;
-			if (!flag)
+			if (this.dataGridView.Rows.Count != 0)
 			{
-				bool flag2 = this.dataGridView.CurrentRow == null;
-				if (!flag2)
+				if (this.dataGridView.CurrentRow != null)
 				{
 					string text = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
 					this.cmbUe.SelectedIndexChanged -= this.cmbUe_SelectedIndexChanged;
@@ -2070,8 +1947,7 @@ namespace PSDesigner.FormManage
 			for (int i = 0; i < this.dataGridView.Rows.Count; i++)
 			{
 				// Assumes no grid cell is null. The dvNo column is bound to 编号.
-				bool flag2 = this.dataGridView.Rows[i].Cells["dvNo"].Value.ToString() == text;
-				if (flag2)
+				if (this.dataGridView.Rows[i].Cells["dvNo"].Value.ToString() == text)
 				{
 					this.dataGridView.CurrentCell = this.dataGridView.Rows[i].Cells[0];
 					this.dataGridView_CellClick(null, null);
@@ -2079,11 +1955,9 @@ namespace PSDesigner.FormManage
 					break;
 				}
 			}
-			bool flag3 = !found;
-			if (flag3)
+			if (!found)
 			{
-				bool flag4 = this.dataGridView.Rows.Count > 0;
-				if (flag4)
+				if (this.dataGridView.Rows.Count > 0)
 				{
 					this.dataGridView.CurrentCell = this.dataGridView.Rows[0].Cells[0];
 					this.dataGridView_CellClick(null, null);
@@ -2112,8 +1986,7 @@ namespace PSDesigner.FormManage
 		{
 			bool result = true;
 			string text = this.dataGridView.CurrentRow.Cells["dvNo"].Value.ToString();
-			bool flag2 = text != this.txtNo.Text;
-			if (flag2)
+			if (text != this.txtNo.Text)
 			{
 				result = this.DataCheck(true, 1);
 			}
@@ -2126,36 +1999,29 @@ namespace PSDesigner.FormManage
 
 		private void cboU2e_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool flag = sender is ComboBox;
-			if (flag)
+			if (sender is ComboBox)
 			{
 				// Changing the secondary voltage discards only secondary-side lines and the
 				// secondary reactor.
-				bool flag2 = this.cboU2e.Text != this.initUe2;
-				if (flag2)
+				if (this.cboU2e.Text != this.initUe2)
 				{
-					bool flag3 = MessageBox.Show("电压等级变化需要重新添加线路，确定要修改电压等级吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel;
-					if (flag3)
+					if (MessageBox.Show("电压等级变化需要重新添加线路，确定要修改电压等级吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
 					{
 						this.cboU2e.SelectedIndexChanged -= this.cboU2e_SelectedIndexChanged;
 						this.cboU2e.Text = this.initUe2;
 						this.cboU2e.SelectedIndexChanged += this.cboU2e_SelectedIndexChanged;
 						return;
 					}
-					bool flag4 = this.lstLVLineCtl.Count > 0 || this.pnlReactorTemplateLV.Visible;
-					if (flag4)
+					if (this.lstLVLineCtl.Count > 0 || this.pnlReactorTemplateLV.Visible)
 					{
 						this.RemoveAllLine(true);
 						this.cmbLVLineType.SelectedIndex = 0;
 					}
 				}
 			}
-			bool flag5 = !this.CheckTextBox();
-			if (!flag5)
+			if (this.CheckTextBox())
 			{
-				string a = this.cboU2e.Text;
-				bool flag6 = a.Trim().Length > 0;
-				if (flag6)
+				if (this.cboU2e.Text.Trim().Length > 0)
 				{
 					this.initUe2 = this.cboU2e.Text;
 					this.CalcEventTotal();
@@ -2165,13 +2031,11 @@ namespace PSDesigner.FormManage
 
 		public void updateData()
 		{
-			bool flag = this.dataGridView.Rows.Count == 0;
-			if (flag)
+			if (this.dataGridView.Rows.Count == 0)
 			{
 				// Creates the report-data table on first use, only while the grid is empty.
 				DataTable dataTable = DBUtility.SQLiteHelper.ExecuteDataSet("SELECT count(*) FROM  sqlite_master WHERE type='table' AND LOWER(name)=LOWER('系统电抗_其他') ");
-				bool flag2 = int.Parse(dataTable.Rows[0][0].ToString()) == 0;
-				if (flag2)
+				if (int.Parse(dataTable.Rows[0][0].ToString()) == 0)
 				{
 					string text = "CREATE TABLE [系统电抗_其他] (\r\n\t[工作区id] varchar, \r\n\t[工作电压] varchar, \r\n\t[工作电压2] varchar, \r\n\t[电抗器存在] varchar, \r\n\t[电抗器标幺值] varchar, \r\n\t[架空线存在] varchar, \r\n\t[架空线计算过程] varchar, \r\n\t[架空线] varchar, \r\n\t[架空线标幺值] varchar, \r\n\t[电缆存在] varchar, \r\n\t[电缆计算过程] varchar, \r\n\t[电缆] varchar, \r\n\t[电缆标幺值] varchar, \r\n\t[变压器标幺值] varchar, \r\n\t[总电阻计算过程] varchar, \r\n\t[总电阻] varchar, \r\n\t[电阻标幺值] varchar, \r\n\t[电抗器存在2] varchar, \r\n\t[电抗器标幺值2] varchar, \r\n\t[架空线存在2] varchar, \r\n\t[架空线计算过程2] varchar, \r\n\t[架空线2] varchar, \r\n\t[架空线标幺值2] varchar, \r\n\t[电缆存在2] varchar, \r\n\t[电缆计算过程2] varchar, \r\n\t[电缆2] varchar, \r\n\t[电缆标幺值2] varchar, \r\n\t[总电阻计算过程2] varchar, \r\n\t[总电阻2] varchar, \r\n\t[电阻标幺值2] varchar, \r\n\t[Xbmin] varchar, \r\n\t[Xbmax] varchar, \r\n\t[最小电抗计算过程] varchar, \r\n\t[最大电抗计算过程] varchar, \r\n\t[总电阻标幺值] varchar, \r\n\t[RXmin] varchar, \r\n\t[RXmax] varchar, \r\n\t[工程计算] varchar, \r\n\t[编号] varchar\r\n);";
 					DBUtility.SQLiteHelper.ExecuteScalarDirect(text);
