@@ -1249,7 +1249,7 @@ namespace PSDesigner.FormManage
 				double.TryParse(textBox.Text, out lineLen);
 				// Overhead lines accumulate only reactance into Xk. All other line types add both
 				// reactance and resistance.
-				if (comboBox.Text.ToString() == "架空线")
+				if (comboBox.Text == "架空线")
 				{
 					this.Xk += x0 * lineLen * parallelFactor;
 				}
@@ -1293,7 +1293,7 @@ namespace PSDesigner.FormManage
 			this.Ue2 = this.ue2s[this.cboU2e.SelectedIndex];
 			// Transformer per-unit is uz% × Sj × 1000 / Seb, with Sj in MVA and Seb in kVA.
 			// Example: 8%, 100 MVA, 20000 kVA gives 0.08 × 100000 / 20000 = 0.4.
-			this.bXb = uz / 100.0 * sj * 1000.0 / (double)seb;
+			this.bXb = uz / 100.0 * sj * 1000.0 / seb;
 			double ier2 = 0.0;
 			double xr2 = 0.0;
 			if (this.pnlReactorTemplateLV.Visible)
@@ -1353,7 +1353,7 @@ namespace PSDesigner.FormManage
 				// base voltage U2e.
 				this.GetXRValue(comboBox2.SelectedValue.ToString(), comboBox2.Text, this.Ue2, out x02, out r02);
 				double.TryParse(textBox2.Text, out lineLen2);
-				if (comboBox2.Text.ToString() == "架空线")
+				if (comboBox2.Text == "架空线")
 				{
 					this.Xk2 += x02 * lineLen2 * parallelFactor2;
 				}
@@ -1733,7 +1733,7 @@ namespace PSDesigner.FormManage
 				dictionary.Add("电缆标幺值", Math.Round(this.bXl, 4).ToString());
 			}
 			dictionary.Add("变压器标幺值", Math.Round(this.bXb, 4).ToString());
-			dictionary.Add("总电阻计算过程", totalRFormula.ToString());
+			dictionary.Add("总电阻计算过程", totalRFormula);
 			dictionary.Add("总电阻", Math.Round(this.R, 4).ToString());
 			dictionary.Add("电阻标幺值", Math.Round(this.bR, 4).ToString());
 			dictionary.Add("电抗器存在2", (this.bXr2 > 0.0) ? "1" : "0");
@@ -1775,7 +1775,7 @@ namespace PSDesigner.FormManage
 				dictionary.Add("电缆2", Math.Round(this.Xl2, 4).ToString());
 				dictionary.Add("电缆标幺值2", Math.Round(this.bXl2, 4).ToString());
 			}
-			dictionary.Add("总电阻计算过程2", totalRFormula2.ToString());
+			dictionary.Add("总电阻计算过程2", totalRFormula2);
 			dictionary.Add("总电阻2", Math.Round(this.R2, 4).ToString());
 			dictionary.Add("电阻标幺值2", Math.Round(this.bR2, 4).ToString());
 			double xbmin = this.bXxmin + this.bXr + this.bXk + this.bXl + this.bXb + this.bXr2 + this.bXk2 + this.bXl2;
