@@ -836,7 +836,7 @@ namespace PSDesigner.FormManage
 			{
 				// After a deletion, rows are repacked from the template top at the same pitch. The
 				// offsets align each control with its combo.
-				int rowTop = (this.cmbHVLine.Height + 5) * i + this.cmbHVLine.Top;
+				int rowTop = (this.cmbHVLine.Height + CTL_INTERVAL) * i + this.cmbHVLine.Top;
 				using (List<Control>.Enumerator enumerator = this.lstLineCtl[i].Value.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
@@ -869,7 +869,7 @@ namespace PSDesigner.FormManage
 			}
 			else
 			{
-				this.pnlHVTemplate.Height -= this.cmbHVLine.Height + 5;
+				this.pnlHVTemplate.Height -= this.cmbHVLine.Height + CTL_INTERVAL;
 			}
 			this.ReLayoutLineType();
 			this.CalcEventTotal();
@@ -949,7 +949,7 @@ namespace PSDesigner.FormManage
 			}
 			if (this.lstLVLineCtl.Count > 1)
 			{
-				this.pnlLVTemplate.Height -= (this.cmbLVLine.Height + 5) * (this.lstLVLineCtl.Count - 1);
+				this.pnlLVTemplate.Height -= (this.cmbLVLine.Height + CTL_INTERVAL) * (this.lstLVLineCtl.Count - 1);
 			}
 			this.lstLVLineCtl.Clear();
 			this.pnlLVTemplate.Visible = false;
@@ -978,7 +978,7 @@ namespace PSDesigner.FormManage
 			{
 				// The new row is placed below the existing ones at a pitch of combo height plus 5.
 				// The first row reuses the template position.
-				rowTop = (comboBox.Height + 5) * (this.lstLineCtl.Count - 1) + comboBox.Bottom + 5;
+				rowTop = (comboBox.Height + CTL_INTERVAL) * (this.lstLineCtl.Count - 1) + comboBox.Bottom + CTL_INTERVAL;
 				this.pnlHVTemplate.Height += comboBox.Height + 6;
 				comboBox.Top = rowTop + 1;
 				numericTextBox.Top = comboBox.Top + 1;
@@ -1046,8 +1046,8 @@ namespace PSDesigner.FormManage
 			else
 			{
 				// Secondary rows use the same pitch, counted from the cloned combo's top.
-				rowTop = (comboBox.Height + 5) * this.lstLVLineCtl.Count + comboBox.Top;
-				this.pnlLVTemplate.Height += comboBox.Height + 5;
+				rowTop = (comboBox.Height + CTL_INTERVAL) * this.lstLVLineCtl.Count + comboBox.Top;
+				this.pnlLVTemplate.Height += comboBox.Height + CTL_INTERVAL;
 				comboBox.Top = rowTop;
 				numericTextBox.Top = comboBox.Top + 1;
 				label.Top = comboBox.Top + 4;
@@ -1085,7 +1085,7 @@ namespace PSDesigner.FormManage
 			}
 			for (int i = 0; i < this.lstLVLineCtl.Count; i++)
 			{
-				int rowTop = (this.cmbLVLine.Height + 5) * i + this.cmbLVLine.Top;
+				int rowTop = (this.cmbLVLine.Height + CTL_INTERVAL) * i + this.cmbLVLine.Top;
 				using (List<Control>.Enumerator enumerator = this.lstLVLineCtl[i].Value.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
@@ -1118,7 +1118,7 @@ namespace PSDesigner.FormManage
 			}
 			else
 			{
-				this.pnlLVTemplate.Height -= this.cmbLVLine.Height + 5;
+				this.pnlLVTemplate.Height -= this.cmbLVLine.Height + CTL_INTERVAL;
 			}
 			this.CalcEventTotal();
 			this.ReLayoutLineType();
