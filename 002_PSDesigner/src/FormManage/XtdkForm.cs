@@ -508,10 +508,10 @@ namespace PSDesigner.FormManage
 						if (this.UpdateDataCheck())
 						{
 							this.AddOrUpdate("Update");
-							string text2 = this.CreateWord(this.txtNo.Text, "系统电抗计算说明书", "1.2系统电抗计算说明书.xslt", "0");
-							if (!string.IsNullOrEmpty(text2))
+							string wordPath = this.CreateWord(this.txtNo.Text, "系统电抗计算说明书", "1.2系统电抗计算说明书.xslt", "0");
+							if (!string.IsNullOrEmpty(wordPath))
 							{
-								Utility.OpenWordDocument(text2);
+								Utility.OpenWordDocument(wordPath);
 							}
 						}
 					}
@@ -524,8 +524,8 @@ namespace PSDesigner.FormManage
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
 			// The left join attaches the saved report data. A record without that row still yields
 			// its main values.
-			string text = "select * from 系统电抗 t left join 系统电抗_其他 t1 on t.编号=t1.编号 and t.工作区id=t1.工作区id where t.工作区id='" + GlobalVariables.QUYU_ID.ToString() + "' and t.编号='" + XtdkForm.EscapeSql(strNo) + "'";
-			DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(text, null);
+			string strSql = "select * from 系统电抗 t left join 系统电抗_其他 t1 on t.编号=t1.编号 and t.工作区id=t1.工作区id where t.工作区id='" + GlobalVariables.QUYU_ID.ToString() + "' and t.编号='" + XtdkForm.EscapeSql(strNo) + "'";
+			DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(strSql, null);
 			dataSet.Tables[0].TableName = "系统电抗";
 			// The dataset wrapper element is stripped so the fragment can be embedded in the
 			// report template data.
@@ -545,19 +545,19 @@ namespace PSDesigner.FormManage
 					}
 					else
 					{
-						string text = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
-						if (text == this.txtNo.Text)
+						string selectedNo = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
+						if (selectedNo == this.txtNo.Text)
 						{
 							if (MessageBox.Show("确定要删除当前系统电抗计算吗？", "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
 							{
 								// All three tables are keyed by workspace and number and are
 								// cleared together.
-								string text2 = "delete from 系统电抗 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "' and 编号='" + XtdkForm.EscapeSql(text) + "'";
-								DBUtility.SQLiteHelper.ExecuteScalarDirect(text2);
-								text2 = "delete from 系统电抗_其他 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "' and 编号='" + XtdkForm.EscapeSql(text) + "'";
-								DBUtility.SQLiteHelper.ExecuteScalarDirect(text2);
-								text2 = "DELETE FROM 系统电抗_线路 WHERE 工作区id=" + GlobalVariables.QUYU_ID.ToString() + " and 编号='" + XtdkForm.EscapeSql(text) + "';";
-								DBUtility.SQLiteHelper.ExecuteScalarDirect(text2);
+								string strSql = "delete from 系统电抗 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "' and 编号='" + XtdkForm.EscapeSql(selectedNo) + "'";
+								DBUtility.SQLiteHelper.ExecuteScalarDirect(strSql);
+								strSql = "delete from 系统电抗_其他 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "' and 编号='" + XtdkForm.EscapeSql(selectedNo) + "'";
+								DBUtility.SQLiteHelper.ExecuteScalarDirect(strSql);
+								strSql = "DELETE FROM 系统电抗_线路 WHERE 工作区id=" + GlobalVariables.QUYU_ID.ToString() + " and 编号='" + XtdkForm.EscapeSql(selectedNo) + "';";
+								DBUtility.SQLiteHelper.ExecuteScalarDirect(strSql);
 								this.LoadLineDB();
 								this.ntxXxmin.Text = "";
 								this.ntxXxmax.Text = "";
@@ -586,12 +586,12 @@ namespace PSDesigner.FormManage
 		{
 			this.cmbLineType.SelectedIndex = 0;
 			this.cmbLVLineType.SelectedIndex = 0;
-			string text = "SELECT * FROM 系统电抗 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "' ";
+			string strSql = "SELECT * FROM 系统电抗 where 工作区id='" + GlobalVariables.QUYU_ID.ToString() + "' ";
 			if (!string.IsNullOrEmpty(bianhao))
 			{
-				text = text + " and 编号='" + XtdkForm.EscapeSql(bianhao) + "'";
+				strSql = strSql + " and 编号='" + XtdkForm.EscapeSql(bianhao) + "'";
 			}
-			DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(text, null);
+			DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(strSql, null);
 			// Exactly one matching row loads the record. Zero or several rows fall back to the
 			// defaults.
 			if (dataSet.Tables[0].Rows.Count == 1)
@@ -674,8 +674,8 @@ namespace PSDesigner.FormManage
 			this.cmbUe.SelectedIndexChanged -= this.cmbUe_SelectedIndexChanged;
 			this.promptOnUeChange = false;
 			// Only levels of at least 6 kV are offered.
-			string text = "SELECT ue FROM 标么值基准 WHERE sj=" + nSj.ToString() + " AND ue >= 6";
-			DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(text, null);
+			string strSql = "SELECT ue FROM 标么值基准 WHERE sj=" + nSj.ToString() + " AND ue >= 6";
+			DataSet dataSet = DBUtility.SQLiteHelper.ExecuteDataSet(strSql, null);
 			this.cmbUe.DisplayMember = "ue";
 			this.cmbUe.DataSource = dataSet.Tables[0];
 			this.cmbUe.MaxDropDownItems = dataSet.Tables[0].Rows.Count;
@@ -765,8 +765,8 @@ namespace PSDesigner.FormManage
 		private void LoadLineDB()
 		{
 			this.RemoveAllLine(false);
-			string text = "SELECT * FROM 系统电抗_线路 WHERE 工作区id=" + GlobalVariables.QUYU_ID.ToString() + " and 编号='" + XtdkForm.EscapeSql(this.txtNo.Text) + "';";
-			DataTable dataTable = DBUtility.SQLiteHelper.ExecuteDataSet(text);
+			string strSql = "SELECT * FROM 系统电抗_线路 WHERE 工作区id=" + GlobalVariables.QUYU_ID.ToString() + " and 编号='" + XtdkForm.EscapeSql(this.txtNo.Text) + "';";
+			DataTable dataTable = DBUtility.SQLiteHelper.ExecuteDataSet(strSql);
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
 				DataRow rw = dataTable.Rows[i];
@@ -1536,8 +1536,8 @@ namespace PSDesigner.FormManage
 
 		public void DeleteLineDB()
 		{
-			string text = "DELETE FROM 系统电抗_线路 WHERE 工作区id=" + GlobalVariables.QUYU_ID.ToString() + " and 编号='" + XtdkForm.EscapeSql(this.txtNo.Text) + "';";
-			DBUtility.SQLiteHelper.ExecuteScalarDirect(text);
+			string strSql = "DELETE FROM 系统电抗_线路 WHERE 工作区id=" + GlobalVariables.QUYU_ID.ToString() + " and 编号='" + XtdkForm.EscapeSql(this.txtNo.Text) + "';";
+			DBUtility.SQLiteHelper.ExecuteScalarDirect(strSql);
 		}
 
 		private void timer1_Tick(object sender, EventArgs e)
@@ -1876,8 +1876,8 @@ namespace PSDesigner.FormManage
 						{
 							if (MessageBox.Show("确定要修改当前系统电抗吗？", "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
 							{
-								string text = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
-								if (text != this.txtNo.Text)
+								string selectedNo = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
+								if (selectedNo != this.txtNo.Text)
 								{
 									// On rename, the report file under the old number is deleted
 									// so it does not outlive the record.
@@ -1889,7 +1889,7 @@ namespace PSDesigner.FormManage
 											"\\Word\\",
 											GlobalVariables.QUYU_ID.ToString(),
 											"\\系统电抗计算说明书_",
-											text,
+											selectedNo,
 											".docx"
 										}));
 									}
@@ -1924,11 +1924,11 @@ namespace PSDesigner.FormManage
 			{
 				if (this.dataGridView.CurrentRow != null)
 				{
-					string text = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
+					string selectedNo = this.dataGridView.CurrentRow.Cells[0].Value.ToString();
 					this.cmbUe.SelectedIndexChanged -= this.cmbUe_SelectedIndexChanged;
-					this.txtNo.Text = text;
-					this.lblSelectCode.Text = text;
-					this.ReloadParamData(text);
+					this.txtNo.Text = selectedNo;
+					this.lblSelectCode.Text = selectedNo;
+					this.ReloadParamData(selectedNo);
 					this.cmbUe.SelectedIndexChanged += this.cmbUe_SelectedIndexChanged;
 					this.txtbXxmin.Focus();
 				}
@@ -1941,13 +1941,13 @@ namespace PSDesigner.FormManage
 		/// </summary>
 		private void SetCurrRow()
 		{
-			string text = this.txtNo.Text;
+			string currNo = this.txtNo.Text;
 			this.txtNo.Text = "";
 			bool found = false;
 			for (int i = 0; i < this.dataGridView.Rows.Count; i++)
 			{
 				// Assumes no grid cell is null. The dvNo column is bound to 编号.
-				if (this.dataGridView.Rows[i].Cells["dvNo"].Value.ToString() == text)
+				if (this.dataGridView.Rows[i].Cells["dvNo"].Value.ToString() == currNo)
 				{
 					this.dataGridView.CurrentCell = this.dataGridView.Rows[i].Cells[0];
 					this.dataGridView_CellClick(null, null);
@@ -1985,8 +1985,8 @@ namespace PSDesigner.FormManage
 		private bool UpdateDataCheck()
 		{
 			bool result = true;
-			string text = this.dataGridView.CurrentRow.Cells["dvNo"].Value.ToString();
-			if (text != this.txtNo.Text)
+			string selectedNo = this.dataGridView.CurrentRow.Cells["dvNo"].Value.ToString();
+			if (selectedNo != this.txtNo.Text)
 			{
 				result = this.DataCheck(true, 1);
 			}
@@ -2037,8 +2037,8 @@ namespace PSDesigner.FormManage
 				DataTable dataTable = DBUtility.SQLiteHelper.ExecuteDataSet("SELECT count(*) FROM  sqlite_master WHERE type='table' AND LOWER(name)=LOWER('系统电抗_其他') ");
 				if (int.Parse(dataTable.Rows[0][0].ToString()) == 0)
 				{
-					string text = "CREATE TABLE [系统电抗_其他] (\r\n\t[工作区id] varchar, \r\n\t[工作电压] varchar, \r\n\t[工作电压2] varchar, \r\n\t[电抗器存在] varchar, \r\n\t[电抗器标幺值] varchar, \r\n\t[架空线存在] varchar, \r\n\t[架空线计算过程] varchar, \r\n\t[架空线] varchar, \r\n\t[架空线标幺值] varchar, \r\n\t[电缆存在] varchar, \r\n\t[电缆计算过程] varchar, \r\n\t[电缆] varchar, \r\n\t[电缆标幺值] varchar, \r\n\t[变压器标幺值] varchar, \r\n\t[总电阻计算过程] varchar, \r\n\t[总电阻] varchar, \r\n\t[电阻标幺值] varchar, \r\n\t[电抗器存在2] varchar, \r\n\t[电抗器标幺值2] varchar, \r\n\t[架空线存在2] varchar, \r\n\t[架空线计算过程2] varchar, \r\n\t[架空线2] varchar, \r\n\t[架空线标幺值2] varchar, \r\n\t[电缆存在2] varchar, \r\n\t[电缆计算过程2] varchar, \r\n\t[电缆2] varchar, \r\n\t[电缆标幺值2] varchar, \r\n\t[总电阻计算过程2] varchar, \r\n\t[总电阻2] varchar, \r\n\t[电阻标幺值2] varchar, \r\n\t[Xbmin] varchar, \r\n\t[Xbmax] varchar, \r\n\t[最小电抗计算过程] varchar, \r\n\t[最大电抗计算过程] varchar, \r\n\t[总电阻标幺值] varchar, \r\n\t[RXmin] varchar, \r\n\t[RXmax] varchar, \r\n\t[工程计算] varchar, \r\n\t[编号] varchar\r\n);";
-					DBUtility.SQLiteHelper.ExecuteScalarDirect(text);
+					string strSql = "CREATE TABLE [系统电抗_其他] (\r\n\t[工作区id] varchar, \r\n\t[工作电压] varchar, \r\n\t[工作电压2] varchar, \r\n\t[电抗器存在] varchar, \r\n\t[电抗器标幺值] varchar, \r\n\t[架空线存在] varchar, \r\n\t[架空线计算过程] varchar, \r\n\t[架空线] varchar, \r\n\t[架空线标幺值] varchar, \r\n\t[电缆存在] varchar, \r\n\t[电缆计算过程] varchar, \r\n\t[电缆] varchar, \r\n\t[电缆标幺值] varchar, \r\n\t[变压器标幺值] varchar, \r\n\t[总电阻计算过程] varchar, \r\n\t[总电阻] varchar, \r\n\t[电阻标幺值] varchar, \r\n\t[电抗器存在2] varchar, \r\n\t[电抗器标幺值2] varchar, \r\n\t[架空线存在2] varchar, \r\n\t[架空线计算过程2] varchar, \r\n\t[架空线2] varchar, \r\n\t[架空线标幺值2] varchar, \r\n\t[电缆存在2] varchar, \r\n\t[电缆计算过程2] varchar, \r\n\t[电缆2] varchar, \r\n\t[电缆标幺值2] varchar, \r\n\t[总电阻计算过程2] varchar, \r\n\t[总电阻2] varchar, \r\n\t[电阻标幺值2] varchar, \r\n\t[Xbmin] varchar, \r\n\t[Xbmax] varchar, \r\n\t[最小电抗计算过程] varchar, \r\n\t[最大电抗计算过程] varchar, \r\n\t[总电阻标幺值] varchar, \r\n\t[RXmin] varchar, \r\n\t[RXmax] varchar, \r\n\t[工程计算] varchar, \r\n\t[编号] varchar\r\n);";
+					DBUtility.SQLiteHelper.ExecuteScalarDirect(strSql);
 				}
 			}
 		}
