@@ -7,9 +7,9 @@ namespace PSDesigner.FormManage
     {
         private void CalcEventGLBH()
         {
-            // Nothing is recalculated while js is false, so every Calc method can be wired to
+            // Nothing is recalculated while calcEnabled is false, so every Calc method can be wired to
             // control events and fire harmlessly before the form is ready.
-            if (!js) return;
+            if (!calcEnabled) return;
             // The rated current is Seb/√3/Ue. For example, Seb = 1000 and Ue = 10 give Ieb ≈
             // 57.74.
             Ieb=Seb/Math.Pow(3, 0.5)/Ue;
@@ -429,7 +429,7 @@ namespace PSDesigner.FormManage
         }
         private void CalcEventDQGL()
         {
-            if (!js) return;
+            if (!calcEnabled) return;
             if (cbDqGl.Checked)
             {
                 double Kk = (double)nudDQKk.Value;
@@ -528,7 +528,7 @@ namespace PSDesigner.FormManage
         }
         private void CalcEventCDBH()
         {
-            if (!js) return;
+            if (!calcEnabled) return;
             if (cbCdBhHV.Checked)
             {
                 double Kk = (double)nudCDKk1.Value;

@@ -19,16 +19,16 @@ namespace PSDesigner.FormManage
                 // literal. The workspace id limits the match to records of the current work area.
                 string strSQL = "SELECT * FROM 校验_电力变压器保护 WHERE 编号='" + this.txtNo.Text.Replace("'", "''") + "' AND 工作区id=" + GlobalVariables.QUYU_ID + ";";
                 System.Data.DataTable dt = SQLiteHelper.ExecuteDataSet(strSQL);
-                // When no record matches, the form is left exactly as it was and js is never
+                // When no record matches, the form is left exactly as it was and calcEnabled is never
                 // touched.
                 if (dt.Rows.Count == 0)
                 {
                     return;
                 }
-                // js stays false while the saved values are written into the controls. It is set
+                // calcEnabled stays false while the saved values are written into the controls. It is set
                 // back to true just before the single CalcEventTotal call. The finally block also
                 // restores it when loading fails partway.
-                js = false;
+                calcEnabled = false;
                 System.Data.DataRow dr = dt.Rows[0];
                 // FindStringExact returns -1 when the stored text is not in the list, so an
                 // unknown value clears the selection instead of failing.
@@ -291,7 +291,7 @@ namespace PSDesigner.FormManage
                 // Visible flags are set.
                 ReLayoutLineType();
 
-                js = true;
+                calcEnabled = true;
                 // Recalculation runs once, after every input and the line layout are in place.
                 CalcEventTotal();
 
@@ -305,7 +305,7 @@ namespace PSDesigner.FormManage
             }
             finally
             {
-                js = true;
+                calcEnabled = true;
             }
         }
         /// <summary>

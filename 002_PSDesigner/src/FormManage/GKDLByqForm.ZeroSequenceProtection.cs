@@ -13,9 +13,9 @@ namespace PSDesigner.FormManage
         /// </summary>
         private void CalcEventBLCD()
         {
-            // Every calculation is skipped while js is false, so no output field is refreshed
-            // until js is set.
-            if (!js)
+            // Every calculation is skipped while calcEnabled is false, so no output field is refreshed
+            // until calcEnabled is set.
+            if (!calcEnabled)
             {
                 return;
             }
@@ -187,7 +187,7 @@ namespace PSDesigner.FormManage
         #region 零序测动
         private void CalcEventLXCD()
         {
-            if (!js)
+            if (!calcEnabled)
             {
                 return;
             }
@@ -358,7 +358,7 @@ namespace PSDesigner.FormManage
         /// </summary>
         private void CalcEventLXGL()
         {
-            if (!js)
+            if (!calcEnabled)
             {
                 return;
             }
@@ -594,7 +594,7 @@ namespace PSDesigner.FormManage
         #region 零序高测控保护
         private void CalcEventLXGL2()
         {
-            if (!js)
+            if (!calcEnabled)
             {
                 return;
             }
@@ -682,7 +682,7 @@ namespace PSDesigner.FormManage
         /// </summary>
         private void CalcEventQDFL()
         {
-            if (!js)
+            if (!calcEnabled)
             {
                 return;
             }

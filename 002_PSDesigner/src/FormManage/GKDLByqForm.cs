@@ -22,7 +22,7 @@ namespace PSDesigner.FormManage
         private DataSet dsByq = null;
         private DataSet dsPes = null;
         private DataSet dsPed = null;
-        private bool js = true;
+        private bool calcEnabled = true;
 
         double Ue = 0;//主变一次额定电压
         double Sj = 0;
