@@ -650,13 +650,13 @@ namespace PSDesigner
         /// <summary>
         /// 拆分过负荷驰通 防止计算值自动product到定值上
         /// </summary>
-        /// <param name="flag"></param>
-        private void SetChangedState(bool flag)
+        /// <param name="attach"></param>
+        private void SetChangedState(bool attach)
         {
             // Passing true attaches the handlers that copy each calculated value into its setting
             // box, and false detaches them. Bulk reloads detach them first so loaded setting
             // values are not overwritten by the calculated values.
-            if (flag)
+            if (attach)
             {
                 txtSIz.TextChanged += txtSIz_TextChanged;
                 this.txtOLIz.TextChanged += txtOLIz_TextChanged;

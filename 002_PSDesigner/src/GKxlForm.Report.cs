@@ -777,9 +777,9 @@ namespace PSDesigner
         /// overwrite the saved setting boxes. Attach and detach calls must be paired, or a handler
         /// runs twice.
         /// </summary>
-        private void SetChangedState(bool flag)
+        private void SetChangedState(bool attach)
         {
-            if (flag)
+            if (attach)
             {
                 this.txtQBIz_1.TextChanged += new System.EventHandler(this.txtQBIz_1_TextChanged);
                 this.txtSIz.TextChanged += new System.EventHandler(this.txtSIz_TextChanged);

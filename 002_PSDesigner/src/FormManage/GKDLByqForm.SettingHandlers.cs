@@ -17,9 +17,9 @@ namespace PSDesigner.FormManage
         /// new delegate works because delegates compare by target and method. Calling with true
         /// twice attaches each handler twice, and one false call then removes only one of them.
         /// </summary>
-        private void SetChangedState(bool flag)
+        private void SetChangedState(bool attach)
         {
-            if (flag)
+            if (attach)
             {
                 txtSIz.TextChanged += new EventHandler(txtSIz_TextChanged);
                 txtOLIz.TextChanged += new EventHandler(txtOLIz_TextChanged);

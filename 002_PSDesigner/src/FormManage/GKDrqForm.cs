@@ -757,7 +757,7 @@ namespace PSDesigner.FormManage
             panel2.Top = pnlHVTemplate.Bottom;
         }
 
-        private void SetChangedState(bool flag)
+        private void SetChangedState(bool attach)
         {
         }
 
