@@ -1996,8 +1996,8 @@ namespace PSDesigner
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "GKByqForm";
             this.Text = "变压器保护";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ByqForm_FormClosing);
-            this.Load += new System.EventHandler(this.ByqForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GKByqForm_FormClosing);
+            this.Load += new System.EventHandler(this.GKByqForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataSetView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable)).EndInit();
             this.panelLUU.ResumeLayout(false);

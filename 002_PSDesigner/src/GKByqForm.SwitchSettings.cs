@@ -189,7 +189,7 @@ namespace PSDesigner
         #endregion
 
         #region 窗口关闭事件
-        private void ByqForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void GKByqForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Removes this form's tab from the main window so no closed form stays listed.
             Program.mainForm.DeleteTab(this);
@@ -200,7 +200,7 @@ namespace PSDesigner
         /// <summary>
         /// 窗口载入
         /// </summary>
-        private void ByqForm_Load(object sender, EventArgs e)
+        private void GKByqForm_Load(object sender, EventArgs e)
         {
             //获取系统参数
             UpdateCSHData();

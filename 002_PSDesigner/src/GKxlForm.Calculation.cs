@@ -649,11 +649,11 @@ namespace PSDesigner
 		{
 			base.Close();
 		}
-		private void ByqForm_FormClosing(object sender, FormClosingEventArgs e)
+		private void GKxlForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			Program.mainForm.DeleteTab(this);
 		}
-		private void ByqForm_Load(object sender, EventArgs e)
+		private void GKxlForm_Load(object sender, EventArgs e)
 		{
 			this.UpdateCSHData();
 			this.LoadDBGridData();

@@ -3335,8 +3335,8 @@ namespace PSDesigner
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "GKxlForm";
             this.Text = "高压线路保护";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ByqForm_FormClosing);
-            this.Load += new System.EventHandler(this.ByqForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GKxlForm_FormClosing);
+            this.Load += new System.EventHandler(this.GKxlForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataSetView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable)).EndInit();
             this.panelContent.ResumeLayout(false);

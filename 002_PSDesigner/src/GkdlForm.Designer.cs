@@ -1351,8 +1351,8 @@ namespace PSDesigner
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "GkdlForm";
             this.Text = "高压短路校验";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GxForm_FormClosing);
-            this.Load += new System.EventHandler(this.GxForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GkdlForm_FormClosing);
+            this.Load += new System.EventHandler(this.GkdlForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataSetView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable)).EndInit();
             this.groupBox4.ResumeLayout(false);

@@ -45,7 +45,7 @@ namespace PSDesigner
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void GxForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void GkdlForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             Program.mainForm.DeleteTab(this);
         }
@@ -55,7 +55,7 @@ namespace PSDesigner
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void GxForm_Load(object sender, EventArgs e)
+        private void GkdlForm_Load(object sender, EventArgs e)
         {
             UpdateCSHData();//加载参数初始数据
             LoadDBGridData();//加载数据表中数据
