@@ -353,10 +353,10 @@ namespace PSDesigner
             dic.Add("符号5", txtResult5.Text == "合格" ? "≤" : ">");
             if (!string.IsNullOrEmpty(txtDldlsjsj.Text))
             {
-                double jjj = Convert.ToDouble(txtDldlsjsj.Text);
+                double dldlsjsj = Convert.ToDouble(txtDldlsjsj.Text);
                 // The report template gets only whether the actual time is at least 1 s, which is
                 // the same threshold CalcEventMain uses for adding 0.05 s.
-                if (jjj >= 1)
+                if (dldlsjsj >= 1)
                     dic.Add("实际作用时间", "1");
                 else
                     dic.Add("实际作用时间", "0");
