@@ -480,8 +480,8 @@ namespace PSDesigner
         /// </summary>
         private void SaveDBData(string oldNo)
         {
-            Func<string, object> num = s => { double d; return double.TryParse(s, out d) ? (object)d : DBNull.Value; };
-            Func<bool, object> flag = b => b ? 1 : 0;
+            Func<string, object> toNumber = s => { double d; return double.TryParse(s, out d) ? (object)d : DBNull.Value; };
+            Func<bool, object> toFlag = b => b ? 1 : 0;
             var values = new List<KeyValuePair<string, object>>();
             Action<string, object> add = (k, v) => values.Add(new KeyValuePair<string, object>(k, v));
             add("编号", txtNo.Text); add("工作区id", GlobalVariables.QUYU_ID);
@@ -490,30 +490,30 @@ namespace PSDesigner
             add("负荷总功率", Pes); add("最大负荷功率", Ped);
             add("加权平均功率因数", udcosf.Value); add("最大负荷功率因数", udcosfd.Value); add("最大启动电流倍数", udnq.Value);
             add("需用系数", cmbKx.Text); add("需用系数值", udKx.Value);
-            add("电流互感器变比", num(txtKi.Text)); add("返回系数", udKf.Value); add("接线系数", cmbKj.Text);
-            add("过载", flag(chkOverload.Checked)); add("过载可靠系数", udOLK.Value); add("过载整定值", num(txtOLIdz2.Text));
-            add("过载时限特性", flag(chkOLTimeLimit.Checked)); add("过载时限特性值", cmbOLTimeLimit.Text);
-            add("短路", flag(chkShort.Checked)); add("短路可靠系数", udSK.Value); add("短路整定值", num(txtSIdz2.Text));
+            add("电流互感器变比", toNumber(txtKi.Text)); add("返回系数", udKf.Value); add("接线系数", cmbKj.Text);
+            add("过载", toFlag(chkOverload.Checked)); add("过载可靠系数", udOLK.Value); add("过载整定值", toNumber(txtOLIdz2.Text));
+            add("过载时限特性", toFlag(chkOLTimeLimit.Checked)); add("过载时限特性值", cmbOLTimeLimit.Text);
+            add("短路", toFlag(chkShort.Checked)); add("短路可靠系数", udSK.Value); add("短路整定值", toNumber(txtSIdz2.Text));
             add("短路灵敏度校验基准", udSKm.Value); add("短路时限", udSTime.Value);
-            add("限时速断", flag(chkQuickBreak.Checked)); add("限时速断灵敏度", udQBKms.Value); add("限时速断整定值", num(txtQBIdz2.Text));
+            add("限时速断", toFlag(chkQuickBreak.Checked)); add("限时速断灵敏度", udQBKms.Value); add("限时速断整定值", toNumber(txtQBIdz2.Text));
             add("限时速断灵敏度校验基准", udQBKm.Value); add("限时速断时限", udQBTime.Value);
-            add("速断", flag(chkQuickBreak_1.Checked)); add("速断可靠系数", udQBK_1.Value); add("速断整定值", num(txtQBIdz2_1.Text)); add("速断时限", udQBTime_1.Value);
-            add("变压器出口最小两相短路电流高压", num(txtHVI2.Text)); add("变压器出口最大三相短路电流高压", num(txtHVI3max.Text));
-            add("限流电抗器", flag(pnlReactorTemplate.Visible));
+            add("速断", toFlag(chkQuickBreak_1.Checked)); add("速断可靠系数", udQBK_1.Value); add("速断整定值", toNumber(txtQBIdz2_1.Text)); add("速断时限", udQBTime_1.Value);
+            add("变压器出口最小两相短路电流高压", toNumber(txtHVI2.Text)); add("变压器出口最大三相短路电流高压", toNumber(txtHVI3max.Text));
+            add("限流电抗器", toFlag(pnlReactorTemplate.Visible));
             add("工作电流", Math.Round(Ic, 2)); add("高压额定电流", Math.Round(Gie, 2)); add("高压持续电流", Math.Round(Ic, 2));
             add("高压整定结论", txtResult.Text); add("高压工作电压", Math.Round(Ue, 2));
-            add("限时速断下级配合", flag(chkQuickBreak2.Checked)); add("限时速断下级配合系数", udKp.Value);
-            add("限时速断下级速断一次侧定值", num(txtIdzX.Text)); add("限时速断下级速断整定值", num(txtIzX.Text));
-            add("限时速断下级可靠系数", udKpX.Value); add("限时速断下级末端最大三项短路电流", num(txtI3xmax.Text));
-            add("限时速断下级速断整定值2", num(txtIzX_2.Text)); add("限时速断下级灵敏度系数", udSKmX.Value);
-            add("限时速断下级速断整定值3", num(txtSIdzX.Text)); add("限时速断下级时限", udSTimeX.Value);
-            add("线路类型", cmbHVNextLine.Text); add("线路长度", num(txtHVNextLineLen.Text)); add("线路是否并联", flag(chkHVNextLineParallel.Checked));
-            add("与上级配合", flag(chkQuickBreak_1_1.Checked)); add("配合系数", udKP1.Value); add("上级一次侧定值", num(ntxtIdzs.Text));
-            add("最小保护范围占比校验", flag(chkQuickBreak_1_2.Checked)); add("最小保护范围占比", udQBKm_1.Value);
-            add("灵敏度校验", flag(chkQuickBreak_1_3.Checked)); add("灵敏度校验系数", udQBKm_2.Value);
-            add("单相接地", flag(cbJieDi.Checked)); add("零序变化", num(txtKi0.Text)); add("保护线路长度", num(txtLine.Text));
-            add("每公里电容电流", num(txtIc0.Text)); add("单相接地可靠系数", udK.Value); add("单相接地整定值", num(txtIdz.Text));
-            add("电网总电容电流", num(txtIcs.Text)); add("单相接地灵敏度系数", ndKM.Value); add("单相接地时限", udTime_Dan.Value);
+            add("限时速断下级配合", toFlag(chkQuickBreak2.Checked)); add("限时速断下级配合系数", udKp.Value);
+            add("限时速断下级速断一次侧定值", toNumber(txtIdzX.Text)); add("限时速断下级速断整定值", toNumber(txtIzX.Text));
+            add("限时速断下级可靠系数", udKpX.Value); add("限时速断下级末端最大三项短路电流", toNumber(txtI3xmax.Text));
+            add("限时速断下级速断整定值2", toNumber(txtIzX_2.Text)); add("限时速断下级灵敏度系数", udSKmX.Value);
+            add("限时速断下级速断整定值3", toNumber(txtSIdzX.Text)); add("限时速断下级时限", udSTimeX.Value);
+            add("线路类型", cmbHVNextLine.Text); add("线路长度", toNumber(txtHVNextLineLen.Text)); add("线路是否并联", toFlag(chkHVNextLineParallel.Checked));
+            add("与上级配合", toFlag(chkQuickBreak_1_1.Checked)); add("配合系数", udKP1.Value); add("上级一次侧定值", toNumber(ntxtIdzs.Text));
+            add("最小保护范围占比校验", toFlag(chkQuickBreak_1_2.Checked)); add("最小保护范围占比", udQBKm_1.Value);
+            add("灵敏度校验", toFlag(chkQuickBreak_1_3.Checked)); add("灵敏度校验系数", udQBKm_2.Value);
+            add("单相接地", toFlag(cbJieDi.Checked)); add("零序变化", toNumber(txtKi0.Text)); add("保护线路长度", toNumber(txtLine.Text));
+            add("每公里电容电流", toNumber(txtIc0.Text)); add("单相接地可靠系数", udK.Value); add("单相接地整定值", toNumber(txtIdz.Text));
+            add("电网总电容电流", toNumber(txtIcs.Text)); add("单相接地灵敏度系数", ndKM.Value); add("单相接地时限", udTime_Dan.Value);
 
             List<string> columns = new List<string>(), names = new List<string>();
             List<object> args = new List<object>();
