@@ -274,8 +274,8 @@ namespace PSDesigner
 
         private void btnPe_Click(object sender, EventArgs e)
         {
-            Gk2Form from = new Gk2Form();
-            from.ShowDialog();
+            Gk2Form form = new Gk2Form();
+            form.ShowDialog();
         }
 
         private void txtPesPed_Validating(object sender, CancelEventArgs e)
