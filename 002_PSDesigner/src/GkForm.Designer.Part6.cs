@@ -16,7 +16,7 @@ namespace PSDesigner
         {
             #region 电动机过电流
 
-            ((System.Windows.Forms.TextBoxCollection)this.txtMOIdz2).Flags = 0;
+            this.txtMOIdz2.Flags = 0;
             this.txtMOIdz2.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMOIdz2.Location = new System.Drawing.Point(651, 88);
             this.txtMOIdz2.MaxDecimalPlaces = 20;
@@ -296,7 +296,7 @@ namespace PSDesigner
             this.txtMLIdz2.AllowNegative = true;
             this.txtMLIdz2.DigitsInGroup = 0;
             this.txtMLIdz2.Enabled = false;
-            ((System.Windows.Forms.TextBoxCollection)(this.txtMLIdz2)).Flags = 0;
+            this.txtMLIdz2.Flags = 0;
             this.txtMLIdz2.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMLIdz2.Location = new System.Drawing.Point(651, 88);
             this.txtMLIdz2.MaxDecimalPlaces = 20;
@@ -386,7 +386,7 @@ namespace PSDesigner
             this.txtMLbXm.AllowNegative = true;
             this.txtMLbXm.DigitsInGroup = 0;
             this.txtMLbXm.Enabled = false;
-            ((System.Windows.Forms.TextBoxCollection)(this.txtMLbXm)).Flags = 0;
+            this.txtMLbXm.Flags = 0;
             this.txtMLbXm.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMLbXm.Location = new System.Drawing.Point(143, 61);
             this.txtMLbXm.MaxDecimalPlaces = 20;
@@ -664,7 +664,7 @@ namespace PSDesigner
             this.txtMEIdzd2.AllowNegative = true;
             this.txtMEIdzd2.DigitsInGroup = 0;
             this.txtMEIdzd2.Enabled = false;
-            ((System.Windows.Forms.TextBoxCollection)(this.txtMEIdzd2)).Flags = 0;
+            this.txtMEIdzd2.Flags = 0;
             this.txtMEIdzd2.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMEIdzd2.Location = new System.Drawing.Point(397, 112);
             this.txtMEIdzd2.MaxDecimalPlaces = 20;
@@ -817,7 +817,7 @@ namespace PSDesigner
             this.txtMEIdzs2.AllowNegative = true;
             this.txtMEIdzs2.DigitsInGroup = 0;
             this.txtMEIdzs2.Enabled = false;
-            ((System.Windows.Forms.TextBoxCollection)(this.txtMEIdzs2)).Flags = 0;
+            this.txtMEIdzs2.Flags = 0;
             this.txtMEIdzs2.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMEIdzs2.Location = new System.Drawing.Point(397, 60);
             this.txtMEIdzs2.MaxDecimalPlaces = 20;
@@ -945,7 +945,7 @@ namespace PSDesigner
             this.txtMNIdzf2.AllowNegative = true;
             this.txtMNIdzf2.DigitsInGroup = 0;
             this.txtMNIdzf2.Enabled = false;
-            ((System.Windows.Forms.TextBoxCollection)(this.txtMNIdzf2)).Flags = 0;
+            this.txtMNIdzf2.Flags = 0;
             this.txtMNIdzf2.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMNIdzf2.Location = new System.Drawing.Point(397, 142);
             this.txtMNIdzf2.MaxDecimalPlaces = 20;
@@ -1067,7 +1067,7 @@ namespace PSDesigner
             this.txtMNIdzf1.AllowNegative = true;
             this.txtMNIdzf1.DigitsInGroup = 0;
             this.txtMNIdzf1.Enabled = false;
-            ((System.Windows.Forms.TextBoxCollection)(this.txtMNIdzf1)).Flags = 0;
+            this.txtMNIdzf1.Flags = 0;
             this.txtMNIdzf1.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMNIdzf1.Location = new System.Drawing.Point(397, 61);
             this.txtMNIdzf1.MaxDecimalPlaces = 20;
@@ -1247,7 +1247,7 @@ namespace PSDesigner
             this.txtBLUdz2.AllowNegative = true;
             this.txtBLUdz2.DigitsInGroup = 0;
             this.txtBLUdz2.Enabled = false;
-            ((System.Windows.Forms.TextBoxCollection)(this.txtBLUdz2)).Flags = 0;
+            this.txtBLUdz2.Flags = 0;
             this.txtBLUdz2.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtBLUdz2.Location = new System.Drawing.Point(651, 115);
             this.txtBLUdz2.MaxDecimalPlaces = 20;
@@ -1315,7 +1315,7 @@ namespace PSDesigner
             this.txtBLIdz2.AllowNegative = true;
             this.txtBLIdz2.DigitsInGroup = 0;
             this.txtBLIdz2.Enabled = false;
-            ((System.Windows.Forms.TextBoxCollection)(this.txtBLIdz2)).Flags = 0;
+            this.txtBLIdz2.Flags = 0;
             this.txtBLIdz2.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtBLIdz2.Location = new System.Drawing.Point(651, 60);
             this.txtBLIdz2.MaxDecimalPlaces = 20;
