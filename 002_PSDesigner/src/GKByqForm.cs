@@ -506,8 +506,8 @@ namespace PSDesigner
 
             if (pnlReactorTemplate.Visible == true)
             {
-                double Xr = Convert.ToDouble(CshForm.paramData.Xr);
-                double Ier = Convert.ToDouble(CshForm.paramData.Ier);
+                double Xr = CshForm.paramData.Xr;
+                double Ier = CshForm.paramData.Ier;
                 // Converts the reactor's percent reactance to per-unit on base Sj and Uj. The
                 // reactor's own ohms are Xr/100 · Ue/(√3·Ier), and the ·1000 makes Sj·1000/Uj²
                 // come out in per-unit when Ier is in amperes. For example, Xr=4, Ue=10, Ier=200,

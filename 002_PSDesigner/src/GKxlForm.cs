@@ -558,8 +558,8 @@ namespace PSDesigner
 
             if (pnlReactorTemplate.Visible)
             {
-                double NK = System.Convert.ToDouble(CshForm.paramData.Xr);		//串联电抗器的额定阻抗百分值
-                double NI = System.Convert.ToDouble(CshForm.paramData.Ier);		//串联电抗器的额定电流
+                double NK = CshForm.paramData.Xr;		//串联电抗器的额定阻抗百分值
+                double NI = CshForm.paramData.Ier;		//串联电抗器的额定电流
                 // Reactor reactance converted to per-unit: (NK/100)·Ue/(√3·NI) gives ohms with Ue
                 // in kV and NI in A, so ×1000 brings it to ohms, then ×Sj/Uj². Example: NK=4,
                 // Ue=6, NI=200 gives 0.04·6/(1.732·200)·1000 ≈ 0.693 Ω; with Sj=100, Uj=6.3 that

@@ -758,8 +758,8 @@ namespace PSDesigner
 
                 if (pnlReactorTemplate.Visible)  //电抗器
                 {
-                    double Xc = Convert.ToDouble(CshForm.paramData.Xr);
-                    double Ier = Convert.ToDouble(CshForm.paramData.Ier);
+                    double Xc = CshForm.paramData.Xr;
+                    double Ier = CshForm.paramData.Ier;
                     //标么值
                     bXr = Xc / 100 * Ue / (Math.Pow(3, 0.5) * Ier) * Sj * 1000 / (Math.Pow(Uj, 2));
                 }

@@ -1177,8 +1177,8 @@ namespace PSDesigner
             #region 计算电抗器
             if (pnlReactorTemplate.Visible)//勾选电抗器按钮
             {
-                double xr = Convert.ToDouble(CshForm.paramData.Xr);
-                double ier = Convert.ToDouble(CshForm.paramData.Ier);
+                double xr = CshForm.paramData.Xr;
+                double ier = CshForm.paramData.Ier;
                 // Reactor per-unit reactance: the percent reactance times Ue/(√3·Ier) gives ohms,
                 // which are then scaled by Sj/Uj². The *1000 assumes Ier is in A while Sj and Uj
                 // are in MVA and kV.

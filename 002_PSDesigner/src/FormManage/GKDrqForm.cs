@@ -1332,8 +1332,8 @@ namespace PSDesigner.FormManage
             double _Xk_2 = 0, _Xl_2 = 0, _R_2 = 0;
             if (pnlReactorTemplate.Visible)
             {
-                double dXr = System.Convert.ToDouble(CshForm.paramData.Xr);
-                double dIer = System.Convert.ToDouble(CshForm.paramData.Ier);
+                double dXr = CshForm.paramData.Xr;
+                double dIer = CshForm.paramData.Ier;
                 // This converts reactor percent reactance to per-unit on the Sj/Uj base: Xr% / 100
                 // · Ue / (√3·Ier) · Sj·1000 / Uj².
                 bXr = dXr / 100 * Ue / (Math.Pow(3, 0.5) * dIer) * Sj * 1000 / Math.Pow(Uj, 2);
