@@ -588,7 +588,7 @@ namespace PSDesigner
                 double.TryParse(txt.Text, out la);
                 // Only overhead lines add resistance-free reactance. Every other type adds both
                 // reactance and resistance to the cable totals.
-                if (cmb.Text.ToString() == "架空线")
+                if (cmb.Text == "架空线")
                 {
                     x += x0 * la * k;
                 }

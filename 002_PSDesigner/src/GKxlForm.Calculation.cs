@@ -424,7 +424,7 @@ namespace PSDesigner
 								// Sections typed "架空线" add to overhead reactance and every other
 								// type adds to cable reactance. Both are later converted to
 								// per-unit with Sj/Uj².
-								if (comboBox.Text.ToString() == "架空线")
+								if (comboBox.Text == "架空线")
 								{
 									overheadX += lineX * length * factor;
 								}

@@ -653,9 +653,9 @@ namespace PSDesigner
 
             dic.Add("限时速断下级总电抗标幺值", Math.Round(_bXminnext, 4).ToString());
             dic.Add("限时速断下级总阻抗标幺值", Math.Round(_bRXminnext, 4).ToString());
-            dic.Add("限时速断下级最大三项短路电流", txtI3xmax.Text.ToString());
-            dic.Add("限时速断下级速断一次侧定值2", txtSIzX.Text.ToString());
-            dic.Add("限时速断下级速断灵敏度", txtSKmX.Text.ToString());
+            dic.Add("限时速断下级最大三项短路电流", txtI3xmax.Text);
+            dic.Add("限时速断下级速断一次侧定值2", txtSIzX.Text);
+            dic.Add("限时速断下级速断灵敏度", txtSKmX.Text);
             if (txtSResultX.Text == "合格")
             {
                 dic.Add("限时速断下级速断灵敏度符号", "≥");

@@ -649,7 +649,7 @@ namespace PSDesigner
                 // Overhead-line reactance and cable reactance are kept in separate sums, and
                 // resistance is only summed for non-overhead lines, so overhead resistance never
                 // enters bR.
-                if (cmbt.Text.ToString() == "架空线")
+                if (cmbt.Text == "架空线")
                 {
                     _xk += x0 * la * br;
                 }

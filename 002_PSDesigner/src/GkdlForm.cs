@@ -1163,7 +1163,7 @@ namespace PSDesigner
                 double.TryParse(txt.Text, out len);
                 // Overhead lines only add reactance to Xk. Every other line type adds to the cable
                 // reactance Xl and also to the resistance R.
-                if (cmb.Text.ToString() == "架空线")
+                if (cmb.Text == "架空线")
                 {
                     Xk += x0 * len * dBl;
                 }

@@ -272,7 +272,7 @@ namespace PSDesigner.FormManage
                 double.TryParse(txtLen.Text, out dLen);
                 // Sections of this type add only to the reactance Xk. All other sections add to Xl
                 // and also carry resistance R.
-                if (box.Text.ToString() == "架空线")
+                if (box.Text == "架空线")
                 {
                     Xk += dX0 * dLen * numChk;
                 }
@@ -402,7 +402,7 @@ namespace PSDesigner.FormManage
                 double dLen = 0;
                 GetXRValue(box.SelectedValue.ToString(), box.Text, Ue2, out dX0, out dr0);
                 double.TryParse(txtLen.Text, out dLen);
-                if (box.Text.ToString() == "架空线")
+                if (box.Text == "架空线")
                 {
                     Xk2 += dX0 * dLen * numChk;
                 }

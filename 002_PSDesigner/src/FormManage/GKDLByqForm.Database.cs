@@ -42,7 +42,7 @@ namespace PSDesigner.FormManage
             if (pnlReactorTemplate.Visible)
             {
                 nLX1 = 1;
-                dLX1 = Double.Parse(txtxr.Text.ToString().Replace("%",""));
+                dLX1 = Double.Parse(txtxr.Text.Replace("%",""));
                 Double.TryParse(txtIer.Text, out dLX1Ied);
             }
             else
@@ -61,7 +61,7 @@ namespace PSDesigner.FormManage
             if (pnlReactorTemplateLV.Visible)
             {
                 nLX2 = 1;
-                dLX2 = Double.Parse(txtxr2.Text.ToString().Replace("%", ""));
+                dLX2 = Double.Parse(txtxr2.Text.Replace("%", ""));
                 Double.TryParse(txtIer2.Text, out dLX2Ied);
             }
             else

@@ -1415,7 +1415,7 @@ namespace PSDesigner.FormManage
                 double.TryParse(txtLength.Text, out la);
                 // Overhead lines add only reactance. All other line types add both reactance and
                 // resistance.
-                if (cmbBox.Text.ToString() == "架空线")
+                if (cmbBox.Text == "架空线")
                 {
                     _Xk_2 += x0 * la * cs0 ;
                 }
