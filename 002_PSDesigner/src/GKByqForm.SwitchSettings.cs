@@ -932,9 +932,9 @@ namespace PSDesigner
             else
             {
                 // For example, with a row height of 21 and one existing line, the new row is
-                // placed at the clone's Bottom + 5.
-                iTop = (cmbLine.Height + 5) * (lstLineCtl.Count - 1) + cmbLine.Bottom + 5;
-                this.pnlHVTemplate.Height += cmbLine.Height + 5;
+                // placed at the clone's Bottom + CTL_INTERVAL.
+                iTop = (cmbLine.Height + CTL_INTERVAL) * (lstLineCtl.Count - 1) + cmbLine.Bottom + CTL_INTERVAL;
+                this.pnlHVTemplate.Height += cmbLine.Height + CTL_INTERVAL;
                 cmbLine.Top = iTop + 1;
                 txtLineLen.Top = cmbLine.Top + 1;
                 lbLen.Top = cmbLine.Top + 4;
@@ -1000,7 +1000,7 @@ namespace PSDesigner
             {
                 // Rows are re-stacked from the template top by index. This relies on the clones
                 // keeping the template controls' names.
-                iTop = (cmbHVLine.Height + 5) * (i) + cmbHVLine.Top;
+                iTop = (cmbHVLine.Height + CTL_INTERVAL) * (i) + cmbHVLine.Top;
                 foreach (Control c in lstLineCtl[i].Value)
                 {
                     if (c.Name == "cmbHVLine")
@@ -1023,7 +1023,7 @@ namespace PSDesigner
             else
             {
                 // Shrinks the panel by one row, the reverse of the growth in AddLine.
-                this.pnlHVTemplate.Height -= cmbHVLine.Height + 5;
+                this.pnlHVTemplate.Height -= cmbHVLine.Height + CTL_INTERVAL;
             }
             // Lay out first, then recalculate, because the line total changes without this row.
             ReLayoutLineType();

@@ -252,8 +252,8 @@ namespace PSDesigner
             }
             else
             {
-                int iTop = (cmbLine.Height + 5) * (lstLineCtl.Count - 1) + cmbLine.Bottom + 5;
-                pnlHVTemplate.Height += cmbLine.Height + 5;
+                int iTop = (cmbLine.Height + CTL_INTERVAL) * (lstLineCtl.Count - 1) + cmbLine.Bottom + CTL_INTERVAL;
+                pnlHVTemplate.Height += cmbLine.Height + CTL_INTERVAL;
                 cmbLine.Top = iTop + 1;
                 txtLineLen.Top = cmbLine.Top + 1;
                 lbLen.Top = cmbLine.Top + 4;
@@ -288,7 +288,7 @@ namespace PSDesigner
             // 其余各行按序号从模板位置重新排列
             for (int i = 0; i < lstLineCtl.Count; i++)
             {
-                int iTop = (cmbHVLine.Height + 5) * i + cmbHVLine.Top;
+                int iTop = (cmbHVLine.Height + CTL_INTERVAL) * i + cmbHVLine.Top;
                 foreach (Control c in lstLineCtl[i].Value)
                 {
                     if (c.Name == "cmbHVLine")
@@ -306,7 +306,7 @@ namespace PSDesigner
             if (lstLineCtl.Count == 0)
                 pnlHVTemplate.Visible = false;
             else
-                pnlHVTemplate.Height -= cmbHVLine.Height + 5;
+                pnlHVTemplate.Height -= cmbHVLine.Height + CTL_INTERVAL;
             ReLayoutLineType();
             CalcEventTotal();
         }

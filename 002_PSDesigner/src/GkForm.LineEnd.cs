@@ -511,13 +511,13 @@ namespace PSDesigner
             }
             else
             {
-                spaceDis = (cmbNew.Height + 5) * lstLineCtl.Count + cmbNew.Top;
+                spaceDis = (cmbNew.Height + CTL_INTERVAL) * lstLineCtl.Count + cmbNew.Top;
 
                 // The panel grows only up to LINEPANEL_NUM rows; beyond that, rows are placed
                 // outside the panel's visible height.
                 if(lstLineCtl.Count<LINEPANEL_NUM)
                 {
-                    pnlLineTemplate.Height += cmbNew.Height + 5;
+                    pnlLineTemplate.Height += cmbNew.Height + CTL_INTERVAL;
                 }
                 cmbNew.Top = spaceDis;
      		    txtNew.Top=spaceDis;  
@@ -565,7 +565,7 @@ namespace PSDesigner
            int i = 0;  
            foreach(Button key in lstLineCtl.Keys)  
            {  
-               spaceDis = (cmbLineType.Height + 5) * i + cmbLineType.Top;  
+               spaceDis = (cmbLineType.Height + CTL_INTERVAL) * i + cmbLineType.Top;  
                List<Control> line = lstLineCtl[key];  
                foreach (Control control in line) 
               { 
@@ -584,7 +584,7 @@ namespace PSDesigner
                // stays consistent.
                if (lstLineCtl.Count < LINEPANEL_NUM)  
                {  
-                   pnlLineTemplate.Height -= cmbLineType.Height + 5;  
+                   pnlLineTemplate.Height -= cmbLineType.Height + CTL_INTERVAL;  
                } 
             }
              CalcEventTotal();

@@ -35,11 +35,11 @@ namespace PSDesigner.FormManage
             }
             else
             {
-                // Rows are spaced by the combo height plus 5. Bottom + 5 is one step below the
-                // template row, so row n lands n steps below it. With Height 21, Top 10 and two
-                // rows already present, top = 26*1 + 31 + 5 = 62.
-                top = (cmbHVLine.Height + 5) * (lstLineCtl.Count - 1) + cmbHVLine.Bottom + 5;
-                pnlHVTemplate.Height += cmbHVLine.Height + 5;
+                // Rows are spaced by the combo height plus CTL_INTERVAL. Bottom + CTL_INTERVAL is
+                // one step below the template row, so row n lands n steps below it. With Height 21,
+                // Top 10 and two rows already present, top = 26*1 + 31 + 5 = 62.
+                top = (cmbHVLine.Height + CTL_INTERVAL) * (lstLineCtl.Count - 1) + cmbHVLine.Bottom + CTL_INTERVAL;
+                pnlHVTemplate.Height += cmbHVLine.Height + CTL_INTERVAL;
                 cmbHVLine.Top = top + 1;
                 txtHVLine.Top = cmbHVLine.Top + 1;
                 lblHVKM.Top = cmbHVLine.Top + 4;
@@ -102,9 +102,9 @@ namespace PSDesigner.FormManage
             else
             {
                 // Same spacing as the high-voltage rows, but measured from the template Top. Row n
-                // sits at Top + n*(Height + 5).
-                top = (cmbLVLine.Height + 5) * lstLVLineCtl.Count + cmbLVLine.Top;
-                pnlLVTemplate.Height += cmbLVLine.Height + 5;
+                // sits at Top + n*(Height + CTL_INTERVAL).
+                top = (cmbLVLine.Height + CTL_INTERVAL) * lstLVLineCtl.Count + cmbLVLine.Top;
+                pnlLVTemplate.Height += cmbLVLine.Height + CTL_INTERVAL;
                 cmbLVLine.Top = top;
                 txtLVLine.Top = cmbLVLine.Top + 1;
                 lblLVKM.Top = cmbLVLine.Top + 4;
@@ -141,7 +141,7 @@ namespace PSDesigner.FormManage
             {
                 // After a removal, every remaining row is re-stacked from index 0. Each control
                 // keeps the same small vertical offset it was given in AddLVLine.
-                top = (cmbLVLine.Height + 5) * i + cmbLVLine.Top;
+                top = (cmbLVLine.Height + CTL_INTERVAL) * i + cmbLVLine.Top;
                 foreach (var v in lstLVLineCtl[i].Value)
                 {
                     // Controls are matched by Name, so the clones must keep the template names or
@@ -176,7 +176,7 @@ namespace PSDesigner.FormManage
             {
                 // The panel shrinks by the same step AddLVLine added, so its height tracks the row
                 // count.
-                pnlLVTemplate.Height -= cmbLVLine.Height + 5;
+                pnlLVTemplate.Height -= cmbLVLine.Height + CTL_INTERVAL;
             }
             CalcEventTotal();
             ReLayoutLineType();

@@ -614,7 +614,7 @@ namespace PSDesigner.FormManage
             {
                 // Rows are packed from the template combo's top. For example, with Height 21 and
                 // Top 10, rows sit at 10, 36 and 62.
-                iTop = (cmbHVLine.Height + 5) * i + cmbHVLine.Top;
+                iTop = (cmbHVLine.Height + CTL_INTERVAL) * i + cmbHVLine.Top;
                 foreach (Control c in lstLineCtl[i].Value)
                 {
                     if (c.Name == "cmbHVLine")
@@ -650,7 +650,7 @@ namespace PSDesigner.FormManage
             }
             else
             {
-                pnlHVTemplate.Height = pnlHVTemplate.Height - (cmbHVLine.Height + 5);
+                pnlHVTemplate.Height = pnlHVTemplate.Height - (cmbHVLine.Height + CTL_INTERVAL);
             }
             ReLayoutLineType();
             CalcEventTotal();

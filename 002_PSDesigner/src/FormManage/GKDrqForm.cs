@@ -1164,7 +1164,7 @@ namespace PSDesigner.FormManage
             {
                 // The new row sits below existing rows, each CTL_INTERVAL apart. The first row
                 // keeps the template position.
-                nDelHeight = (cmbLine.Height + CTL_INTERVAL) * (lstLineCtl.Count - 1) + cmbLine.Bottom + 5;
+                nDelHeight = (cmbLine.Height + CTL_INTERVAL) * (lstLineCtl.Count - 1) + cmbLine.Bottom + CTL_INTERVAL;
                 pnlHVTemplate.Height +=  cmbLine.Height + CTL_INTERVAL;
                 cmbLine.Top = nDelHeight + 1;
                 txtLineLen.Top = cmbLine.Top + 1;
