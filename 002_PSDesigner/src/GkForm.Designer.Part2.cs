@@ -757,7 +757,7 @@ namespace PSDesigner
 			this.udOLTime.Size = new System.Drawing.Size(80, 23);
 			this.udOLTime.TabIndex = 36;
 			this.udOLTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.udOLTime.Value = new decimal(new int[] { LINEPANEL_NUM, 0, 0, 0 });
+			this.udOLTime.Value = new decimal(new int[] { 10, 0, 0, 0 });
 			this.udOLTime.ValueChanged += new System.EventHandler(this.OLMain_ValuedChanged);
 			this.udOLTime.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ud_KeyUp);
 			this.udOLTime.Leave += new System.EventHandler(this.ud_Leave);

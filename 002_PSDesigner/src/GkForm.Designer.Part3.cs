@@ -116,7 +116,7 @@ namespace PSDesigner
 			this.udHSKmj.Location = new System.Drawing.Point(143, 88);
 			this.udHSKmj.Maximum = new System.Decimal(new int[]
 			{
-				LINEPANEL_NUM,
+				10,
 				0,
 				0,
 				0
@@ -317,7 +317,7 @@ namespace PSDesigner
 			this.udSCKm.Location = new System.Drawing.Point(143, 61);
 			this.udSCKm.Maximum = new System.Decimal(new int[]
 			{
-				LINEPANEL_NUM,
+				10,
 				0,
 				0,
 				0
@@ -920,7 +920,7 @@ namespace PSDesigner
 			this.udULLKm.Location = new System.Drawing.Point(143, 115);
 			this.udULLKm.Maximum = new System.Decimal(new int[]
 			{
-				LINEPANEL_NUM,
+				10,
 				0,
 				0,
 				0
@@ -1344,7 +1344,7 @@ namespace PSDesigner
 			this.tabPageLeakProtect.Location = new System.Drawing.Point(4, 71);
 			this.tabPageLeakProtect.Name = "tabPageLeakProtect";
 			this.tabPageLeakProtect.Size = new System.Drawing.Size(737, 134);
-			this.tabPageLeakProtect.TabIndex = LINEPANEL_NUM;
+			this.tabPageLeakProtect.TabIndex = 10;
 			this.tabPageLeakProtect.Text = "漏电保护";
 			this.tabPageLeakProtect.UseVisualStyleBackColor = true;
 			this.udLPNUz2.Enabled = false;

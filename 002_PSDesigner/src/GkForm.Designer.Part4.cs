@@ -485,7 +485,7 @@ namespace PSDesigner
             // label152
             // 
             this.label152.AutoSize = true;
-            this.label152.Location = new System.Drawing.Point(256, LINEPANEL_NUM);
+            this.label152.Location = new System.Drawing.Point(256, 10);
             this.label152.Name = "label152";
             this.label152.Size = new System.Drawing.Size(141, 17);
             this.label152.TabIndex = 385;
@@ -869,7 +869,7 @@ namespace PSDesigner
             131072});
             this.udLKKmj.Location = new System.Drawing.Point(397, 61);
             this.udLKKmj.Maximum = new decimal(new int[] {
-            LINEPANEL_NUM,
+            10,
             0,
             0,
             0});
@@ -1486,7 +1486,7 @@ namespace PSDesigner
             this.udLDdI.TabIndex = 270;
             this.udLDdI.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.udLDdI.Value = new decimal(new int[] {
-            LINEPANEL_NUM,
+            10,
             0,
             0,
             0});

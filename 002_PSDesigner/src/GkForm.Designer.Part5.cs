@@ -588,7 +588,7 @@ namespace PSDesigner
             // label160
             // 
             this.label160.AutoSize = true;
-            this.label160.Location = new System.Drawing.Point(510, LINEPANEL_NUM);
+            this.label160.Location = new System.Drawing.Point(510, 10);
             this.label160.Name = "label160";
             this.label160.Size = new System.Drawing.Size(140, 17);
             this.label160.TabIndex = 459;

@@ -377,7 +377,7 @@ namespace PSDesigner
             this.label202.Font = new System.Drawing.Font("宋体", 7F);
             this.label202.Location = new System.Drawing.Point(510, 64);
             this.label202.Name = "label202";
-            this.label202.Size = new System.Drawing.Size(135, LINEPANEL_NUM);
+            this.label202.Size = new System.Drawing.Size(135, 10);
             this.label202.TabIndex = 232;
             this.label202.Text = "躲外部短路输出不平衡电流/A";
             // 

@@ -707,7 +707,7 @@ namespace PSDesigner
     });
     this.udcosf.Name = "udcosf";
     this.udcosf.Size = new Size(80, 23);
-    this.udcosf.TabIndex = LINEPANEL_NUM;
+    this.udcosf.TabIndex = 10;
     this.udcosf.TextAlign = HorizontalAlignment.Right;
     this.udcosf.Value = new Decimal(new int[4]
     {
@@ -868,7 +868,7 @@ namespace PSDesigner
     this.udKt.TextAlign = HorizontalAlignment.Right;
     this.udKt.Value = new Decimal(new int[4]
     {
-      LINEPANEL_NUM,
+      10,
       0,
       0,
       65536
