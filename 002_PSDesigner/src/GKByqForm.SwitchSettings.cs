@@ -898,7 +898,7 @@ namespace PSDesigner
             if (pnlReactorTemplate.Visible == true)
                 iTop = pnlReactorTemplate.Bottom - 7;
             this.pnlHVTemplate.Left = cmbLineType.Left - 3;
-            this.pnlHVTemplate.Top = iTop + 5;
+            this.pnlHVTemplate.Top = iTop + CTL_INTERVAL;
             // The transformer group follows the bottom of the line panel, so this must run after
             // every change in panel height.
             this.grpTransform.Top = this.pnlHVTemplate.Bottom - 6;

@@ -224,7 +224,7 @@ namespace PSDesigner
             if (pnlReactorTemplate.Visible)
                 iTop = pnlReactorTemplate.Bottom - 7;
             pnlHVTemplate.Left = cmbLineType.Left - 3;
-            pnlHVTemplate.Top = iTop + 5;
+            pnlHVTemplate.Top = iTop + CTL_INTERVAL;
             panel2.Top = pnlHVTemplate.Bottom;
         }
 

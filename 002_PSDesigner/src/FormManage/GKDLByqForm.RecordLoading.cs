@@ -685,10 +685,10 @@ namespace PSDesigner.FormManage
 
             if (pnlReactorTemplate.Visible)
             {
-                iTop = pnlReactorTemplate.Bottom - 5;
+                iTop = pnlReactorTemplate.Bottom - CTL_INTERVAL;
             }
             pnlHVTemplate.Left = cmbLineType.Left - 3;
-            pnlHVTemplate.Top = iTop + 5;
+            pnlHVTemplate.Top = iTop + CTL_INTERVAL;
             grpTransform.Top = pnlHVTemplate.Bottom - 6;
             cmbLVLineType.Top = grpTransform.Bottom;
             btnAddLV.Top = grpTransform .Bottom;

@@ -753,7 +753,7 @@ namespace PSDesigner.FormManage
                 nBottom = pnlReactorTemplate.Bottom - 7;
             }
             pnlHVTemplate.Left = cmbLineType.Left - 3;
-            pnlHVTemplate.Top = nBottom + 5;
+            pnlHVTemplate.Top = nBottom + CTL_INTERVAL;
             panel2.Top = pnlHVTemplate.Bottom;
         }
 
