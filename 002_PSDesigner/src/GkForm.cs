@@ -5,15 +5,7 @@ namespace PSDesigner
 {
     public partial class GkForm : BaseForm, IMessage
     {
-        /// <summary>
-        /// Being const, this value is compiled into every place that reads it, so changing it
-        /// requires rebuilding all code that uses it.
-        /// </summary>
         const int CTL_INTERVAL = 5;
-        /// <summary>
-        /// Being const, this value is compiled into every place that reads it, so changing it
-        /// requires rebuilding all code that uses it.
-        /// </summary>
         const int LINEPANEL_NUM = 10;
         private TabPage tabPageOverLoad;
         private TabPage tabPageOverLoadN;

@@ -9,21 +9,9 @@ namespace PSDesigner.FormManage
 {
     public partial class GKDLByqForm : BaseForm, IMessage
     {
-        /// <summary>
-        /// The name and value are all that is given here; the same holds for LINEPANEL_NUM on the
-        /// next line.
-        /// </summary>
         private const int CTL_INTERVAL = 5;
         private const int LINEPANEL_NUM = 5;
-        /// <summary>
-        /// These fields are private members of a partial class, so every other part of GKDLByqForm
-        /// can reach the same control instances.
-        /// </summary>
         private System.Windows.Forms.Label label13;
-        /// <summary>
-        /// Each field holds a reference to one control on the form. The control is only usable
-        /// after the form has created and assigned it.
-        /// </summary>
         private System.Windows.Forms.TextBox txtGKIeb;
         private System.Windows.Forms.NumericTextBox txtKi;
         private System.Windows.Forms.Button btnClear;
@@ -531,9 +519,6 @@ namespace PSDesigner.FormManage
         private System.Windows.Forms.Button btnUpdate;
         private System.Windows.Forms.Button btnAddKG;
         private System.Windows.Forms.Panel panel4;
-        /// <summary>
-        /// This field is declared last, after the buttons and panels.
-        /// </summary>
         private System.Windows.Forms.NumericTextBox txtDQUshMax;
     }
 }
