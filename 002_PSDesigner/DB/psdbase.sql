@@ -1,7 +1,7 @@
 -- psdbase.sql: the shipped database as text. The build runs: sqlite3 DB/psdbase.db < DB/psdbase.sql
 -- Schema derived from the code's SQL (see /work/shared/design/schema.md). Column ORDER matters wherever
 -- the code does "INSERT INTO t VALUES(...)" without a column list. Numeric catalogue columns are REAL/INTEGER
--- because Utility.DataSetToList (PSDesigner.exe.cs) assigns cell values as-is (double / long properties).
+-- because Utility.DataSetToList (Utility.cs) assigns cell values as-is (double / long properties).
 -- Every table and column that DBUtility.Common.CheckColumnsAndTables adds is already here, so it adds nothing.
 
 -- ---------- login / options / notes ----------
@@ -14,19 +14,19 @@ CREATE TABLE [注释] ( [FormName] TEXT, [LableName] TEXT, [NoteValue] TEXT, [Is
 CREATE TABLE [其他参数] ( [CName] VARCHAR, [CValue] VARCHAR, [COrder] INTEGER, [CType] VARCHAR);
 
 -- ---------- workspace (工作区) and per-workspace data ----------
--- positional inserts QuyuForm.cs:66, QuyuForm.Extended.cs:206: (id, 工作区名, Department, CreateUser, IsShowUser, IsShowGuest, CreateTime)
+-- positional inserts QuyuForm.cs:66, QuyuForm.Merge.cs:206: (id, 工作区名, Department, CreateUser, IsShowUser, IsShowGuest, CreateTime)
 CREATE TABLE [工作区] ( [id] INTEGER PRIMARY KEY, [工作区名] TEXT, [Department] TEXT, [CreateUser] TEXT, [IsShowUser] INTEGER DEFAULT 1, [IsShowGuest] INTEGER DEFAULT 1, [CreateTime] DATETIME);
--- positional insert PSDesigner.exe.cs:64; types must match Module/ParamData.cs (double / long) because Utility.DataSetToList assigns cell values as-is
+-- positional insert Utility.cs:64; types must match Module/ParamData.cs (double / long) because Utility.DataSetToList assigns cell values as-is
 CREATE TABLE [ParamData] ( [工作区id] INTEGER NOT NULL, [Sj] REAL, [Ue] REAL, [Uj] REAL, [Ij] REAL, [Xtset] INTEGER, [BXxmax] REAL, [BXxmin] REAL, [Xxmax] REAL, [Xxmin] REAL, [Sxmax] REAL, [Sxmin] REAL, [dlrlset] INTEGER, [sd] REAL, [sdmax] REAL, [reactor] INTEGER, [Xr] REAL, [Ier] REAL, [IsHaveReactor] INTEGER);
 -- positional insert CshForm.cs:1497 (QUYU_ID, num, '线路类型', 长度, 并联)
 CREATE TABLE [ParamData_线路] ( [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL, [线路是否并联] INTEGER);
 -- written by BaseForm.AddorEditByDic(dic,"ParamData_其他") (CshForm.cs:1726) => all VARCHAR; order = QuyuForm.cs:116
 CREATE TABLE [ParamData_其他] ( [工作区id] VARCHAR, [电抗器存在] VARCHAR, [电抗器标幺值] VARCHAR, [架空线存在] VARCHAR, [架空线计算过程] VARCHAR, [Xk] VARCHAR, [架空线标幺值] VARCHAR, [电缆存在] VARCHAR, [电缆电抗计算过程] VARCHAR, [Xl] VARCHAR, [电缆电抗标幺值] VARCHAR, [最小电抗计算过程] VARCHAR, [Xmin] VARCHAR, [最大电抗计算过程] VARCHAR, [Xmax] VARCHAR, [Imax] VARCHAR, [Imin] VARCHAR, [Sdmax1] VARCHAR, [Sdmin] VARCHAR, [电阻计算过程] VARCHAR, [R] VARCHAR, [电阻标幺值] VARCHAR, [RXmin] VARCHAR, [RXmax] VARCHAR, [工程计算] VARCHAR);
--- positional inserts PSDesigner.exe.cs:369-410, DxForm.2.cs:271-302, QuyuForm.Extended.cs:257: (工作区id, 类型 0=位置 1=用途 2=单位, 内容)
+-- positional inserts Utility.cs:369-410, DxForm.Database.cs:271-302, QuyuForm.Merge.cs:257: (工作区id, 类型 0=位置 1=用途 2=单位, 内容)
 CREATE TABLE [位置用途单位表] ( [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [内容] TEXT);
--- positional insert QuyuForm.Extended.cs:264: 7 texts then 工作区id LAST
+-- positional insert QuyuForm.Merge.cs:264: 7 texts then 工作区id LAST
 CREATE TABLE [其他资料] ( [基本资料] TEXT, [变电所位置的确定] TEXT, [供电系统的拟定] TEXT, [保护接地系统] TEXT, [变电所硐室设备布置] TEXT, [照明设计] TEXT, [变电所经济概算] TEXT, [工作区id] INTEGER);
--- only column-list inserts (QuyuForm.cs:128, QuyuForm.Extended.cs:273); [Order] numeric, rest written as text
+-- only column-list inserts (QuyuForm.cs:128, QuyuForm.Merge.cs:273); [Order] numeric, rest written as text
 CREATE TABLE [负荷统计] ( [Order] INTEGER, [所属变压器] TEXT, [设备名称] TEXT, [电机型号] TEXT, [额定容量/kW] TEXT, [布置图中的编号] TEXT, [安装台数] TEXT, [工作台数] TEXT, [额定电压/kV] TEXT, [功率因数] TEXT, [额定电流/A] TEXT, [启动电流/A] TEXT, [技术参数] TEXT, [备注] TEXT, [工作区id] INTEGER);
 
 -- ---------- system reactance (XtdkForm) ----------
@@ -47,12 +47,12 @@ CREATE TABLE [高压线路] ( [type] TEXT NOT NULL, [category] TEXT, [ie] REAL, 
 CREATE TABLE [低压线路] ( [type] TEXT NOT NULL, [category] TEXT, [ie] REAL, [a] REAL, [xltype] TEXT, [zktype] TEXT, [state] INTEGER DEFAULT 0);
 -- positional insert DDJMag.cs:143 (type,category,power,pe,n,ie,ue,cosfe,y,cosfq,规格,参数,'0',PYM)
 CREATE TABLE [电动机] ( [type] TEXT NOT NULL, [category] TEXT NOT NULL, [power] REAL, [pe] REAL, [n] REAL, [ie] REAL, [ue] REAL, [cosfe] REAL, [y] REAL, [cosfq] REAL, [规格] TEXT, [参数] TEXT, [state] INTEGER DEFAULT 0, [PYM] VARCHAR);
--- column-list insert XLZKMag.cs:101 and QuyuForm.Extended.cs:122; XLZKMag insert omits 排序: the trigger below gives a new row the next 排序 (max+1)
+-- column-list insert XLZKMag.cs:101 and QuyuForm.Merge.cs:122; XLZKMag insert omits 排序: the trigger below gives a new row the next 排序 (max+1)
 CREATE TABLE [线路阻抗表] ( [type] TEXT NOT NULL, [kv3r0in] REAL, [kv3x0in] REAL, [kv3r0] REAL, [kv3x0] REAL, [kv6r0] REAL, [kv6x0] REAL, [kv10r0] REAL, [kv10x0] REAL, [kv10r0up] REAL, [kv10x0up] REAL, [section] REAL, [category] TEXT, [state] INTEGER DEFAULT 0, [低压调用] INTEGER DEFAULT 0, [排序] INTEGER);
 CREATE TRIGGER [线路阻抗表_排序] AFTER INSERT ON [线路阻抗表] WHEN NEW.[排序] IS NULL BEGIN UPDATE [线路阻抗表] SET [排序] = (SELECT IFNULL(MAX([排序]), 0) + 1 FROM [线路阻抗表]) WHERE rowid = NEW.rowid; END;
 -- positional insert ZBMag.cs:169 (type,category,ue,se,typename,'0'); typename in ('煤电钻综保','照明综保')
 CREATE TABLE [综保] ( [type] TEXT NOT NULL, [category] TEXT, [ue] REAL, [se] REAL, [typename] TEXT, [state] INTEGER DEFAULT 0);
--- column-list insert QuyuForm.Extended.cs:157 (no manager form in repo)
+-- column-list insert QuyuForm.Merge.cs:157 (no manager form in repo)
 CREATE TABLE [熔体] ( [type] TEXT NOT NULL, [category] TEXT, [ue] REAL, [ie] REAL, [if] REAL, [state] INTEGER DEFAULT 0);
 -- verbatim Common.cs:511
 CREATE TABLE [电容电流] ( [线路类型] VARCHAR NOT NULL, [kv6ic0] REAL, [kv10ic0] REAL, [kv35ic0] REAL, [线路类别] VARCHAR NOT NULL, [截面] REAL, [state] INTEGER DEFAULT 0);
@@ -62,7 +62,7 @@ CREATE TABLE [导线最高允许温度] ( [xltype] TEXT NOT NULL, [6kvdown] INTE
 CREATE TABLE [载流量温度校正系数] ( [tcan] INTEGER NOT NULL, [t5] REAL, [t10] REAL, [t15] REAL, [t20] REAL, [t25] REAL, [t30] REAL, [t35] REAL, [t40] REAL, [t45] REAL);
 
 -- ---------- 校验_* tables ----------
--- 校验_低压回路电压损失: order = QuyuForm.cs:133 (= QuyuForm.Extended.cs:286); logical key (编号,工作区id)
+-- 校验_低压回路电压损失: order = QuyuForm.cs:133 (= QuyuForm.Merge.cs:286); logical key (编号,工作区id)
 CREATE TABLE [校验_低压回路电压损失] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -124,7 +124,7 @@ CREATE TABLE [校验_低压回路电压损失_其他] (
   [校验类型] VARCHAR
 );
 
--- 校验_低压开关: order = QuyuForm.cs:137 (= QuyuForm.Extended.cs:317); logical key (编号,工作区id)
+-- 校验_低压开关: order = QuyuForm.cs:137 (= QuyuForm.Merge.cs:317); logical key (编号,工作区id)
 CREATE TABLE [校验_低压开关] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -218,7 +218,7 @@ CREATE TABLE [校验_低压开关_其他] (
 -- 校验_低压开关_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_低压开关_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_低压开关短路校验: order = QuyuForm.cs:143 (= QuyuForm.Extended.cs:365); logical key (编号,工作区id)
+-- 校验_低压开关短路校验: order = QuyuForm.cs:143 (= QuyuForm.Merge.cs:365); logical key (编号,工作区id)
 CREATE TABLE [校验_低压开关短路校验] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -308,7 +308,7 @@ CREATE TABLE [校验_低压开关短路校验_其他] (
 -- 校验_低压开关短路校验_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_低压开关短路校验_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_低压线路: order = QuyuForm.cs:149 (= QuyuForm.Extended.cs:413); logical key (编号,工作区id)
+-- 校验_低压线路: order = QuyuForm.cs:149 (= QuyuForm.Merge.cs:413); logical key (编号,工作区id)
 CREATE TABLE [校验_低压线路] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -397,7 +397,7 @@ CREATE TABLE [校验_低压线路_其他] (
 -- 校验_低压线路_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_低压线路_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_变压器: order = QuyuForm.cs:155 (= QuyuForm.Extended.cs:457); logical key (编号,工作区id)
+-- 校验_变压器: order = QuyuForm.cs:155 (= QuyuForm.Merge.cs:457); logical key (编号,工作区id)
 CREATE TABLE [校验_变压器] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -576,7 +576,7 @@ CREATE TABLE [校验_变压器_其他] (
 -- 校验_变压器_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_变压器_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_煤综保: order = QuyuForm.cs:164 (= QuyuForm.Extended.cs:527); logical key (编号,工作区id)
+-- 校验_煤综保: order = QuyuForm.cs:164 (= QuyuForm.Merge.cs:527); logical key (编号,工作区id)
 CREATE TABLE [校验_煤综保] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -691,7 +691,7 @@ CREATE TABLE [校验_煤综保_其他] (
 -- 校验_煤综保_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_煤综保_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_照明综保: order = QuyuForm.cs:170 (= QuyuForm.Extended.cs:580); logical key (编号,工作区id)
+-- 校验_照明综保: order = QuyuForm.cs:170 (= QuyuForm.Merge.cs:580); logical key (编号,工作区id)
 CREATE TABLE [校验_照明综保] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -830,7 +830,7 @@ CREATE TABLE [校验_照明综保_其他] (
 -- 校验_照明综保_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_照明综保_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_熔体: order = QuyuForm.cs:176 (= QuyuForm.Extended.cs:637); logical key (编号,工作区id)
+-- 校验_熔体: order = QuyuForm.cs:176 (= QuyuForm.Merge.cs:637); logical key (编号,工作区id)
 CREATE TABLE [校验_熔体] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -1103,7 +1103,7 @@ CREATE TABLE [校验_电力变压器保护_其他] (
 -- 校验_电力变压器保护_线路: verbatim from 001_DBUtility/src/Common.cs CheckColumnsAndTables
 CREATE TABLE [校验_电力变压器保护_线路] (  [编号] VARCHAR,   [工作区id] INTEGER NOT NULL,   [类型] INTEGER NOT NULL,   [线路类型] TEXT(64),   [线路长度] REAL(64),   [线路是否并联] INTEGER);
 
--- 校验_电容器保护: order = QuyuForm.cs:188 (= QuyuForm.Extended.cs:808); logical key (编号,工作区id)
+-- 校验_电容器保护: order = QuyuForm.cs:188 (= QuyuForm.Merge.cs:808); logical key (编号,工作区id)
 CREATE TABLE [校验_电容器保护] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -1196,7 +1196,7 @@ CREATE TABLE [校验_电容器保护] (
 -- 校验_电容器保护_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_电容器保护_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_相敏保护: order = QuyuForm.cs:192 (= QuyuForm.Extended.cs:842); logical key (编号,工作区id)
+-- 校验_相敏保护: order = QuyuForm.cs:192 (= QuyuForm.Merge.cs:842); logical key (编号,工作区id)
 CREATE TABLE [校验_相敏保护] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -1233,7 +1233,7 @@ CREATE TABLE [校验_相敏保护] (
   [整定结论] TEXT
 );
 
--- 校验_相敏保护_其他: order = QuyuForm.Extended.cs:858 merge list (QuyuForm.cs has no copy for this table); all VARCHAR as BaseForm.AddorEditByDic (BaseForm.cs:371-376) would create it
+-- 校验_相敏保护_其他: order = QuyuForm.Merge.cs:858 merge list (QuyuForm.cs has no copy for this table); all VARCHAR as BaseForm.AddorEditByDic (BaseForm.cs:371-376) would create it
 CREATE TABLE [校验_相敏保护_其他] (
   [编号] VARCHAR,
   [工作区id] VARCHAR,
@@ -1303,7 +1303,7 @@ CREATE TABLE [校验_系统电容电流_其他] (
   [电容电流集合] VARCHAR
 );
 
--- 校验_高压回路电压损失: order = QuyuForm.cs:203 (= QuyuForm.Extended.cs:904); logical key (编号,工作区id)
+-- 校验_高压回路电压损失: order = QuyuForm.cs:203 (= QuyuForm.Merge.cs:904); logical key (编号,工作区id)
 CREATE TABLE [校验_高压回路电压损失] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -1325,7 +1325,7 @@ CREATE TABLE [校验_高压回路电压损失_其他] (
   [电压损失集合] VARCHAR
 );
 
--- 校验_高压开关变压器保护: order = QuyuForm.cs:207 (= QuyuForm.Extended.cs:924); logical key (编号,工作区id)
+-- 校验_高压开关变压器保护: order = QuyuForm.cs:207 (= QuyuForm.Merge.cs:924); logical key (编号,工作区id)
 CREATE TABLE [校验_高压开关变压器保护] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -1459,7 +1459,7 @@ CREATE TABLE [校验_高压开关变压器保护_其他] (
 -- 校验_高压开关变压器保护_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_高压开关变压器保护_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_高压开关短路校验: order = QuyuForm.cs:213 (= QuyuForm.Extended.cs:977); logical key (编号,工作区id)
+-- 校验_高压开关短路校验: order = QuyuForm.cs:213 (= QuyuForm.Merge.cs:977); logical key (编号,工作区id)
 CREATE TABLE [校验_高压开关短路校验] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -1539,7 +1539,7 @@ CREATE TABLE [校验_高压开关短路校验_其他] (
 -- 校验_高压开关短路校验_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_高压开关短路校验_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_高压线路: order = QuyuForm.cs:219 (= QuyuForm.Extended.cs:1022); logical key (编号,工作区id)
+-- 校验_高压线路: order = QuyuForm.cs:219 (= QuyuForm.Merge.cs:1022); logical key (编号,工作区id)
 CREATE TABLE [校验_高压线路] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -1632,7 +1632,7 @@ CREATE TABLE [校验_高压线路_其他] (
 -- 校验_高压线路_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_高压线路_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 校验_高压线路保护: order = QuyuForm.cs:225 (= QuyuForm.Extended.cs:1068); logical key (编号,工作区id)
+-- 校验_高压线路保护: order = QuyuForm.cs:225 (= QuyuForm.Merge.cs:1068); logical key (编号,工作区id)
 CREATE TABLE [校验_高压线路保护] (
   [编号] TEXT NOT NULL,
   [工作区id] INTEGER NOT NULL,
@@ -1811,12 +1811,12 @@ CREATE TABLE [校验_高压线路保护_其他] (
 -- 校验_高压线路保护_线路: same shape as Common.cs 校验_电力变压器保护_线路; positional inserts use this order
 CREATE TABLE [校验_高压线路保护_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
 
--- 高压开关计算 (GkForm): one row per switch, key (编号,工作区id). Grid columns read at GkForm.5.cs (LoadDBGridData);
--- the rest is what GkForm.12.cs InsertDBGK stores. Each [高压开关计算_*] column holds the id of that scheme's row.
+-- 高压开关计算 (GkForm): one row per switch, key (编号,工作区id). Grid columns read at GkForm.SchemeControls.cs (LoadDBGridData);
+-- the rest is what GkForm.Database.cs InsertDBGK stores. Each [高压开关计算_*] column holds the id of that scheme's row.
 CREATE TABLE [高压开关计算] ( [编号] TEXT(64) NOT NULL, [工作区id] INTEGER NOT NULL, [系列] TEXT(64), [型号] TEXT(64), [位置] TEXT(64), [用途] TEXT(64), [单位] TEXT(64), [负荷总功率] REAL, [最大负荷功率] REAL, [加权平均功率因数] REAL, [最大负荷功率因数] REAL, [最大负荷启动倍数] REAL, [需用系数] TEXT(32), [需用系数值] REAL, [同时系数] REAL, [负荷总电流] REAL, [最大负荷额定电流] REAL, [电流互感器变比] REAL, [零序电流互感器变比] REAL, [电压互感器变比] REAL, [返回系数] REAL, [接线系数] TEXT(32), [整定结论类型] TEXT(32), [整定结果] TEXT, [高压开关计算_闭锁速断] INTEGER, [高压开关计算_纵联差动] INTEGER, [高压开关计算_横联差动] INTEGER, [高压开关计算_漏电工程算法] INTEGER, [高压开关计算_变压器零序过流] INTEGER, [高压开关计算_电动机速断] INTEGER, [高压开关计算_大电机纵差动] INTEGER, [高压开关计算_大电机经验算法] INTEGER, [高压开关计算_大电机负序] INTEGER, [高压开关计算_母线闭锁速断] INTEGER, PRIMARY KEY ([编号], [工作区id]));
 -- 高压开关计算_线路: the line-end chain in order (类型 0 线路, 1 电抗器, 2 变压器 with its 型号 in 线路类型), shaped like the other _线路 tables
 CREATE TABLE [高压开关计算_线路] ( [编号] VARCHAR, [工作区id] INTEGER NOT NULL, [类型] INTEGER NOT NULL, [线路类型] TEXT(64), [线路长度] REAL(64), [线路是否并联] INTEGER);
--- GkForm protection schemes: one table each, columns as GkForm.11.cs writes/reads them, rows linked by id
+-- GkForm protection schemes: one table each, columns as GkForm.SchemeDatabase.cs writes/reads them, rows linked by id
 CREATE TABLE [高压开关计算_闭锁速断] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [电流闭锁电压速断保护] INTEGER, [整定电压百分比] REAL, [电压互感器二次侧电压] REAL, [灵敏度校验基准] REAL, [躲持续工作电流] INTEGER, [可靠系数] REAL, [电流元件整定值] REAL);
 CREATE TABLE [高压开关计算_纵联差动] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [短线路纵联差动保护] INTEGER, [可靠系数] REAL, [互感器最大允许误差] REAL, [互感器不同型系数] REAL, [计算误差] REAL, [整定值] REAL, [对应一次侧定值] REAL, [差动继电器整定匝数] REAL, [灵敏度校验基准] REAL, [灵敏度] REAL);
 CREATE TABLE [高压开关计算_横联差动] ( [id] INTEGER PRIMARY KEY AUTOINCREMENT, [平行线路横联差动保护] INTEGER, [同型系数类型] TEXT, [同型系数] REAL, [考虑暂态过程的系数] REAL, [甲线路电阻r1] REAL, [甲线路电抗x1] REAL, [乙线路电阻r2] REAL, [乙线路电抗x2] REAL, [双回线电流差值比例系数] REAL, [可靠系数] REAL, [灵敏度] REAL, [灵敏度校验基准] REAL, [不平衡电流Iu1] REAL, [不平衡电流Iu2] REAL, [整定值] REAL);
@@ -1835,9 +1835,9 @@ CREATE TABLE [高压开关计算_母线闭锁速断] ( [id] INTEGER PRIMARY KEY 
 -- ---------- login and global options ----------
 -- LoginForm.cs:249-276 matches UserName/UserPass as plain text.
 INSERT INTO [用户] ([UserName],[UserPass],[RealName],[Department],[Company],[CreateTime],[AutoLogin],[IsGuest]) VALUES ('admin','admin','管理员','','',datetime('now','localtime'),0,0);
--- 高压时限特性 pick list (Utility.GetCS/SaveCS): the designers' own items of cmbOLTimeLimit (GKByqForm.5.cs, GKxlForm.5.cs)
+-- 高压时限特性 pick list (Utility.GetCS/SaveCS): the designers' own items of cmbOLTimeLimit (GKByqForm.Designer.cs, GKxlForm.Designer.cs)
 INSERT INTO [其他参数] VALUES ('反时限','0',1,'高压时限特性'),('定时限9s','0',2,'高压时限特性'),('定时限15s','0',3,'高压时限特性'),('报警','0',4,'高压时限特性');
--- 低压时限特性 pick list (Utility.GetCS/SaveCS): the designers' own items of cmbLVTimeLimit (ByqForm.Designer.cs) and cmbOVTimeLimit (DkForm.4.cs)
+-- 低压时限特性 pick list (Utility.GetCS/SaveCS): the designers' own items of cmbLVTimeLimit (ByqForm.Designer.cs) and cmbOVTimeLimit (DkForm.Designer.cs)
 INSERT INTO [其他参数] VALUES ('反时限','0',1,'低压时限特性'),('定时限9s','0',2,'低压时限特性'),('定时限15s','0',3,'低压时限特性'),('报警','0',4,'低压时限特性');
 -- Program.cs:66-106 global rows (工作区id 0). 版本类别 '1' keeps the trial in force.
 INSERT INTO [Selected] VALUES (0,'是否显示高压开关','1');
@@ -1874,7 +1874,7 @@ INSERT INTO [导线最高允许温度] VALUES ('油浸纸绝缘电缆',80,65,60,
 INSERT INTO [导线最高允许温度] VALUES ('裸绞线',70,70,70,70);
 
 -- ---------- 载流量温度校正系数 (ampacity correction for ambient temperature) ----------
--- GxForm.cs GetKt / DxForm.2.cs: row tcan = the maximum conductor temperature above, column "t"+ambient
+-- GxForm.cs GetKt / DxForm.Database.cs: row tcan = the maximum conductor temperature above, column "t"+ambient
 -- (cmbHjTemp 5..45 °C). K = sqrt((tcan - ambient)/(tcan - 25)), reference ambient 25 °C, 3 decimals.
 INSERT INTO [载流量温度校正系数] VALUES (50,1.342,1.265,1.183,1.095,1,0.894,0.775,0.632,0.447);
 INSERT INTO [载流量温度校正系数] VALUES (60,1.254,1.195,1.134,1.069,1,0.926,0.845,0.756,0.655);
