@@ -479,18 +479,18 @@ namespace PSDesigner
             Ue = CshForm.paramData.Ue;
 			string sql = "SELECT * FROM 校验_低压线路_线路 t left join 线路阻抗表 t1 on t.[线路类型]=t1.type WHERE t.[编号]='" + SqlText(newNo) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + " and t1.state=0;";
             DataTable dataTable = SQLiteHelper.ExecuteDataSet(sql);
-            string H4 = "";
-            string text2 = "";
-            string text3 = "";
-            string text4 = "";
+            string hvXFormula = "";
+            string hvRFormula = "";
+            string lvXFormula = "";
+            string lvRFormula = "";
             foreach (DataRow dataRow in dataTable.Rows)
             {
                 double x = 0;
                 double r = 0;
                 double lineLen = 0;
                 // Segments of type 0 are sized with the transformer's Ue and all others with Ue2.
-                // They are also kept in separate formula strings: H4 and text2 for type 0, text3
-                // and text4 for the rest.
+                // They are also kept in separate formula strings: hvXFormula and hvRFormula for type 0,
+                // lvXFormula and lvRFormula for the rest.
                 double byqUe = dataRow["类型"].ToString() == "0" ? g_byqData.Ue : g_byqData.Ue2;
                 GetXRValue(dataRow["category"].ToString(), dataRow["type"].ToString(), byqUe, out x, out r);
                 double.TryParse(dataRow["线路长度"].ToString(), out lineLen);
@@ -502,35 +502,35 @@ namespace PSDesigner
                 {
                     if (dataRow["类型"].ToString() == "0")
                     {
-                        H4 = H4 + x.ToString() + "×" + lineLen.ToString() + "÷2+";
-                        text2 = text2 + r.ToString() + "×" + lineLen.ToString() + "÷2+";
+                        hvXFormula = hvXFormula + x.ToString() + "×" + lineLen.ToString() + "÷2+";
+                        hvRFormula = hvRFormula + r.ToString() + "×" + lineLen.ToString() + "÷2+";
                     }
                     else
                     {
-                        text3 = text3 + x.ToString() + "×" + lineLen.ToString() + "÷2+";
-                        text4 = text4 + r.ToString() + "×" + lineLen.ToString() + "÷2+";
+                        lvXFormula = lvXFormula + x.ToString() + "×" + lineLen.ToString() + "÷2+";
+                        lvRFormula = lvRFormula + r.ToString() + "×" + lineLen.ToString() + "÷2+";
                     }
                 }
                 else
                 {
                     if (dataRow["类型"].ToString() == "0")
                     {
-                        H4 = H4 + x.ToString() + "×" + lineLen.ToString() + "+";
-                        text2 = text2 + r.ToString() + "×" + lineLen.ToString() + "+";
+                        hvXFormula = hvXFormula + x.ToString() + "×" + lineLen.ToString() + "+";
+                        hvRFormula = hvRFormula + r.ToString() + "×" + lineLen.ToString() + "+";
                     }
                     else
                     {
-                        text3 = text3 + x.ToString() + "×" + lineLen.ToString() + "+";
-                        text4 = text4 + r.ToString() + "×" + lineLen.ToString() + "+";
+                        lvXFormula = lvXFormula + x.ToString() + "×" + lineLen.ToString() + "+";
+                        lvRFormula = lvRFormula + r.ToString() + "×" + lineLen.ToString() + "+";
                     }
                 }
             }
             // Each term is appended with a trailing "+", so the last one is trimmed here. If there
             // are no rows, the strings stay empty.
-            H4 = H4.TrimEnd('+');
-            text2 = text2.TrimEnd('+');
-            text3 = text3.TrimEnd('+');
-            text4 = text4.TrimEnd('+');
+            hvXFormula = hvXFormula.TrimEnd('+');
+            hvRFormula = hvRFormula.TrimEnd('+');
+            lvXFormula = lvXFormula.TrimEnd('+');
+            lvRFormula = lvRFormula.TrimEnd('+');
             dictionary.Add("ie", txtIe.Text);
             dictionary.Add("xltype", txtXLType.Text);
             dictionary.Add("温度校正后允许载流量", txtCurCap.Text);
@@ -601,49 +601,49 @@ namespace PSDesigner
                 dictionary.Add("XR1", string.Format("{0:#0.####}", _XR));
                 dictionary.Add("I3max", txtI3max.Text);
                 dictionary.Add("高压电缆存在", _X1 > 0 ? "1" : "0");
-                dictionary.Add("高压电阻计算过程", text2);
-                dictionary.Add("高压电抗计算过程", H4);
+                dictionary.Add("高压电阻计算过程", hvRFormula);
+                dictionary.Add("高压电抗计算过程", hvXFormula);
                 dictionary.Add("低压电缆存在", _X2 > 0 ? "1" : "0");
-                dictionary.Add("低压电阻计算过程", text4);
-                dictionary.Add("低压电抗计算过程", text3);
+                dictionary.Add("低压电阻计算过程", lvRFormula);
+                dictionary.Add("低压电抗计算过程", lvXFormula);
                 dictionary.Add("Xx", string.Format("{0:#0.####}", _Xx));
-                string text8 = "";
+                string totalRFormula = "";
                 if (_R1 > 0)
                 {
                     // R1 is on the high-voltage side and is referred to the low side by dividing
                     // by the square of the voltage ratio. For example, with Ue 10 and U2e 0.4 the
                     // ratio is 25, so the divisor is 625.
-                    text8 = text8 + string.Format("{0:#0.####}", _R1) + "÷(" + g_byqData.Ue.ToString() + "÷" + g_byqData.U2e.ToString() + ")²+";
+                    totalRFormula = totalRFormula + string.Format("{0:#0.####}", _R1) + "÷(" + g_byqData.Ue.ToString() + "÷" + g_byqData.U2e.ToString() + ")²+";
                 }
-                text8 += string.Format("{0:#0.####}", _Rb);
+                totalRFormula += string.Format("{0:#0.####}", _Rb);
                 if (_R2 > 0)
                 {
-                    text8 = text8 + "+" + string.Format("{0:#0.####}", _R2);
+                    totalRFormula = totalRFormula + "+" + string.Format("{0:#0.####}", _R2);
                 }
-                dictionary.Add("总电阻计算过程", text8);
-                string text9 = string.Format("{0:#0.####}", _Xxmin);
+                dictionary.Add("总电阻计算过程", totalRFormula);
+                string totalXFormula = string.Format("{0:#0.####}", _Xxmin);
                 // The reactor term is only included while its panel is shown. X1 joins it inside
                 // the same bracket so that both are referred across the transformer ratio
                 // together.
                 if (pnlReactorTemplate.Visible && _X1 > 0)
                 {
-                    text9 = text9 + "+(" + string.Format("{0:#0.####}", _XR)
+                    totalXFormula = totalXFormula + "+(" + string.Format("{0:#0.####}", _XR)
                         + "+" + string.Format("{0:#0.####}", _X1) + ")÷(" + g_byqData.Ue.ToString() + "÷" + g_byqData.U2e.ToString() + ")²";
                 }
                 else if (pnlReactorTemplate.Visible && _X1 == 0)
                 {
-                    text9 = text9 + "+" + string.Format("{0:#0.####}", _XR) + "÷(" + g_byqData.Ue.ToString() + "÷" + g_byqData.U2e.ToString() + ")²";
+                    totalXFormula = totalXFormula + "+" + string.Format("{0:#0.####}", _XR) + "÷(" + g_byqData.Ue.ToString() + "÷" + g_byqData.U2e.ToString() + ")²";
                 }
                 else if (!pnlReactorTemplate.Visible && _X1 > 0)
                 {
-                    text9 = text9 + "+" + string.Format("{0:#0.####}", _X1) + "÷(" + g_byqData.Ue.ToString() + "÷" + g_byqData.U2e.ToString() + ")²";
+                    totalXFormula = totalXFormula + "+" + string.Format("{0:#0.####}", _X1) + "÷(" + g_byqData.Ue.ToString() + "÷" + g_byqData.U2e.ToString() + ")²";
                 }
-                text9 = text9 + "+" + string.Format("{0:#0.####}", _Xb);
+                totalXFormula = totalXFormula + "+" + string.Format("{0:#0.####}", _Xb);
                 if (_X2 > 0)
                 {
-                    text9 = text9 + "+" + string.Format("{0:#0.####}", _X2);
+                    totalXFormula = totalXFormula + "+" + string.Format("{0:#0.####}", _X2);
                 }
-                dictionary.Add("总电抗计算过程", text9);
+                dictionary.Add("总电抗计算过程", totalXFormula);
             }
 			// The dictionary is always built and returned, but it is only written to 校验_低压线路_其他
 			// when editFlag is set. The write moves the record from orgNo to newNo.
