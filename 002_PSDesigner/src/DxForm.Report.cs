@@ -470,8 +470,7 @@ namespace PSDesigner
             // stripped so that only the row elements are passed to the template under 低压线路集合.
             keyValue.Add("低压线路集合", ds.GetXml().Replace("<NewDataSet>", "").Replace("</NewDataSet>", ""));
             keyValue.Add("gs", "1");
-            string ss = WordEngine.CreateWord(txtNo.Text, "校验_低压线路", "校验_低压线路", strWordName, template, keyValue);
-            return ss;
+            return WordEngine.CreateWord(txtNo.Text, "校验_低压线路", "校验_低压线路", strWordName, template, keyValue);
         }
 		private Dictionary<string, string> OperateOther(string orgNo, string newNo, bool editFlag)
         {

@@ -369,8 +369,7 @@ namespace PSDesigner
 
             // The document is keyed by txtNo.Text, while the query uses strNo; these normally
             // match because the button needs the loaded record.
-            string ret = WordUitl.WordEngine.CreateWord(this.txtNo.Text, "校验_熔体", "校验_熔体", strWordName, template, dic);
-            return ret;
+            return WordUitl.WordEngine.CreateWord(this.txtNo.Text, "校验_熔体", "校验_熔体", strWordName, template, dic);
         }
 
         private static DataSet QueryByNo(string sql, string no)
