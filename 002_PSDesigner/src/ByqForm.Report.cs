@@ -138,7 +138,7 @@ namespace PSDesigner
             DataTable dt = SQLiteHelper.ExecuteDataSet(sql);
             string YuanStrxAX = "";  //架空线X计算公式
             string DianStrx = "";
-            string YuanStritem = "";  //电阻计算公式
+            string totalRFormula = "";  //电阻计算公式
             string YuanStrx = "";
             string DianStritem = "";
             string DebugStr = "";
@@ -167,7 +167,7 @@ namespace PSDesigner
                         if (dr["线路类型"].ToString() == "架空线")
                         {
                             YuanStrxAX += ftx.ToString() + "×" + length.ToString() + "÷2+";
-                            YuanStritem += ftr.ToString() + "×" + length.ToString() + "÷2+";
+                            totalRFormula += ftr.ToString() + "×" + length.ToString() + "÷2+";
                             // DebugStr keeps overhead and cable reactance terms together in row
                             // order. It is used when both kinds exist.
                             DebugStr += ftx.ToString() + "×" + length.ToString() + "÷2+";
@@ -175,7 +175,7 @@ namespace PSDesigner
                         else
                         {
                             YuanStrx += ftx.ToString() + "×" + length.ToString() + "÷2+";
-                            YuanStritem += ftr.ToString() + "×" + length.ToString() + "÷2+";
+                            totalRFormula += ftr.ToString() + "×" + length.ToString() + "÷2+";
                             DebugStr += ftx.ToString() + "×" + length.ToString() + "÷2+";
                         }
                     }
@@ -195,13 +195,13 @@ namespace PSDesigner
                         if (dr["线路类型"].ToString() == "架空线")
                         {
                             YuanStrxAX += ftx.ToString() + "×" + length.ToString() + "+";
-                            YuanStritem += ftr.ToString() + "×" + length.ToString() + "+";
+                            totalRFormula += ftr.ToString() + "×" + length.ToString() + "+";
                             DebugStr += ftx.ToString() + "×" + length.ToString() + "+";
                         }
                         else
                         {
                             YuanStrx += ftx.ToString() + "×" + length.ToString() + "+";
-                            YuanStritem += ftr.ToString() + "×" + length.ToString() + "+";
+                            totalRFormula += ftr.ToString() + "×" + length.ToString() + "+";
                             DebugStr += ftx.ToString() + "×" + length.ToString() + "+";
                         }
                     }
@@ -219,7 +219,7 @@ namespace PSDesigner
             YuanStrxAX = YuanStrxAX.TrimEnd(new char[] { '+' });
             DianStrx = DianStrx.TrimEnd(new char[] { '+' });
             YuanStrx = YuanStrx.TrimEnd(new char[] { '+' });             
-            YuanStritem = YuanStritem.TrimEnd(new char[] { '+' });
+            totalRFormula = totalRFormula.TrimEnd(new char[] { '+' });
             DianStritem = DianStritem.TrimEnd(new char[] { '+' });
             DebugStr = DebugStr.TrimEnd(new char[] { '+' });
             dict.Add("工作电压", Ue.ToString());
@@ -360,7 +360,7 @@ namespace PSDesigner
             dict.Add("Xamax", Math.Round(bXamax, 4).ToString());       //总 XB
             dict.Add("I2amin", this.txtHVInI2a.Text);
 
-            dict.Add("总电阻计算过程", YuanStritem.ToString());
+            dict.Add("总电阻计算过程", totalRFormula.ToString());
             dict.Add("总电阻", Math.Round(_zR, 4).ToString());
             dict.Add("电阻标幺值", Math.Round(bR, 4).ToString());
             // Impedance magnitude √(R²+X²). For example, bR 0.3 and bXmin 0.4 give 0.5. These
