@@ -1748,14 +1748,14 @@ namespace PSDesigner
             // edit that renames the record it reads the newly inserted rows.
             strSQL = "SELECT *,t1.系列 as 线路系列,t1.型号 as 线路型号 FROM 校验_低压回路电压损失 t left join 校验_变压器 t1 on t.[低压线路编号]=t1.[编号] and t.[工作区id]=t1.[工作区id] WHERE t.线路类型=0 and t.[编号]='" + EscapeSql(txtNo.Text) + "' AND t.[工作区id]=" + GlobalVariables.QUYU_ID.ToString() + ";";
             DataTable dt = SQLiteHelper.ExecuteDataSet(strSQL);
-            double BQPJGLYSZXZ = Convert.ToDouble(dt.Rows[0]["加权平均功率因数"].ToString());
-            double I1 = Math.Pow(1 - Math.Pow(BQPJGLYSZXZ, 2), 0.5);
+            double cosf = Convert.ToDouble(dt.Rows[0]["加权平均功率因数"].ToString());
+            double sinf = Math.Pow(1 - Math.Pow(cosf, 2), 0.5);
             double I = Convert.ToDouble(dt.Rows[0]["低压持续电流"].ToString());
             g_byqData = GetByqDataDetail(dt.Rows[0]["线路系列"].ToString(), dt.Rows[0]["线路型号"].ToString());
             double I2e = g_byqData.Seb / Math.Pow(3, 0.5) / g_byqData.U2e;
             double Ur = g_byqData.dP / g_byqData.Seb / 10;
             double Ux = Math.Pow(g_byqData.Uz * g_byqData.Uz - Ur * Ur, 0.5);
-            double Ub = I / I2e * (Ur * BQPJGLYSZXZ + Ux * I1) * g_byqData.U2e * 10;
+            double Ub = I / I2e * (Ur * cosf + Ux * sinf) * g_byqData.U2e * 10;
             double UbPercent = Ub / (g_byqData.Ue2 * 1000) * 100;
             int i = 0;
             // Builds the sum as text for the report, for example "4.1234+9.98+2.5", and trims the
@@ -1767,7 +1767,7 @@ namespace PSDesigner
             {
                 string strLVCategory = dr["线路系列"].ToString();
                 string strLVType = dr["线路型号"].ToString();
-                string BQPJGLYSZXZ2 = dr["加权平均功率因数"].ToString();
+                string cosfText = dr["加权平均功率因数"].ToString();
                 string Ub2 = dr["工作电压"].ToString();
                 // GetX0R0 returns "x0|r0", so part 0 is X0 and part 1 is R0. An empty result
                 // leaves both at zero.
@@ -1779,7 +1779,7 @@ namespace PSDesigner
                     double.TryParse(X0R0.Split('|')[0], out X02);
                     double.TryParse(X0R0.Split('|')[1], out R02);
                 }
-                double cosf2 = Convert.ToDouble(BQPJGLYSZXZ2);
+                double cosf2 = Convert.ToDouble(cosfText);
                 double sinf2 = Math.Pow(1-cosf2*cosf2,0.5);
                 double I2 = Convert.ToDouble(dr["工作电流"].ToString());
                 double len2 = Convert.ToDouble(dr["线路长度"].ToString());
@@ -1819,8 +1819,8 @@ namespace PSDesigner
             dicOther.Add("U2e", g_byqData.U2e.ToString());
             dicOther.Add("Ue2", g_byqData.Ue2.ToString());
             dicOther.Add("Ub", Math.Round(Ub, 4).ToString());
-            dicOther.Add("加权平均功率因数", BQPJGLYSZXZ.ToString());
-            dicOther.Add("加权平均功率因数正弦值", Math.Round(I1, 4).ToString());
+            dicOther.Add("加权平均功率因数", cosf.ToString());
+            dicOther.Add("加权平均功率因数正弦值", Math.Round(sinf, 4).ToString());
             dicOther.Add("以上相加", strPFH);
             dicOther.Add("工作电压", _dLVWorkU.ToString());
             // dt2 belongs to the DataSet returned by the query, so the XML holds the 线路电压损失 table
