@@ -1178,28 +1178,28 @@ dLen.ToString() + "," + isParallel.ToString() + ")";
                 // Actual short-circuit duration is the relay operating time plus the breaker
                 // opening time. Example: relay 0.5 with a medium-speed breaker at 0.15 gives 0.65.
                 // If txtJdbhsj is not numeric, TryParse leaves the relay time at 0.
-                double a1 = dj + discon;
-                txtDldlsjsj.Text = a1.ToString();
-                double a2 = 0;
+                double dlsjsj = dj + discon;
+                txtDldlsjsj.Text = dlsjsj.ToString();
+                double dljxsj = 0;
                 // Below 1 s, 0.05 is added to get the equivalent (imaginary) duration; from 1 s up
                 // the actual time is used unchanged. Example: 0.65 becomes 0.7, and 1.2 stays 1.2.
                 // OperateOther uses the same 1 s threshold to choose the report text.
-                if (a1 >= 1) a2 = a1;
-                else a2 = a1 + 0.05;
-                txtDldljxsj.Text = a2.ToString();
+                if (dlsjsj >= 1) dljxsj = dlsjsj;
+                else dljxsj = dlsjsj + 0.05;
+                txtDldljxsj.Text = dljxsj.ToString();
                 txtAzcdldl.Text = I3max.ToString();
                 // A missing rated thermal time or current is shown as 未设置. CheckSet looks for this
                 // exact text to block saving.
                 txtEdrwdsj.Text = t == 0 ? "未设置" : t.ToString();
                 txtEdrwddl.Text = It == 0 ? "未设置" : It.ToString();
 
-                // Equivalent current over the rated thermal time: I3max · √(a2 / t). Example:
-                // I3max 10, a2 0.7, t 1 gives ≈ 8.37, which must not exceed It. If t is 0 (shown
+                // Equivalent current over the rated thermal time: I3max · √(dljxsj / t). Example:
+                // I3max 10, dljxsj 0.7, t 1 gives ≈ 8.37, which must not exceed It. If t is 0 (shown
                 // as 未设置) the division gives Infinity and the check reports 不合格.
-                double a3 = I3max * Math.Pow(a2 / t, 0.5);
-                txtJxzysj.Text = string.Format("{0:#0.##}", a3);
+                double az = I3max * Math.Pow(dljxsj / t, 0.5);
+                txtJxzysj.Text = string.Format("{0:#0.##}", az);
 
-                if (It >= a3)
+                if (It >= az)
                 {
                     txtResult5.Text = "合格";
                 }
