@@ -1763,7 +1763,7 @@ namespace PSDesigner
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "DkForm";
             this.Text = "低压开关";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DyForm_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DkForm_FormClosing);
             this.Load += new System.EventHandler(this.DkForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataSetView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable)).EndInit();

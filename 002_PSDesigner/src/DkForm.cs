@@ -264,7 +264,7 @@ namespace PSDesigner
         }
 
         //关闭窗口
-        private void DyForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void DkForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form removes its own tab from the main window when it closes, whatever the way
             // of closing.

@@ -77,12 +77,12 @@ namespace PSDesigner
 
         #region 窗体事件定义区
 
-        private void GxForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void DkdlForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             Program.mainForm.DeleteTab(this);
         }
 
-        private void GxForm_Load(object sender, EventArgs e)
+        private void DkdlForm_Load(object sender, EventArgs e)
         {
             UpdateCSHData();//重新计算
             LoadCheckedByqData();
@@ -4433,8 +4433,8 @@ txtResult5.Text + "'," + //校验结果5
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "DkdlForm";
             this.Text = "低压短路校验";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GxForm_FormClosing);
-            this.Load += new System.EventHandler(this.GxForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DkdlForm_FormClosing);
+            this.Load += new System.EventHandler(this.DkdlForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataSetView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable)).EndInit();
             this.panel3.ResumeLayout(false);
