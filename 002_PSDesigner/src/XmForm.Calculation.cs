@@ -7,7 +7,6 @@ using System.Management;
 using PSDesigner.Properties;
 using DevComponents.DotNetBar;
 using DBUtility;
-using netoffice = Microsoft.Office.Interop.Word;
 
 namespace PSDesigner
 {
