@@ -526,9 +526,9 @@ namespace PSDesigner
         /// Subscribes or unsubscribes the handlers that copy computed values into the setting
         /// boxes. Calls must alternate: true twice would attach each handler twice.
         /// </summary>
-        private void SetChangedState(bool flag)
+        private void SetChangedState(bool attach)
         {
-            if (flag)
+            if (attach)
             {
                 this.txtSIz.TextChanged += txtSIz_TextChanged;
                 this.txtOLIz.TextChanged += txtOLIz_TextChanged;

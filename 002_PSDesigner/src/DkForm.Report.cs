@@ -550,9 +550,9 @@ namespace PSDesigner
             Utility.CheckMatch(txtNo, "", errorProvider1);
         }
 
-        private void SetChangedState(bool flag)
+        private void SetChangedState(bool attach)
         {
-            if (flag)
+            if (attach)
             {
                 // Detaching and re-attaching with new delegates works, because delegates compare
                 // equal by target and method. Calling this with true twice would attach the

@@ -441,9 +441,9 @@ namespace PSDesigner
         /// Attaching these handlers twice would copy the value twice per change. Calls should
         /// alternate between true and false.
         /// </summary>
-        private void SetChangedState(bool flag)
+        private void SetChangedState(bool attach)
         {
-            if (flag)
+            if (attach)
             {
                 txtIz.TextChanged += this.txtIz_TextChanged;
                 this.txtRT2Iz.TextChanged += this.txtRT2Iz_TextChanged;

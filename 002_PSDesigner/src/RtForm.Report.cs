@@ -604,9 +604,9 @@ namespace PSDesigner
         /// Lets the Iz→Idz2 copy be switched off while a record loads, so the stored Idz2 is not
         /// overwritten by Iz.
         /// </summary>
-        private void SetChangedState(bool flag)
+        private void SetChangedState(bool attach)
         {
-            if (flag)
+            if (attach)
             {
                 this.txtIz.TextChanged += new System.EventHandler(this.txtIz_TextChanged);
             }

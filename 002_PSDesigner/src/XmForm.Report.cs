@@ -436,9 +436,9 @@ namespace PSDesigner
         /// Adding the handler twice would make it fire twice, so true and false calls are meant to
         /// alternate.
         /// </summary>
-        private void SetChangedState(bool flag)
+        private void SetChangedState(bool attach)
         {
-            if (flag)
+            if (attach)
             {
                 txtIz.TextChanged += new EventHandler(txtIz_TextChanged);
             }

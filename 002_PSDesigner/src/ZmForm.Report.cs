@@ -585,9 +585,9 @@ namespace PSDesigner
         /// boxes. Otherwise loading would overwrite stored settings with defaults. Calls must be
         /// paired off/on, since each on adds one more subscription.
         /// </summary>
-        private void SetChangedState(bool flag)
+        private void SetChangedState(bool attach)
         {
-            if (flag)
+            if (attach)
             {
                 this.txtIz.TextChanged += new EventHandler(txtIz_TextChanged);
                 this.txtRT2Ic.TextChanged += new EventHandler(txtRT2Ic_TextChanged);
