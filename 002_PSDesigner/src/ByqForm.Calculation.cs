@@ -56,8 +56,8 @@ namespace PSDesigner
             // reactor from an earlier calculation cannot leak into Zmin or Zmax.
             if (pnlReactorTemplate.Visible)//计算电抗阻抗
             {
-                double tempXr = Convert.ToDouble(CshForm.paramData.Xr);//电抗器电抗
-                double tempIer = Convert.ToDouble(CshForm.paramData.Ier);//电抗器额定电流
+                double tempXr = CshForm.paramData.Xr;//电抗器电抗
+                double tempIer = CshForm.paramData.Ier;//电抗器额定电流
                 // Xr% / 100 * Ue / (√3 * Ier) gives the reactor reactance, and * Sj * 1000 / Uj²
                 // turns it into a per-unit value on the Sj base. Example: Xr=4, Ue=6, Ier=1,
                 // Sj=100, Uj=6.3 gives 0.04 * 6 / 1.732 = 0.1386, then 0.1386 * 100000 / 39.69 ≈

@@ -1452,8 +1452,8 @@ select * from   (
             //电抗器电抗标幺值
             if (pnlReactorTemplate.Visible)
             {
-                double Xr = Convert.ToDouble(CshForm.paramData.Xr);
-                double Ier = Convert.ToDouble(CshForm.paramData.Ier);
+                double Xr = CshForm.paramData.Xr;
+                double Ier = CshForm.paramData.Ier;
                 // Reactor per-unit reactance from its percentage reactance. Xr% / 100 · Ue /
                 // (√3·Ier) gives the reactance in kΩ when Ier is in A; ·1000 converts it to Ω. ·Sj
                 // / Uj² then gives the per-unit value. Example: Xr 4 %, Ue 6 kV, Ier 400 A gives
