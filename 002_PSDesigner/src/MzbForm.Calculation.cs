@@ -57,7 +57,7 @@ namespace PSDesigner
             if (bDoubleZero)
             {
                 udKx.Value = 1;
-                udcosf.Value = Convert.ToDecimal(udcosfd.Value);
+                udcosf.Value = udcosfd.Value;
                 udKx.ReadOnly = true;
                 udKx.TabStop = false;
             }
@@ -77,10 +77,10 @@ namespace PSDesigner
                 return 0;
 
             double d, e, i, p, s, x, al, @as, by, cb, cn;
-            d = (double)Convert.ToDecimal(udcosf.Value);
-            e = (double)Convert.ToDecimal(udcosfd.Value);
-            i = (double)Convert.ToDecimal(udnq.Value);
-            p = (double)Convert.ToDecimal(udKx.Value);
+            d = (double)udcosf.Value;
+            e = (double)udcosfd.Value;
+            i = (double)udnq.Value;
+            p = (double)udKx.Value;
             // Working current is Kx·Pes / (√3·Ue·cosφ). For example, Kx 1, Pes 10, Ue 0.127, cosφ
             // 0.7 gives 10 / (1.732·0.127·0.7) ≈ 64.95.
             s = p * Pes / Math.Pow(3, 0.5) / g_ZBByqData.Ue / d;
@@ -104,8 +104,8 @@ namespace PSDesigner
                 errorProvider4.SetError(txtIo, "请修改需用系数（通常要改大），需要时还需修改功率因数");
             }
 
-            @as = (double)Convert.ToDecimal(udKr.Value);
-            by = (double)Convert.ToDecimal(udK.Value);
+            @as = (double)udKr.Value;
+            by = (double)udK.Value;
             // Fuse setting is K·(Iqd/Kr + Ic − Ie). For example, K 1.2, Iqd 300, Kr 1.8, Ic 70, Ie
             // 50 gives 1.2·(166.67 + 20) = 224.
             cb = by * (t / @as + s - x);
@@ -135,7 +135,7 @@ namespace PSDesigner
                 {
                     dy = dz / (g_ZBByqData.Ue / g_ZBByqData.U2e) / cn;
                 }
-                double la = (double)Convert.ToDecimal(udKm.Value);
+                double la = (double)udKm.Value;
                 txtKm.Text = string.Format("{0:#0.##}", dy);
                 // The check passes when the computed sensitivity is at least the required factor
                 // udKm, which defaults to 7.
@@ -231,7 +231,7 @@ namespace PSDesigner
                     errorProvider5.SetError(txtRT2Io, "请修改需用系数（通常要改大），需要时还需修改功率因数");
                 }
 
-                tf = (double)Convert.ToDecimal(udRT2Kr.Value);
+                tf = (double)udRT2Kr.Value;
                 // Unlike the first side, the second-side setting has no K multiplier.
                 tg = tc / tf + tb - td;
                 txtRT2Iz.Text = string.Format("{0:#0.##}", tg);
@@ -244,7 +244,7 @@ namespace PSDesigner
                     // required factor defaults to 4.
                     double km2 = I2min / th;
 
-                    double j = (double)Convert.ToDecimal(udRT2Km.Value);
+                    double j = (double)udRT2Km.Value;
                     txtRT2Km.Text = string.Format("{0:#0.##}", km2);
                     if (km2 >= j)
                     {

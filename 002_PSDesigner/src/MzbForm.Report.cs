@@ -587,10 +587,10 @@ namespace PSDesigner
                 {
                     // This handler and txtPes_TextChanged share the same state. Keep both in step
                     // when changing either one.
-                    cosf0 = Convert.ToDouble((double)Convert.ToDecimal(udcosf.Value));
+                    cosf0 = (double)udcosf.Value;
 
                     Kxxlk = udKx.Value;
-                    Kx0 = (Double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (Double)udKx.Value;
 
                 }
                 else if (lastIsEqual)
@@ -625,10 +625,10 @@ namespace PSDesigner
 
                 if (check)
                 {
-                    cosf0 = Convert.ToDouble(Convert.ToDecimal(udcosf.Value));
+                    cosf0 = Convert.ToDouble(udcosf.Value);
 
                     Kxxlk = udKx.Value;
-                    Kx0 = (Double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (Double)udKx.Value;
                  
                 }
                 else if (lastIsEqual)
