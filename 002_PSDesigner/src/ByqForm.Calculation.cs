@@ -388,7 +388,7 @@ namespace PSDesigner
                     this.udcosf.TabStop = false;
                     this.cmbKx.SelectedIndex = 0;
                     this.udKx.Value = 1;
-                    udcosf.Value = Convert.ToDecimal(udcosfd.Value);
+                    udcosf.Value = udcosfd.Value;
                     udKx.ReadOnly = true;
                     udKx.TabStop = false;
                 }
@@ -418,7 +418,7 @@ namespace PSDesigner
                     case 0:
                         udKx.DecimalPlaces = 2;
 
-                        Kx = (double)Convert.ToDecimal(udKx.Value);
+                        Kx = (double)udKx.Value;
                         break;
                     case 1:
                         udKx.DecimalPlaces = 4;
@@ -433,7 +433,7 @@ namespace PSDesigner
                         udKx.Value = Math.Round((decimal)Kx, 4);
                         break;
                 }
-                cosf = (double)Convert.ToDecimal(udcosf.Value);
+                cosf = (double)udcosf.Value;
                 Ic = (Kx * Pes) / (Math.Pow(3, 0.5) * Ue * cosf);
                 lvIc = (Kx * Pes) / (Math.Pow(3, 0.5) * Ue2 * cosf);//低压
                 double tempSb;
@@ -457,7 +457,7 @@ namespace PSDesigner
                     Kj = Math.Pow(3, 0.5);
                 }
 
-                Kf = (double)Convert.ToDecimal(udKf.Value);
+                Kf = (double)udKf.Value;
                 double.TryParse(this.txtKi.Text, out Ki);
 
                 return 1;
@@ -525,14 +525,14 @@ namespace PSDesigner
             txtLVIc.Text = string.Format("{0:#0.####}", lvIc);
             //低压过电流计算
             double llvTempIz = 0;
-            double k_ = (double)Convert.ToDecimal(udLVK.Value);
+            double k_ = (double)udLVK.Value;
             if (chkLVOLBaseA.Checked)
                 llvTempIz = Seb / (U2e * Math.Pow(3, 0.5));
             else
                 llvTempIz = k_ * lvIc;
             txtLVIz.Text = string.Format("{0:#0.##}", llvTempIz);
 
-            cosfd = (double)Convert.ToDecimal(udcosfd.Value);
+            cosfd = (double)udcosfd.Value;
 
             errorProvider5.Clear();
 
@@ -558,7 +558,7 @@ namespace PSDesigner
                     // calculation reuses it.
                     I2eb = Seb / Math.Pow(3, 0.5) / U2e;
 
-                    double lvstartK = (double)Convert.ToDecimal(udLVStartK.Value);
+                    double lvstartK = (double)udLVStartK.Value;
                     txtLVIz_1.Text = string.Format("{0:#0.##}", lvstartK * I2eb);
                 }
                 else
@@ -574,7 +574,7 @@ namespace PSDesigner
                 if (chkLVSBaseA.Checked)
                 {
                     I2eb = Seb / Math.Pow(3, 0.5) / U2e;
-                    double lvstartK = (double)Convert.ToDecimal(udLVStartK.Value);
+                    double lvstartK = (double)udLVStartK.Value;
                     txtLVIz_1.Text = string.Format("{0:#0.##}", lvstartK * I2eb);
                 }
                 else
@@ -599,7 +599,7 @@ namespace PSDesigner
                 // passes when it is at least udLVKm.
                 temp = I2minLV / Idz2_1;
                 txtLVKm.Text = string.Format("{0:#0.##}", temp);
-                double tempKm = (double)Convert.ToDecimal(udLVKm.Value);
+                double tempKm = (double)udLVKm.Value;
                 if (temp >= tempKm)
                     this.txtLVResult.Text = "合格";
                 else
@@ -616,7 +616,7 @@ namespace PSDesigner
             double TZKi0 = 0;
             double.TryParse(txtTZKi0.Text, out TZKi0);
 
-            double i0k = (double)Convert.ToDecimal(udTZK.Value);
+            double i0k = (double)udTZK.Value;
 
             // Example: udTZK=2, I2eb=909, Ki0=1 gives 0.25 * 2 * 909 = 454.5. If Ki0 is 0 or
             // unparsable, the result is infinity.
@@ -644,7 +644,7 @@ namespace PSDesigner
             {
                 double tempKm = i0_max / tempIdz0;
                 txtTZKm.Text = string.Format("{0:#0.##}", tempKm);
-                double tempTZKm = (double)Convert.ToDecimal(this.udTZKm.Value);
+                double tempTZKm = (double)this.udTZKm.Value;
                 if (tempKm >= tempTZKm)
                     this.txtTZResult.Text = "合格";
                 else
@@ -669,7 +669,7 @@ namespace PSDesigner
             if (chkOverload.Checked)//如果选配单独过负荷保护设置栏就进行过负荷保护设置计算
             {
                 txtOLIc.Text = string.Format("{0:#0.####}", Ic);
-                double i0krel = (double)Convert.ToDecimal(udOLK.Value);
+                double i0krel = (double)udOLK.Value;
                 double tempols = 0;
                 if (chkOLBaseA.Checked)
                 {
@@ -691,7 +691,7 @@ namespace PSDesigner
             if (chkShort.Checked)//如果选配单独短路保护设置
             {
                 double Iqd2 = 0;
-                cosfd = (double)Convert.ToDecimal(udcosfd.Value);
+                cosfd = (double)udcosfd.Value;
 
                 this.Ied = Ped / (Math.Pow(3, 0.5) * Ue * cosfd);
                 double Io = 0;
@@ -717,7 +717,7 @@ namespace PSDesigner
                 txtSIqd.Text = string.Format("{0:#0.####}", Iqd2);
                 txtSIq.Text = string.Format("{0:#0.####}", Iq);
 
-                double sK = (double)Convert.ToDecimal(udSK.Value);
+                double sK = (double)udSK.Value;
                 double tempSIz = 0;
                 if (chkSBaseA.Checked)
                 {
@@ -748,7 +748,7 @@ namespace PSDesigner
                 {
                     double KmTemp = I2min / Idz1 / tempYD;
                     txtSKm.Text = string.Format("{0:#0.##}", KmTemp);
-                    double tempSKm = (double)Convert.ToDecimal(udSKm.Value);
+                    double tempSKm = (double)udSKm.Value;
                     if (KmTemp >= tempSKm)
                         this.txtSResult.Text = "合格";
                     else
@@ -792,7 +792,7 @@ namespace PSDesigner
                     double KmTemp = I2amin / Idz1;
                     txtQBKm.Text = string.Format("{0:#0.##}", KmTemp);
 
-                    double tempQBKm = (double)Convert.ToDecimal(udQBKm.Value);
+                    double tempQBKm = (double)udQBKm.Value;
                     if (KmTemp >= tempQBKm)
                         this.txtQBResult.Text = "合格";
                     else

@@ -841,9 +841,9 @@ namespace PSDesigner
                 // While Pes equals Ped, the current cosφ and coefficient choices are remembered.
                 if (equal)
                 {
-                    cosf0 = (double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (double)udcosf.Value;
                     Kxxlk = cmbKx.SelectedIndex;
-                    Kx0 = (double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (double)udKx.Value;
                 }
                 else if (lastIsEqual)
                 {

@@ -758,9 +758,9 @@ namespace PSDesigner
                 // choice and value are saved.
                 if (isEqual)
                 {
-                    cosf0 = (double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (double)udcosf.Value;
                     Kxxlk = cmbKx.SelectedIndex;
-                    Kx0 = (double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (double)udKx.Value;
                 }
                 else if (lastIsEqual)//如果上次率过高，还原之前保存的值
                 {
@@ -792,9 +792,9 @@ namespace PSDesigner
                 bool isEqual = Math.Abs(x) <= double.Epsilon ? true : false;
                 if (isEqual)
                 {
-                    cosf0 = (double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (double)udcosf.Value;
                     Kxxlk = cmbKx.SelectedIndex;
-                    Kx0 = (double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (double)udKx.Value;
                 }
                 else if (lastIsEqual)//如果上次率过高，还原之前保存的值
                 {

@@ -107,7 +107,7 @@ namespace PSDesigner
                     // Manual Kx is shown to 2 decimals. The automatic formulas below use 4 so the
                     // computed value is not visibly rounded.
                     udKx.DecimalPlaces = 2;
-                    Kx = (double)Convert.ToDecimal(udKx.Value);
+                    Kx = (double)udKx.Value;
                     break;
 
                 case 1:
@@ -135,14 +135,14 @@ namespace PSDesigner
 
             // 进入计算主流程：
             // Ije：工作电流 = Kx·Pes / (√3·Ue2·cosφ)，Ue2 取自变压器数据 g_byqData
-            double cosf = (double)Convert.ToDecimal(udcosf.Value);
-            double cosfd = (double)Convert.ToDecimal(udcosfd.Value);
-            double Nq = (double)Convert.ToDecimal(udnq.Value);
+            double cosf = (double)udcosf.Value;
+            double cosfd = (double)udcosfd.Value;
+            double Nq = (double)udnq.Value;
             // Ije = Kx·Pes / (√3·Ue2·cosφ). For example, Kx = 0.7, Pes = 100, Ue2 = 0.66 and cosφ
             // = 0.7 give 70 / (1.732 × 0.66 × 0.7) ≈ 87.48.
             double Ije = (Kx * Pes) / (Math.Pow(3, 0.5) * g_byqData.Ue2 * cosf);
             txtOVIc.Text = string.Format("{0:#0.####}", Ije);
-            double OVK = (double)Convert.ToDecimal(udOVK.Value);
+            double OVK = (double)udOVK.Value;
             // 可靠系数
             double OVIdz = OVK * Ije;
             txtOVIz.Text = string.Format("{0:#0.##}", OVIdz);
@@ -219,7 +219,7 @@ namespace PSDesigner
             // I2min = 1500 and a setting of 600 give 2.5, which passes against a reference of 1.5.
             double sIKm1 = (double)I2min / ovIdz22;
             txtSKm.Text = string.Format("{0:#0.##}", sIKm1);
-            double sKm1 = (double)Convert.ToDecimal(udSKm.Value);
+            double sKm1 = (double)udSKm.Value;
             if (sIKm1 >= sKm1)
             {
                 this.txtSResult.Text = "合格";

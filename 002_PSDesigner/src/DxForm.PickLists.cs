@@ -107,9 +107,9 @@ namespace PSDesigner
                 if (newTrue)
                 {
                     //设置当前的最大负载功率因数 需用系数 手动输入的值
-                    cosf0 = (Double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (Double)udcosf.Value;
                     Kxxlk = cmbKx.SelectedIndex;
-                    Kx0 = (Double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (Double)udKx.Value;
                 }
                 else if (lastIsEqual)
                 {
@@ -145,9 +145,9 @@ namespace PSDesigner
                 if (newTrue)
                 {
                     //设置当前的最大负载功率因数 需用系数 手动输入的值
-                    cosf0 = (Double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (Double)udcosf.Value;
                     Kxxlk = cmbKx.SelectedIndex;
-                    Kx0 = (Double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (Double)udKx.Value;
                 }
                 else if (lastIsEqual)
                 {

@@ -386,7 +386,7 @@ namespace PSDesigner
                 {
                     cmbKx.SelectedIndex = 0;
                     udKx.Value = 1;
-                    udcosf.Value = Convert.ToDecimal(udcosfd.Value);
+                    udcosf.Value = udcosfd.Value;
                     udKx.ReadOnly = true;
                     udKx.TabStop = false;
                 }
@@ -407,8 +407,8 @@ namespace PSDesigner
                     return 0;
                 }
                 
-                cosf = (double)Convert.ToDecimal(udcosf.Value);
-                cosfd = (double)Convert.ToDecimal(udcosfd.Value);
+                cosf = (double)udcosf.Value;
+                cosfd = (double)udcosfd.Value;
 
                 //单回/双回线路
                 int iParallel = 1;//单回线路
@@ -420,7 +420,7 @@ namespace PSDesigner
                 {
                     case 0:
                         udKx.DecimalPlaces = 2;//设置单相负荷系数，保留两位小数。
-                        Kx = (double)Convert.ToDecimal(udKx.Value);
+                        Kx = (double)udKx.Value;
                         break;
                     case 1:
                         udKx.DecimalPlaces = 4;//根据单相负荷占总负荷的不同比例精确计算。保留小数设为4位。
@@ -708,7 +708,7 @@ namespace PSDesigner
             {
                 if (!string.IsNullOrEmpty(txtThreePhase.Text) && !string.IsNullOrEmpty(txtC.Text))
                 {
-                    double circuitTime = (double)Convert.ToDecimal(udCircuitTime.Value);
+                    double circuitTime = (double)udCircuitTime.Value;
                     double threePhase = double.Parse(txtThreePhase.Text);
                     double c = double.Parse(txtC.Text);
                     // A zero current or C would make the result meaningless or divide by zero, so

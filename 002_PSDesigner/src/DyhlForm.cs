@@ -350,7 +350,7 @@ namespace PSDesigner
                     txtIeq.Text = string.Format("{0:#0.##}", Ieq);
                     // udcosfq is limited to 0.1–1 by its Designer range, so 1 − cos² never goes
                     // negative and the square root stays real.
-                    double cosfq = (double)Convert.ToDecimal(udcosfq.Value);
+                    double cosfq = (double)udcosfq.Value;
                     double sinfq = Math.Pow(1 - cosfq * cosfq, 0.5);
                     txtsinfq.Text = string.Format("{0:#0.####}", sinfq);
                     //电动机启动时回路中的电阻分量

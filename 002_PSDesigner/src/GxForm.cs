@@ -478,7 +478,7 @@ select * from   (
             sqlParams.Add("密度校验结果", txtCurrentResult.Text);
 
             //热稳定校验
-            double dUd = (double)(Decimal)Convert.ToDecimal(udCircuitTime.Value);
+            double dUd = (double)udCircuitTime.Value;
 
             sqlParams.Add("热稳定所需截面", txtHotSection.Text);
             sqlParams.Add("热稳定对应截面", String.Format("{0:#0.##}", section));
@@ -1284,7 +1284,7 @@ select * from   (
                 // single load makes up the total.
                 cmbKx.SelectedIndex = 0;
                 udKx.Value = 1;
-                udcosf.Value = Convert.ToDecimal(udcosfd.Value);
+                udcosf.Value = udcosfd.Value;
                 udKx.ReadOnly = true;
                 udKx.TabStop = false;
             }
@@ -1306,8 +1306,8 @@ select * from   (
                 return 0;
             }
 
-            cosf = (double)(Decimal)Convert.ToDecimal(udcosf.Value);
-            cosfd = (double)(Decimal)Convert.ToDecimal(udcosfd.Value);
+            cosf = (double)udcosf.Value;
+            cosfd = (double)udcosfd.Value;
 
             int iKxNums = 1;
             // The parallel flag halves the working current carried by each unit, not the line
@@ -1323,7 +1323,7 @@ select * from   (
                     // narrows the display from 4 to 2 decimals, and NumericUpDown rounds the shown
                     // value accordingly.
                     udKx.DecimalPlaces = 2;
-                    Kx = (double)(Decimal)Convert.ToDecimal(udKx.Value);
+                    Kx = (double)udKx.Value;
                     break;
                 case 1:
                     udKx.DecimalPlaces = 4;
@@ -1763,7 +1763,7 @@ select * from   (
             {
                 if (!string.IsNullOrEmpty(txtThreePhase.Text) && !string.IsNullOrEmpty(txtC.Text))
                 {
-                    double dUd = (double)(Decimal)Convert.ToDecimal(udCircuitTime.Value);
+                    double dUd = (double)udCircuitTime.Value;
                     double dSjdlValue = double.Parse(txtThreePhase.Text);
                     double dlValue = double.Parse(txtC.Text);
                     // A zero current or a zero coefficient C leaves the previous section and
@@ -2398,9 +2398,9 @@ select * from   (
                 if (bStatus)
                 {
                     //保存现场
-                    cosf0 = (double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (double)udcosf.Value;
                     Kxxlk = cmbKx.SelectedIndex;
-                    Kx0 = (double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (double)udKx.Value;
                 }
                 else if (lastIsEqual)
                 {
@@ -2435,9 +2435,9 @@ select * from   (
                 if (bStatus)
                 {
                     //保存现场
-                    cosf0 = (double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (double)udcosf.Value;
                     Kxxlk = cmbKx.SelectedIndex;
-                    Kx0 = (double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (double)udKx.Value;
                 }
                 else if (lastIsEqual)
                 {

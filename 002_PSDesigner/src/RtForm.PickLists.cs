@@ -147,9 +147,9 @@ namespace PSDesigner
                 // demand factor value are remembered as the earlier factors.
                 if (iseq)
                 {
-                    cosf0 = (double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (double)udcosf.Value;
                     Kxxlk = this.cmbKx.SelectedIndex;
-                    Kx0 = (double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (double)udKx.Value;
                 }
                 else
                 {
@@ -193,9 +193,9 @@ namespace PSDesigner
                 bool iseq = Math.Abs(value) <= Double.Epsilon;
                 if (iseq)
                 {
-                    cosf0 = (double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (double)udcosf.Value;
                     Kxxlk = this.cmbKx.SelectedIndex;
-                    Kx0 = (double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (double)udKx.Value;
                 }
                 else
                 {

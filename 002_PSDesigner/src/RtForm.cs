@@ -619,7 +619,7 @@ namespace PSDesigner
 			{
 				cmbKx.SelectedIndex = 0;
 				udKx.Value = 1;
-				udcosf.Value = Convert.ToDecimal(udcosfd.Value);
+				udcosf.Value = udcosfd.Value;
 
 				udKx.ReadOnly = true;
 				udKx.TabStop = false;
@@ -645,7 +645,7 @@ namespace PSDesigner
 			{
 				case 0:
 					udKx.DecimalPlaces = 2;
-					Kx = (double)Convert.ToDecimal(udKx.Value);
+					Kx = (double)udKx.Value;
 					break;
 				case 1:
 					// 需用系数公式变形 将需用系数写入控件，防止出现小数舍入导致计算数据不准确的情况
@@ -664,9 +664,9 @@ namespace PSDesigner
 					udKx.Value = Math.Round((decimal)Kx, 4);
 					break;
 			}
-			numCosf = (double)Convert.ToDecimal(udcosf.Value);
-			numCosfd = (double)Convert.ToDecimal(udcosfd.Value);
-			numNq = (double)Convert.ToDecimal(udnq.Value);
+			numCosf = (double)udcosf.Value;
+			numCosfd = (double)udcosfd.Value;
+			numNq = (double)udnq.Value;
 
 			double dIc, dIqd, dIe, dIo, dIz, dIqmax;
 
@@ -691,13 +691,13 @@ namespace PSDesigner
 				errorProvider4.SetError(txtIo, "请修改需用系数（通常要改大），需要时还需修改功率因数");
 			}
 
-			double numKr = (double)Convert.ToDecimal(udKr.Value);
+			double numKr = (double)udKr.Value;
 			// Required fuse current: starting current divided by Kr plus the other loads' working
 			// current.
 			dIz = dIqd / numKr + dIc - dIe;
 			txtIz.Text = string.Format("{0:#0.##}", dIz);
 
-			double numKm = (double)Convert.ToDecimal(udKm.Value);
+			double numKm = (double)udKm.Value;
 			double Idz2 = 0;
 			double.TryParse(txtIdz2.Text, out Idz2);
 			// With no rated fuse current the sensitivity result is left untouched.

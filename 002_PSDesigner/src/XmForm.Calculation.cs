@@ -509,7 +509,7 @@ namespace PSDesigner
                 udcosf.TabStop = false;
                 cmbKx.SelectedIndex = 0;
                 udKx.Value = 1;
-                udcosf.Value = Convert.ToDecimal(udcosfd.Value);
+                udcosf.Value = udcosfd.Value;
                 udKx.ReadOnly = true;
                 udKx.TabStop = false;
             }
@@ -538,7 +538,7 @@ namespace PSDesigner
                 case 0:
                     udKx.DecimalPlaces = 2;
                     // In mode 0 the user types Kx directly.
-                    dKx = (double)Convert.ToDecimal(udKx.Value);
+                    dKx = (double)udKx.Value;
                     break;
                 case 1:
                     udKx.DecimalPlaces = 4;
@@ -556,9 +556,9 @@ namespace PSDesigner
                     udKx.Value = Math.Round((decimal)dKx, 4);
                     break;
             }
-            double dCosf = (double)Convert.ToDecimal(udcosf.Value);
-            double dCosfd = (double)Convert.ToDecimal(udcosfd.Value);
-            double nq = (double)Convert.ToDecimal(udnq.Value);
+            double dCosf = (double)udcosf.Value;
+            double dCosfd = (double)udcosfd.Value;
+            double nq = (double)udnq.Value;
 
             /**********************变压器低压侧计算*********************/
             double IzL2 = dKx * Pes / Math.Pow(3, 0.5) / g_byqData.Ue2 / dCosf;
@@ -570,7 +570,7 @@ namespace PSDesigner
             double dIdzL2 = (double)ud3K.Value * IdzL2;
             txt3Idz2.Text = String.Format("{0:#0.##}", dIdzL2);
 
-            double dKm = (double)Convert.ToDecimal(ud3Km.Value);
+            double dKm = (double)ud3Km.Value;
 
             // If the setting current is zero or does not parse, the ratio and verdict are not
             // updated and keep their previous text.
@@ -596,7 +596,7 @@ namespace PSDesigner
             double dIdzL2_2 = (double)udLVK.Value * IdzL2;
             txtLVIdz2.Text = String.Format("{0:#0.##}", dIdzL2_2);
 
-            double dKm2 = (double)Convert.ToDecimal(udLVKm.Value);
+            double dKm2 = (double)udLVKm.Value;
 
             if (!Utility.IsDoubleZero(IdzL2))
             {

@@ -582,9 +582,9 @@ namespace PSDesigner
                 // so the assignment does not go below the allowed range.
                 if (isEqual)
                 {
-                    cosf0 = (double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (double)udcosf.Value;
                     Kxxlk = cmbKx.SelectedIndex;
-                    Kx0 = (double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (double)udKx.Value;
                 }
                 else
                 {
@@ -621,9 +621,9 @@ namespace PSDesigner
                 bool isEqual = Math.Abs(result) <= double.Epsilon;
                 if (isEqual)
                 {
-                    cosf0 = (double)Convert.ToDecimal(udcosf.Value);
+                    cosf0 = (double)udcosf.Value;
                     Kxxlk = cmbKx.SelectedIndex;
-                    Kx0 = (double)Convert.ToDecimal(udKx.Value);
+                    Kx0 = (double)udKx.Value;
                 }
                 else
                 {
