@@ -145,7 +145,7 @@ namespace PSDesigner
 
                 // When the type text is this value, only reactance is summed and no resistance;
                 // every other type adds both X and R.
-                if (cmb.Text.ToString() == "架空线")
+                if (cmb.Text == "架空线")
                 {
                     XkSum += x0 * la * number;
                 }

@@ -360,7 +360,7 @@ namespace PSDesigner
             dict.Add("Xamax", Math.Round(bXamax, 4).ToString());       //总 XB
             dict.Add("I2amin", this.txtHVInI2a.Text);
 
-            dict.Add("总电阻计算过程", totalRFormula.ToString());
+            dict.Add("总电阻计算过程", totalRFormula);
             dict.Add("总电阻", Math.Round(_zR, 4).ToString());
             dict.Add("电阻标幺值", Math.Round(bR, 4).ToString());
             // Impedance magnitude √(R²+X²). For example, bR 0.3 and bXmin 0.4 give 0.5. These

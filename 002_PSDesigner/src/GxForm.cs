@@ -1434,7 +1434,7 @@ select * from   (
 
                 // The type name, not the category, decides whether a segment counts as overhead
                 // line.
-                if (cmbLineItem.Text.ToString() == "架空线")
+                if (cmbLineItem.Text == "架空线")
                 {
                     // Overhead-line segments add only reactance; resistance is accumulated for
                     // cable segments alone. The report's resistance process string in OperateOther
