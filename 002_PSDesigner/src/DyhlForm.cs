@@ -659,8 +659,8 @@ namespace PSDesigner
             txtAlldUPercent.Top = txtAlldU.Top;
             txtlmax.Top = txtAlldU.Top;
             lbllMax.Top = lblAll.Top;
-            grpMotor.Top = lblAll.Bottom + 5;
-            pnlBtn.Top = grpMotor.Bottom + 5;
+            grpMotor.Top = lblAll.Bottom + CTL_INTERVAL;
+            pnlBtn.Top = grpMotor.Bottom + CTL_INTERVAL;
 
         }
 
@@ -1053,8 +1053,8 @@ namespace PSDesigner
             txtlmax.Top = txtAlldU.Top;
             lbllMax.Top = lblAll.Top;
             txtAlldUPercent.Top = txtAlldU.Top;
-            grpMotor.Top = lblAll.Bottom + 5;
-            pnlBtn.Top = grpMotor.Bottom + 5;
+            grpMotor.Top = lblAll.Bottom + CTL_INTERVAL;
+            pnlBtn.Top = grpMotor.Bottom + CTL_INTERVAL;
             btnAddRow.Focus();
             CalcEventTotal();
         }

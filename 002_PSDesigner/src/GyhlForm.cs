@@ -194,7 +194,7 @@ namespace PSDesigner
             lblAll.Top = pnlTemplate.Bottom + tempY + 6 - startY;
             txtAlldU.Top = lblAll.Top - 3;
             txtAlldUPercent.Top = txtAlldU.Top;
-            pnlBtn.Top = txtAlldU.Bottom + 5;
+            pnlBtn.Top = txtAlldU.Bottom + CTL_INTERVAL;
         }
 
         /// <summary>
@@ -260,7 +260,7 @@ namespace PSDesigner
             txtAlldU.Top += startY;
             lblAll.Top = txtAlldU.Top + 3;
             txtAlldUPercent.Top = txtAlldU.Top;
-            pnlBtn.Top = txtAlldU.Bottom + 5;
+            pnlBtn.Top = txtAlldU.Bottom + CTL_INTERVAL;
             btnAddRow.Focus();
             CalcEventTotal();
 

@@ -388,7 +388,7 @@ namespace PSDesigner
             grpTransform.Top = pnlPrevTemplate.Bottom - 6;
             pnlLV.Top = grpTransform.Bottom;
 
-            pnlNextTemplate.Top = pnlLV.Bottom + 5;
+            pnlNextTemplate.Top = pnlLV.Bottom + CTL_INTERVAL;
         }
 
         /// <summary>

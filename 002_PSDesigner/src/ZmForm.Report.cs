@@ -183,7 +183,7 @@ namespace PSDesigner
             pnlPrevTemplate.Top = top + 5;
             this.grpTransform.Top = pnlPrevTemplate.Bottom - 6;
             this.pnlLV.Top = this.grpTransform.Bottom;
-            pnlNextTemplate.Top = pnlLV.Bottom + 5;
+            pnlNextTemplate.Top = pnlLV.Bottom + CTL_INTERVAL;
         }
         //是否有低压断路器
         private void cbTime_CheckedChanged(object sender, EventArgs e)
