@@ -928,7 +928,7 @@ namespace PSDesigner
             }
             if (this.lstLVLineCtl.Count > 0)
             {
-                this.pnlLVTemplate.Height -= (cmbLVLine.Height + 5) * (this.lstLVLineCtl.Count - 1);
+                this.pnlLVTemplate.Height -= (cmbLVLine.Height + CTL_INTERVAL) * (this.lstLVLineCtl.Count - 1);
             }
             this.lstLVLineCtl.Clear();
             this.pnlLVTemplate.Visible = false;

@@ -536,8 +536,8 @@ namespace PSDesigner
 			{
 				// Each extra row sits one combo height plus a 5 px gap below the template row. For
 				// example, with height 21 and Top 3, the third row (Count 2) gets Top 55.
-				top = (cmb.Height + 5) * lstLVLineCtl.Count + cmb.Top;
-				pnlLVTemplate.Height += cmb.Height + 5;
+				top = (cmb.Height + CTL_INTERVAL) * lstLVLineCtl.Count + cmb.Top;
+				pnlLVTemplate.Height += cmb.Height + CTL_INTERVAL;
 				cmb.Top = top;
 				ntb.Top = cmb.Top + 1;
 				lbl.Top = cmb.Top + 4;
@@ -584,7 +584,7 @@ namespace PSDesigner
 				// The high-voltage rows are offset from the template's Bottom plus 5 px, which
 				// differs from the low-voltage formula. Row spacing here is height + 7, while
 				// deletion shrinks the panel by height + 5.
-				top = (cmb.Height + 5) * (lstLineCtl.Count - 1) + cmb.Bottom + 5;
+				top = (cmb.Height + CTL_INTERVAL) * (lstLineCtl.Count - 1) + cmb.Bottom + CTL_INTERVAL;
                 pnlHVTemplate.Height += cmb.Height+7;
                 cmb.Top = top+1;
 				ntb.Top = cmb.Top + 1;
@@ -642,7 +642,7 @@ namespace PSDesigner
 			// CloneCtrl keeping the template names.
 			for (int i = 0; i < lstLineCtl.Count; i++)
 			{
-				top = (cmbHVLine.Height + 5) * i + cmbHVLine.Top;
+				top = (cmbHVLine.Height + CTL_INTERVAL) * i + cmbHVLine.Top;
 				foreach (Control ctl in lstLineCtl[i].Value)
 				{
 					if (ctl.Name == "cmbHVLine")
@@ -673,7 +673,7 @@ namespace PSDesigner
 			}
 			else
 			{
-				pnlHVTemplate.Height -= cmbHVLine.Height + 5;
+				pnlHVTemplate.Height -= cmbHVLine.Height + CTL_INTERVAL;
 			}
 			ReLayoutLineType();
 			CalcEventTotal();

@@ -113,7 +113,7 @@ namespace PSDesigner
             // within its row.
             for (int i = 0; i < lstLVLineCtl.Count; i++)
             {
-                height = (cmbLVLine.Height + 5) * i + cmbLVLine.Top;
+                height = (cmbLVLine.Height + CTL_INTERVAL) * i + cmbLVLine.Top;
                 foreach (Control ctl in lstLVLineCtl[i].Value)
                 {
                     if (ctl.Name == "cmbLVLine")
@@ -136,7 +136,7 @@ namespace PSDesigner
             }
             else
             {
-                pnlLVTemplate.Height = pnlLVTemplate.Height - (cmbLVLine.Height + 5);
+                pnlLVTemplate.Height = pnlLVTemplate.Height - (cmbLVLine.Height + CTL_INTERVAL);
             }
             CalcEventTotal();
             ReLayoutLineType();

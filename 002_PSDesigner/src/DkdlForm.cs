@@ -1942,7 +1942,7 @@ txtResult5.Text + "'," + //校验结果5
             {
                 // Rows are restacked at the combo box height plus 5 pixels, measured from the
                 // template's top. The offsets below must match those used in AddLine.
-                ctrlTop = (cmbHVLine.Height + 5) * i + cmbHVLine.Top;
+                ctrlTop = (cmbHVLine.Height + CTL_INTERVAL) * i + cmbHVLine.Top;
                 foreach (var ctl in lstLineCtl[i].Value)
                 {
                     if (ctl.Name == "cmbHVLine")
@@ -1976,7 +1976,7 @@ txtResult5.Text + "'," + //校验结果5
             {
                 // The panel shrinks by one row height. When the last row is removed the panel is
                 // hidden instead.
-                pnlHVTemplate.Height = pnlHVTemplate.Height - (cmbHVLine.Height + 5);
+                pnlHVTemplate.Height = pnlHVTemplate.Height - (cmbHVLine.Height + CTL_INTERVAL);
             }
             ReLayoutLineType();
             CalcEventTotal();
@@ -2102,7 +2102,7 @@ txtResult5.Text + "'," + //校验结果5
             }
             if (lstLVLineCtl.Count > 1)
             {
-                pnlLVTemplate.Height -= (cmbLVLine.Height + 5) * (lstLVLineCtl.Count - 1);
+                pnlLVTemplate.Height -= (cmbLVLine.Height + CTL_INTERVAL) * (lstLVLineCtl.Count - 1);
             }
             lstLVLineCtl.Clear();
             pnlLVTemplate.Visible = false;
@@ -2130,8 +2130,8 @@ txtResult5.Text + "'," + //校验结果5
             }
             else
             {
-                ctrlTop = (cmbLine.Height + 5) * lstLVLineCtl.Count + cmbLine.Top;
-                pnlLVTemplate.Height = pnlLVTemplate.Height + cmbLine.Height + 5;
+                ctrlTop = (cmbLine.Height + CTL_INTERVAL) * lstLVLineCtl.Count + cmbLine.Top;
+                pnlLVTemplate.Height = pnlLVTemplate.Height + cmbLine.Height + CTL_INTERVAL;
                 cmbLine.Top = ctrlTop;
                 txtLen.Top = cmbLine.Top + 1;
                 lblKM.Top = cmbLine.Top + 4;
@@ -2168,7 +2168,7 @@ txtResult5.Text + "'," + //校验结果5
             }
             else
             {
-                ctrlTop = (cmbLine.Height + 5) * lstLineCtl.Count + cmbLine.Top;
+                ctrlTop = (cmbLine.Height + CTL_INTERVAL) * lstLineCtl.Count + cmbLine.Top;
                 pnlHVTemplate.Height = pnlHVTemplate.Height + cmbLine.Height + 8;
                 cmbLine.Top = ctrlTop;
                 txtLen.Top = cmbLine.Top + 1;
@@ -2227,7 +2227,7 @@ txtResult5.Text + "'," + //校验结果5
             int ctrlTop = 0;
             for (int i = 0; i < lstLVLineCtl.Count; i++)
             {
-                ctrlTop = (cmbLVLine.Height + 5) * i + cmbLVLine.Top;
+                ctrlTop = (cmbLVLine.Height + CTL_INTERVAL) * i + cmbLVLine.Top;
                 foreach (var ctl in lstLVLineCtl[i].Value)
                 {
                     if (ctl.Name == "cmbLVLine")
@@ -2259,7 +2259,7 @@ txtResult5.Text + "'," + //校验结果5
             }
             else
             {
-                pnlLVTemplate.Height = pnlLVTemplate.Height - (cmbLVLine.Height + 5);
+                pnlLVTemplate.Height = pnlLVTemplate.Height - (cmbLVLine.Height + CTL_INTERVAL);
             }
             ReLayoutLineType();
             CalcEventTotal();

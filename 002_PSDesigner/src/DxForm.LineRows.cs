@@ -264,7 +264,7 @@ and 校验_变压器.编号 = 校验_变压器_线路.编号 where 校验_变压
             // offsets must match the ones AddLine uses, or the rows will drift.
             for (int i = 0; i < lstLineCtl.Count; i++)
             {
-                nTop = (cmbHVLine.Height + 5) * i + cmbHVLine.Top;
+                nTop = (cmbHVLine.Height + CTL_INTERVAL) * i + cmbHVLine.Top;
                 foreach (Control ctl in lstLineCtl[i].Value)
                 {
                     // Cloned controls are told apart by Name, so the clones must keep their
@@ -299,7 +299,7 @@ and 校验_变压器.编号 = 校验_变压器_线路.编号 where 校验_变压
             {
                 // Shrinks the panel by one row pitch. AddLine grows it by height + 6, so the
                 // height loses a pixel per add/delete cycle.
-                pnlHVTemplate.Height -= cmbHVLine.Height + 5;
+                pnlHVTemplate.Height -= cmbHVLine.Height + CTL_INTERVAL;
             }
             ReLayoutLineType();
             CalcEventTotal();
@@ -441,7 +441,7 @@ and 校验_变压器.编号 = 校验_变压器_线路.编号 where 校验_变压
             }
             if (lstLVLineCtl.Count > 0)
             {
-                pnlLVTemplate.Height -= (cmbLVLine.Height + 5) * (lstLVLineCtl.Count - 1);
+                pnlLVTemplate.Height -= (cmbLVLine.Height + CTL_INTERVAL) * (lstLVLineCtl.Count - 1);
             }
             lstLVLineCtl.Clear();
             pnlLVTemplate.Visible = false;
@@ -479,8 +479,8 @@ and 校验_变压器.编号 = 校验_变压器_线路.编号 where 校验_变压
 
                 // Rows are spaced one combo height plus 5 pixels apart, the same pitch
                 // btnLVDelLine_Click uses when it restacks.
-                nTop = (cbx.Height + 5) * lstLVLineCtl.Count + cbx.Top;
-                pnlLVTemplate.Height += cbx.Height + 5;
+                nTop = (cbx.Height + CTL_INTERVAL) * lstLVLineCtl.Count + cbx.Top;
+                pnlLVTemplate.Height += cbx.Height + CTL_INTERVAL;
                 cbx.Top = nTop;
                 txt.Top = cbx.Top + 1;
                 lbl.Top = cbx.Top + 4;
@@ -524,7 +524,7 @@ and 校验_变压器.编号 = 校验_变压器_线路.编号 where 校验_变压
                 // High-voltage rows grow the panel by height + 6 and shift up 2, while restacking
                 // uses height + 5 with no shift. Row positions change by a few pixels after a
                 // delete.
-                nTop = (cbx.Height + 5) * lstLineCtl.Count + cbx.Top;
+                nTop = (cbx.Height + CTL_INTERVAL) * lstLineCtl.Count + cbx.Top;
                 pnlHVTemplate.Height += cbx.Height + 6;
                 cbx.Top = nTop - 2;
                 txt.Top = cbx.Top + 1;
@@ -581,7 +581,7 @@ and 校验_变压器.编号 = 校验_变压器_线路.编号 where 校验_变压
             int nTop = 0;
             for (int i = 0; i < lstLVLineCtl.Count; i++)
             {
-                nTop = (cmbLVLine.Height + 5) * i + cmbLVLine.Top;
+                nTop = (cmbLVLine.Height + CTL_INTERVAL) * i + cmbLVLine.Top;
                 foreach (Control ctl in lstLVLineCtl[i].Value)
                 {
                     if (ctl.Name == "cmbLVLine")
@@ -614,7 +614,7 @@ and 校验_变压器.编号 = 校验_变压器_线路.编号 where 校验_变压
             {
                 // Only the panel height shrinks here. When the last row is removed, the panel is
                 // hidden and keeps its one-row height.
-                pnlLVTemplate.Height -= cmbLVLine.Height + 5;
+                pnlLVTemplate.Height -= cmbLVLine.Height + CTL_INTERVAL;
             }
             ReLayoutLineType();
             CalcEventTotal();

@@ -418,8 +418,8 @@ namespace PSDesigner
             }
             else
             {
-                h = (cmbCBox.Height + 5) * lstPrevLineCtl.Count + cmbCBox.Top;
-                pnlPrevTemplate.Height = pnlPrevTemplate.Height + cmbCBox.Height + 5;
+                h = (cmbCBox.Height + CTL_INTERVAL) * lstPrevLineCtl.Count + cmbCBox.Top;
+                pnlPrevTemplate.Height = pnlPrevTemplate.Height + cmbCBox.Height + CTL_INTERVAL;
                 cmbCBox.Top = h;
                 txtCTxt.Top = cmbCBox.Top + 1;
                 lblLbl.Top = cmbCBox.Top + 4;
@@ -463,8 +463,8 @@ namespace PSDesigner
             }
             else
             {
-                h = (cmbCBox.Height + 5) * lstNextLineCtl.Count + cmbCBox.Top;
-                pnlNextTemplate.Height = pnlNextTemplate.Height + cmbCBox.Height + 5;
+                h = (cmbCBox.Height + CTL_INTERVAL) * lstNextLineCtl.Count + cmbCBox.Top;
+                pnlNextTemplate.Height = pnlNextTemplate.Height + cmbCBox.Height + CTL_INTERVAL;
                 cmbCBox.Top = h;
                 txtCTxt.Top = cmbCBox.Top + 1;
                 lblLbl.Top = cmbCBox.Top + 4;

@@ -665,7 +665,7 @@ namespace PSDesigner
                 // pixels from the template's Top. For example, with height 20 and Top 3, row 2 is
                 // placed at 53. The small offsets per control keep the other controls aligned to
                 // the combo box.
-                tempTop = (cmbPrevLine.Height + 5) * i + cmbPrevLine.Top;
+                tempTop = (cmbPrevLine.Height + CTL_INTERVAL) * i + cmbPrevLine.Top;
                 foreach (Control ctlTemp in lstPrevLineCtl[i].Value)
                 {
                     if (ctlTemp.Name == "cmbPrevLine")
@@ -700,7 +700,7 @@ namespace PSDesigner
             {
                 // The panel shrinks by one row pitch for each removal. It is hidden instead of
                 // shrunk when no rows remain.
-                this.pnlPrevTemplate.Height -= (cmbPrevLine.Height + 5);
+                this.pnlPrevTemplate.Height -= (cmbPrevLine.Height + CTL_INTERVAL);
             }
             ReLayoutLineType();
             CalcEventTotal();
@@ -752,7 +752,7 @@ namespace PSDesigner
             int tempTop = 0;
             for (int i = 0; i < lstNextLineCtl.Count; ++i)
             {
-                tempTop = (this.cmbNextLine.Height + 5) * i + this.cmbNextLine.Top;
+                tempTop = (this.cmbNextLine.Height + CTL_INTERVAL) * i + this.cmbNextLine.Top;
                 foreach (Control ctlTemp in lstNextLineCtl[i].Value)
                 {
                     if (ctlTemp.Name == "cmbNextLine")
@@ -784,7 +784,7 @@ namespace PSDesigner
             }
             else
             {
-                this.pnlNextTemplate.Height -= (this.cmbNextLine.Height + 5);
+                this.pnlNextTemplate.Height -= (this.cmbNextLine.Height + CTL_INTERVAL);
             }
             CalcEventTotal();
             ReLayoutLineType();

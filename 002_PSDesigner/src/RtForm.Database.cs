@@ -36,7 +36,7 @@ namespace PSDesigner
                 // Rows are restacked from the template combo's Top, one row height plus a 5-pixel
                 // gap apart. For example, with Height 21 and Top 10, row j=2 lands at 10 + 26*2 =
                 // 62.
-                top = (cmbLVLine.Height + 5) * j + cmbLVLine.Top;
+                top = (cmbLVLine.Height + CTL_INTERVAL) * j + cmbLVLine.Top;
                 foreach (var item in lstLVLineCtl[j].Value)
                 {
                     if (item.Name == "cmbLVLine")
@@ -73,7 +73,7 @@ namespace PSDesigner
             else
             {
                 // The panel shrinks by one row pitch, which matches the row that was just removed.
-                pnlLVTemplate.Height -= (cmbLVLine.Height + 5);
+                pnlLVTemplate.Height -= (cmbLVLine.Height + CTL_INTERVAL);
             }
             //重新布局其他的
             ReLayoutLineType();

@@ -339,8 +339,8 @@ select * from   (
             }
             else
             {
-                top = (cmbLineLVV.Height + 5) * this.lstLVLineCtl.Count + cmbLineLVV.Top;
-                this.pnlLVTemplate.Height += cmbLineLVV.Height + 5;
+                top = (cmbLineLVV.Height + CTL_INTERVAL) * this.lstLVLineCtl.Count + cmbLineLVV.Top;
+                this.pnlLVTemplate.Height += cmbLineLVV.Height + CTL_INTERVAL;
                 cmbLineLVV.Top = top;
                 // Fixed offsets line the other controls up with the combo box of the same row.
                 txtLineLength.Top = cmbLineLVV.Top + 1;
@@ -379,8 +379,8 @@ select * from   (
             }
             else
             {
-                top = (cmbLineType.Height + 5) * this.lstLineCtl.Count + cmbLineType.Top;
-                this.pnlHVTemplate.Height += cmbLineType.Height + 5;
+                top = (cmbLineType.Height + CTL_INTERVAL) * this.lstLineCtl.Count + cmbLineType.Top;
+                this.pnlHVTemplate.Height += cmbLineType.Height + CTL_INTERVAL;
                 cmbLineType.Top = top;
                 txtLineLength.Top = cmbLineType.Top + 1;
                 lblLineUnit.Top = cmbLineType.Top + 4;
@@ -724,7 +724,7 @@ select * from   (
             for (int i = 0; i < this.lstLineCtl.Count; i++)
             {
                 // Remaining rows are packed again from the template position so no gap is left.
-                top = (this.cmbHVLine.Height + 5) * i + this.cmbHVLine.Top;
+                top = (this.cmbHVLine.Height + CTL_INTERVAL) * i + this.cmbHVLine.Top;
                 foreach (Control item in this.lstLineCtl[i].Value)
                 {
                     // Rows are matched by control name, so each cloned control must carry the name
@@ -749,7 +749,7 @@ select * from   (
             {
                 // The panel height is reduced only when rows remain. An empty panel is hidden
                 // instead.
-                this.pnlHVTemplate.Height -= cmbHVLine.Height + 5;
+                this.pnlHVTemplate.Height -= cmbHVLine.Height + CTL_INTERVAL;
             }
             ReLayoutLineType();
             CalcEventTotal();

@@ -287,8 +287,8 @@ namespace PSDesigner
                 // Each added row is placed one row height plus 5 px below the template row. For
                 // example, with height 21 and top 3, the third row (Count 2) goes at 2*26+3 = 55,
                 // and the panel grows by 26 px.
-                nTop = (lineCmb.Height + 5) * lstLVLineCtl.Count + lineCmb.Top;
-                pnlLVTemplate.Height += (lineCmb.Height + 5);
+                nTop = (lineCmb.Height + CTL_INTERVAL) * lstLVLineCtl.Count + lineCmb.Top;
+                pnlLVTemplate.Height += (lineCmb.Height + CTL_INTERVAL);
                 lineCmb.Top = nTop;
                 lineTxt.Top = lineCmb.Top + 1;
                 lineLbl.Top = lineCmb.Top + 4;
@@ -328,8 +328,8 @@ namespace PSDesigner
             {
                 // Uses the same spacing as AddLVLine; btnHVDelLine_Click rebuilds these offsets,
                 // so both must change together.
-                nTop = (lineCmb.Height + 5) * lstLineCtl.Count + lineCmb.Top;
-                pnlHVTemplate.Height += (lineCmb.Height + 5);
+                nTop = (lineCmb.Height + CTL_INTERVAL) * lstLineCtl.Count + lineCmb.Top;
+                pnlHVTemplate.Height += (lineCmb.Height + CTL_INTERVAL);
                 lineCmb.Top = nTop;
                 lineTxt.Top = lineCmb.Top + 1;
                 lineLbl.Top = lineCmb.Top + 4;
@@ -429,7 +429,7 @@ namespace PSDesigner
             }
             if (lstLVLineCtl.Count > 1)
             {
-                pnlLVTemplate.Height -= (cmbLVLine.Height + 5) * (lstLVLineCtl.Count - 1);
+                pnlLVTemplate.Height -= (cmbLVLine.Height + CTL_INTERVAL) * (lstLVLineCtl.Count - 1);
             }
             lstLVLineCtl.Clear();
             pnlLVTemplate.Visible = false;
@@ -709,7 +709,7 @@ namespace PSDesigner
             {
                 // After a removal, every row is moved up to its index position, matching controls
                 // by the template control names because the clones keep those names.
-                nTop = (cmbHVLine.Height + 5) * i + cmbHVLine.Top;
+                nTop = (cmbHVLine.Height + CTL_INTERVAL) * i + cmbHVLine.Top;
                 foreach (Control ctrl in lstLineCtl[i].Value)
                 {
                     if (ctrl.Name == cmbHVLine.Name)
@@ -743,7 +743,7 @@ namespace PSDesigner
             {
                 // One row height is removed from the panel; at zero rows the panel is hidden
                 // instead, keeping the height that fits one row for the next add.
-                pnlHVTemplate.Height -= (cmbHVLine.Height + 5);
+                pnlHVTemplate.Height -= (cmbHVLine.Height + CTL_INTERVAL);
             }
             ReLayoutLineType();
             CalcEventTotal();
@@ -808,7 +808,7 @@ namespace PSDesigner
             int nTop = 0;
             for (int i = 0; i < lstLVLineCtl.Count; i++)
             {
-                nTop = (cmbLVLine.Height + 5) * i + cmbLVLine.Top;
+                nTop = (cmbLVLine.Height + CTL_INTERVAL) * i + cmbLVLine.Top;
                 foreach (Control ctrl in lstLVLineCtl[i].Value)
                 {
                     if (ctrl.Name == cmbLVLine.Name)
@@ -840,7 +840,7 @@ namespace PSDesigner
             }
             else
             {
-                pnlLVTemplate.Height -= (cmbLVLine.Height + 5);
+                pnlLVTemplate.Height -= (cmbLVLine.Height + CTL_INTERVAL);
             }
             ReLayoutLineType();
             CalcEventTotal();

@@ -986,7 +986,7 @@ namespace PSDesigner
                 // Rows are restacked at a pitch of the combo height plus 5, using the template
                 // cmbPrevLine as the anchor. The small offsets line up controls of different
                 // heights on one baseline, and they depend on the control Name values.
-                top = (cmbPrevLine.Height + 5) * i + cmbPrevLine.Top;
+                top = (cmbPrevLine.Height + CTL_INTERVAL) * i + cmbPrevLine.Top;
                 foreach (Control c in lstPrevLineCtl[i].Value)
                 {
                     if (c.Name == "cmbPrevLine")
@@ -1019,7 +1019,7 @@ namespace PSDesigner
             {
                 // The panel shrinks by one row pitch for each deletion, matching the growth when a
                 // row is added. After the last row is removed the panel is hidden instead.
-                pnlPrevTemplate.Height -= cmbPrevLine.Height + 5;
+                pnlPrevTemplate.Height -= cmbPrevLine.Height + CTL_INTERVAL;
             }
             ReLayoutLineType();
             CalcEventTotal();

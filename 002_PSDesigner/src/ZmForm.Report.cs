@@ -43,8 +43,8 @@ namespace PSDesigner
             }
             else
             {
-                itop = (cmbPrevLine.Height + 5) * lstPrevLineCtl.Count + cmbPrevLine.Top;
-                this.pnlPrevTemplate.Height += (cmbPrevLine.Height + 5);
+                itop = (cmbPrevLine.Height + CTL_INTERVAL) * lstPrevLineCtl.Count + cmbPrevLine.Top;
+                this.pnlPrevTemplate.Height += (cmbPrevLine.Height + CTL_INTERVAL);
                 cmbPrevLine.Top = itop;
                 // These small offsets line the textbox, label, checkbox and button up visually
                 // with the combo. The same offsets are reapplied in the delete handler.
@@ -88,8 +88,8 @@ namespace PSDesigner
             }
             else
             {
-                itop = (cmbNextLine.Height + 5) * lstNextLineCtl.Count + cmbNextLine.Top;
-                this.pnlNextTemplate.Height += (cmbNextLine.Height + 5);
+                itop = (cmbNextLine.Height + CTL_INTERVAL) * lstNextLineCtl.Count + cmbNextLine.Top;
+                this.pnlNextTemplate.Height += (cmbNextLine.Height + CTL_INTERVAL);
                 cmbNextLine.Top = itop;
                 txtNextLineLen.Top = cmbNextLine.Top + 1;
                 lblNextKM.Top = cmbNextLine.Top + 4;
@@ -131,7 +131,7 @@ namespace PSDesigner
             int itop = 0;
             for (int i = 0; i < lstNextLineCtl.Count; i++)
             {
-                itop = (cmbNextLine.Height + 5) * i + cmbNextLine.Top;
+                itop = (cmbNextLine.Height + CTL_INTERVAL) * i + cmbNextLine.Top;
                 foreach (Control c in lstNextLineCtl[i].Value)
                 {
                     if (c.Name == "cmbNextLine")
@@ -164,7 +164,7 @@ namespace PSDesigner
             }
             else
             {
-                this.pnlNextTemplate.Height -= (cmbNextLine.Height + 5);
+                this.pnlNextTemplate.Height -= (cmbNextLine.Height + CTL_INTERVAL);
             }
             // Totals are recalculated before relayout so that the results reflect the removed
             // line.
