@@ -76,70 +76,70 @@ namespace PSDesigner
             else
                 return 0;
 
-            double d, e, i, p, s, x, al, @as, by, cb, cn;
-            d = (double)udcosf.Value;
-            e = (double)udcosfd.Value;
-            i = (double)udnq.Value;
-            p = (double)udKx.Value;
+            double numCosf, numCosfd, numNq, numKx, dIc, dIe, dIo, numKr, numK, dIz, Idz2;
+            numCosf = (double)udcosf.Value;
+            numCosfd = (double)udcosfd.Value;
+            numNq = (double)udnq.Value;
+            numKx = (double)udKx.Value;
             // Working current is Kx·Pes / (√3·Ue·cosφ). For example, Kx 1, Pes 10, Ue 0.127, cosφ
             // 0.7 gives 10 / (1.732·0.127·0.7) ≈ 64.95.
-            s = p * Pes / Math.Pow(3, 0.5) / g_ZBByqData.Ue / d;
-            txtIc.Text = string.Format("{0:#0.####}", s);
+            dIc = numKx * Pes / Math.Pow(3, 0.5) / g_ZBByqData.Ue / numCosf;
+            txtIc.Text = string.Format("{0:#0.####}", dIc);
 
             // Starting current of the largest load is its rated current Ped / (√3·Ue·cosφd)
             // multiplied by the starting multiple nq.
-            t = Ped / Math.Pow(3, 0.5) / g_ZBByqData.Ue / e * i;
+            t = Ped / Math.Pow(3, 0.5) / g_ZBByqData.Ue / numCosfd * numNq;
             txtIqd.Text = string.Format("{0:#0.####}", t);
             _Iqmax = t;
-            x = Ped / Math.Pow(3, 0.5) / g_ZBByqData.Ue / e;
-            _Iemax = x;
+            dIe = Ped / Math.Pow(3, 0.5) / g_ZBByqData.Ue / numCosfd;
+            _Iemax = dIe;
             // This is the working current of everything except the largest load. If it rounds
             // below zero, the demand factor is too small for the load set.
-            al = s - x;
-            txtIo.Text = string.Format("{0:#0.####}", al);
+            dIo = dIc - dIe;
+            txtIo.Text = string.Format("{0:#0.####}", dIo);
 
             errorProvider4.Clear();
-            if (Math.Round(al, 2) < 0)
+            if (Math.Round(dIo, 2) < 0)
             {
                 errorProvider4.SetError(txtIo, "请修改需用系数（通常要改大），需要时还需修改功率因数");
             }
 
-            @as = (double)udKr.Value;
-            by = (double)udK.Value;
+            numKr = (double)udKr.Value;
+            numK = (double)udK.Value;
             // Fuse setting is K·(Iqd/Kr + Ic − Ie). For example, K 1.2, Iqd 300, Kr 1.8, Ic 70, Ie
             // 50 gives 1.2·(166.67 + 20) = 224.
-            cb = by * (t / @as + s - x);
-            txtIz.Text = string.Format("{0:#0.##}", cb);
+            dIz = numK * (t / numKr + dIc - dIe);
+            txtIz.Text = string.Format("{0:#0.##}", dIz);
 
-            cn = 0;
-            double.TryParse(txtIdz2.Text, out cn);
+            Idz2 = 0;
+            double.TryParse(txtIdz2.Text, out Idz2);
             // Sensitivity is only evaluated when a non-zero rated fuse current exists. A zero
             // value here would divide by zero.
-            if (!Utility.IsDoubleZero(cn))
+            if (!Utility.IsDoubleZero(Idz2))
             {
-                double dy = 0;
+                double Km = 0;
                 // Uses the short-circuit value Id2 when the second side is checked, and I2min
                 // otherwise.
-                double dz = Id2;
+                double dId = Id2;
                 if (!chkZD2.Checked)
                 {
-                    dz = I2min;
+                    dId = I2min;
                 }
                 // The fault current is referred to the primary through the ratio Ue/U2e. The extra
                 // 1/√3 applies only when chkYD is checked.
                 if (chkYD.Checked)
                 {
-                    dy = dz / (g_ZBByqData.Ue / g_ZBByqData.U2e) / cn / Math.Pow(3, 0.5);
+                    Km = dId / (g_ZBByqData.Ue / g_ZBByqData.U2e) / Idz2 / Math.Pow(3, 0.5);
                 }
                 else
                 {
-                    dy = dz / (g_ZBByqData.Ue / g_ZBByqData.U2e) / cn;
+                    Km = dId / (g_ZBByqData.Ue / g_ZBByqData.U2e) / Idz2;
                 }
-                double la = (double)udKm.Value;
-                txtKm.Text = string.Format("{0:#0.##}", dy);
+                double numKm = (double)udKm.Value;
+                txtKm.Text = string.Format("{0:#0.##}", Km);
                 // The check passes when the computed sensitivity is at least the required factor
                 // udKm, which defaults to 7.
-                if (dy >= la)
+                if (Km >= numKm)
                 {
                     txtResult.Text = "合格";
                 }
@@ -162,18 +162,18 @@ namespace PSDesigner
                     // The selected fuse type's value member is its "if" column, the limit breaking
                     // current. It is compared after ×1000 against I3amax, so "if" is read in
                     // thousands of I3amax's unit.
-                    object cf = cmbRTType.SelectedValue;
-                    double cg = 0;
-                    double.TryParse(Convert.ToString(cf), out cg);
-                    if (Utility.IsDoubleZero(cg))
+                    object ifValue = cmbRTType.SelectedValue;
+                    double dIf = 0;
+                    double.TryParse(Convert.ToString(ifValue), out dIf);
+                    if (Utility.IsDoubleZero(dIf))
                     {
                         txtIf.Text = "未设置";
                         errorProvider1.SetError(txtIf, "请设置极限分断电流");
                     }
                     else
                     {
-                        txtIf.Text = cf.ToString();
-                        if (cg * 1000 >= I3amax)
+                        txtIf.Text = ifValue.ToString();
+                        if (dIf * 1000 >= I3amax)
                         {
                             txtRTResult.Text = "合格";
                         }
@@ -191,13 +191,13 @@ namespace PSDesigner
             if (chkZD2.Checked)
             {
                 //计算二次侧值
-                double tb = 0;
-                double tc = 0;
-                double td = 0;
-                double te = 0;
-                double tf = 0;
-                double tg = 0;
-                double th = 0;
+                double dIc2 = 0;
+                double dIqd2 = 0;
+                double dIe2 = 0;
+                double dIo2 = 0;
+                double numKr2 = 0;
+                double dIz2 = 0;
+                double rt2Idz2 = 0;
 
                 if (chkRT2Type.Checked)
                 {
@@ -214,39 +214,39 @@ namespace PSDesigner
 
                 // Same formulas as the first side, but using the second-side voltage Ue2. The
                 // demand factor and power factors are reused.
-                tb = p * Pes / Math.Pow(3, 0.5) / g_ZBByqData.Ue2 / d;
-                txtRT2Ic.Text = string.Format("{0:#0.####}", tb);
+                dIc2 = numKx * Pes / Math.Pow(3, 0.5) / g_ZBByqData.Ue2 / numCosf;
+                txtRT2Ic.Text = string.Format("{0:#0.####}", dIc2);
 
-                tc = Ped / Math.Pow(3, 0.5) / g_ZBByqData.Ue2 / e * i;
-                _Iqmax2 = tc;
-                txtRT2Iqd.Text = string.Format("{0:#0.####}", tc);
+                dIqd2 = Ped / Math.Pow(3, 0.5) / g_ZBByqData.Ue2 / numCosfd * numNq;
+                _Iqmax2 = dIqd2;
+                txtRT2Iqd.Text = string.Format("{0:#0.####}", dIqd2);
 
-                td = Ped / Math.Pow(3, 0.5) / g_ZBByqData.Ue2 / e;
-                _Iemax2 = td;
-                te = tb - td;
-                txtRT2Io.Text = string.Format("{0:#0.####}", te);
+                dIe2 = Ped / Math.Pow(3, 0.5) / g_ZBByqData.Ue2 / numCosfd;
+                _Iemax2 = dIe2;
+                dIo2 = dIc2 - dIe2;
+                txtRT2Io.Text = string.Format("{0:#0.####}", dIo2);
 
-                if (Math.Round(te, 2) < 0)
+                if (Math.Round(dIo2, 2) < 0)
                 {
                     errorProvider5.SetError(txtRT2Io, "请修改需用系数（通常要改大），需要时还需修改功率因数");
                 }
 
-                tf = (double)udRT2Kr.Value;
+                numKr2 = (double)udRT2Kr.Value;
                 // Unlike the first side, the second-side setting has no K multiplier.
-                tg = tc / tf + tb - td;
-                txtRT2Iz.Text = string.Format("{0:#0.##}", tg);
+                dIz2 = dIqd2 / numKr2 + dIc2 - dIe2;
+                txtRT2Iz.Text = string.Format("{0:#0.##}", dIz2);
 
-                th = 0;
-                double.TryParse(txtRT2Idz2.Text, out th);
-                if (!Utility.IsDoubleZero(th))
+                rt2Idz2 = 0;
+                double.TryParse(txtRT2Idz2.Text, out rt2Idz2);
+                if (!Utility.IsDoubleZero(rt2Idz2))
                 {
                     // Second-side sensitivity always uses I2min divided by the rated current. The
                     // required factor defaults to 4.
-                    double km2 = I2min / th;
+                    double km2 = I2min / rt2Idz2;
 
-                    double j = (double)udRT2Km.Value;
+                    double numKm2 = (double)udRT2Km.Value;
                     txtRT2Km.Text = string.Format("{0:#0.##}", km2);
-                    if (km2 >= j)
+                    if (km2 >= numKm2)
                     {
                         txtRT2Result.Text = "合格";
                     }
