@@ -653,6 +653,24 @@ namespace PSDesigner
 		}
 
 		/// <summary>
+		/// Pasted text passes the KeyPress filters, so number boxes are checked before
+		/// decimal.Parse normalises them. Only the first box that holds no number is flagged.
+		/// </summary>
+		public static bool CheckNumbers(ErrorProvider errprovider, params TextBox[] boxes)
+		{
+			decimal value;
+			foreach (TextBox box in boxes)
+			{
+				if (!string.IsNullOrEmpty(box.Text) && !decimal.TryParse(box.Text, out value))
+				{
+					errprovider.SetError(box, "必须为数字");
+					return false;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
 		/// Only the literal text "0" is rejected; "0.0" or "00" pass.
 		/// </summary>
 		public static bool CheckZero(TextBox txtBox, string errCaption, ErrorProvider errprovider)

@@ -114,7 +114,7 @@ namespace PSDesigner.DBManage
 
             errorProvider1.Clear();
             errorProvider2.Clear();
-            if (!CheckNumbers(txtSeb, txtUz, txtDp)) return;
+            if (!Utility.CheckNumbers(errorProvider1, txtSeb, txtUz, txtDp)) return;
             if (GetDataByType(cmbCategory.Text, cmbType.Text))
             {
                 errorProvider1.SetError(cmbCategory, "该系列型号已经存在，不允许重复添加");
@@ -163,7 +163,6 @@ namespace PSDesigner.DBManage
                 }
             }
 
-
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
@@ -178,7 +177,7 @@ namespace PSDesigner.DBManage
 
             errorProvider1.Clear();
             errorProvider2.Clear();
-            if (!CheckNumbers(txtSeb, txtUz, txtDp)) return;
+            if (!Utility.CheckNumbers(errorProvider1, txtSeb, txtUz, txtDp)) return;
 
             // Check for duplicates only when the key actually changes. Otherwise the row would
             // match itself.
@@ -438,23 +437,6 @@ namespace PSDesigner.DBManage
             return exists;
         }
 
-        /// <summary>
-        /// Pasted text passes the KeyPress filter, so the number boxes are checked before
-        /// decimal.Parse normalises them. Only the first box that holds no number is flagged.
-        /// </summary>
-        private bool CheckNumbers(params TextBox[] boxes)
-        {
-            decimal value;
-            foreach (TextBox box in boxes)
-            {
-                if (!string.IsNullOrEmpty(box.Text) && !decimal.TryParse(box.Text, out value))
-                {
-                    errorProvider1.SetError(box, "必须为数字");
-                    return false;
-                }
-            }
-            return true;
-        }
 
         private bool CheckData()
         {

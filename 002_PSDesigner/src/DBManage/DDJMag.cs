@@ -121,7 +121,7 @@ namespace PSDesigner.DBManage
                 return;
             errorProvider1.Clear();
             errorProvider2.Clear();
-            if (!CheckNumbers(txtPe, txtN, txtIe, txtcosfe)) return;
+            if (!Utility.CheckNumbers(errorProvider1, txtPe, txtN, txtIe, txtcosfe)) return;
             if (GetDataByType(cmbCategory.Text, cmbType.Text))
             {
                 errorProvider1.SetError(cmbCategory, "该系列型号已经存在，不允许重复添加");
@@ -166,7 +166,7 @@ namespace PSDesigner.DBManage
                 return;
             errorProvider1.Clear();
             errorProvider2.Clear();
-            if (!CheckNumbers(txtPe, txtN, txtIe, txtcosfe)) return;
+            if (!Utility.CheckNumbers(errorProvider1, txtPe, txtN, txtIe, txtcosfe)) return;
             // The duplicate check runs only when the series or model differs from the loaded key.
             // Otherwise the record would find itself.
             if (cmbCategory.Text != lblCategory.Text || cmbType.Text != lbltype.Text)
@@ -343,24 +343,6 @@ namespace PSDesigner.DBManage
             if (dt.Rows.Count > 0)
                 hasRow = true;
             return hasRow;
-        }
-
-        /// <summary>
-        /// Pasted text passes the KeyPress filter, so the number boxes are checked before
-        /// decimal.Parse normalises them. Only the first box that holds no number is flagged.
-        /// </summary>
-        private bool CheckNumbers(params TextBox[] boxes)
-        {
-            decimal value;
-            foreach (TextBox box in boxes)
-            {
-                if (!string.IsNullOrEmpty(box.Text) && !decimal.TryParse(box.Text, out value))
-                {
-                    errorProvider1.SetError(box, "必须为数字");
-                    return false;
-                }
-            }
-            return true;
         }
 
         /// <summary>

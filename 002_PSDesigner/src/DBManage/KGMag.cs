@@ -140,7 +140,7 @@ namespace PSDesigner.DBManage
             errorProvider1.Clear();
             errorProvider2.Clear();
             errorProvider3.Clear();
-            if (!CheckNumbers(txtIe, txtIef, txtSed, txtIjf, txtIjt, txtT, txtIt)) return;
+            if (!Utility.CheckNumbers(errorProvider1, txtIe, txtIef, txtSed, txtIjf, txtIjt, txtT, txtIt)) return;
             if (GetDataByType(cmbCategory.Text, cmbType.Text, cboUe.Text))
             {
                 errorProvider1.SetError(cmbCategory, "相同工作电压的系列型号已经存在，不允许重复添加");
@@ -212,7 +212,7 @@ namespace PSDesigner.DBManage
                 }
             }
 
-            if (!CheckNumbers(txtIe, txtIef, txtSed, txtIjf, txtIjt, txtT, txtIt)) return;
+            if (!Utility.CheckNumbers(errorProvider1, txtIe, txtIef, txtSed, txtIjf, txtIjt, txtT, txtIt)) return;
             if (MessageBox.Show("确定要修改当前选择的" + tableName.Replace("高低压", "") + "吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
 
             txtIe.Text = string.IsNullOrEmpty(txtIe.Text) ? "" : decimal.Parse(txtIe.Text).ToString();
@@ -398,24 +398,6 @@ namespace PSDesigner.DBManage
             DataTable dt = DBUtility.SQLiteHelper.ExecuteDataSet(strSQL, null).Tables[0];
             if (dt.Rows.Count > 0) success = true;
             return success;
-        }
-
-        /// <summary>
-        /// Pasted text passes the KeyPress filter, so the number boxes are checked before
-        /// decimal.Parse normalises them. Only the first box that holds no number is flagged.
-        /// </summary>
-        private bool CheckNumbers(params TextBox[] boxes)
-        {
-            decimal value;
-            foreach (TextBox box in boxes)
-            {
-                if (!string.IsNullOrEmpty(box.Text) && !decimal.TryParse(box.Text, out value))
-                {
-                    errorProvider1.SetError(box, "必须为数字");
-                    return false;
-                }
-            }
-            return true;
         }
 
         /// <summary>
