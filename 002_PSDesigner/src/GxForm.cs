@@ -900,16 +900,16 @@ select * from   (
             }
         }
 
-        public void UpdateLineDB()
+        public void UpdateLineDB(string strNo)
         {
-            DeleteLineDB();
+            DeleteLineDB(strNo);
             InsertLineDB();
         }
 
-        public void DeleteLineDB()
+        public void DeleteLineDB(string strNo)
         {
             //删除旧的
-            var cmd = "DELETE FROM 校验_高压线路_线路 WHERE 编号='" + SqlText(txtNo.Text) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";
+            var cmd = "DELETE FROM 校验_高压线路_线路 WHERE 编号='" + SqlText(strNo) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";
             SQLiteHelper.ExecuteScalarDirect(cmd);
         }
 
@@ -1621,11 +1621,10 @@ select * from   (
             {
                 try
                 {
-                    // Line rows are replaced by deleting and reinserting them by the number
-                    // currently in txtNo, inside the same transaction as the main row update;
-                    // the rows under the old number go first, so a rename leaves none behind.
-                    SQLiteHelper.ExecuteScalarDirect("DELETE FROM 校验_高压线路_线路 WHERE 编号=@no AND 工作区id=@id", new object[] { strNo, GlobalVariables.QUYU_ID });
-                    UpdateLineDB();
+                    // Line rows are replaced inside the same transaction as the main row update:
+                    // the old number's rows are deleted and the current ones inserted under txtNo,
+                    // so a rename leaves none behind.
+                    UpdateLineDB(strNo);
                     UpdateDBData(strNo);
                     Utility.InsertLUC(cmbLocation, cmbUse, cmbCompany);
                     sqlTran.Commit();
