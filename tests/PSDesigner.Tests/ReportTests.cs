@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -150,11 +150,13 @@ namespace PSDesigner.Tests
                 gx.SetText("txtLineLen", "1.5");
                 gx.SetText("txtPes", "1000");
                 gx.SetText("txtPed", "800");
+                gx.SetText("cmbLocation", "1号<2号");
                 gx.Press("btnAdd_Click");
                 Ui.Pump();
                 string text = Report(gx, "btnCreate_Click", "高压线路校验说明书_G1");
                 Assert.StartsWith("高压线路校验说明书\n编号：G1\n", text);
                 Assert.Contains("工作电流\n53.61", text);
+                Assert.Contains("位置\n1号<2号\n", text);
                 NoRecord(gx, "btnCreate_Click");
             });
         }

@@ -7,6 +7,7 @@ using System.Xml;
 using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Text;
+using System.Text.RegularExpressions;
 using Microsoft.Office.Interop.Word;
 using Application = System.Windows.Forms.Application;
 namespace PSDesigner.WordUitl
@@ -110,6 +111,8 @@ namespace PSDesigner.WordUitl
                         // field holding "<" would give "><<", which becomes ">&lt;<".
                         strWordXML = strWordXML.Replace("><<", ">&lt;<");
                         strWordXML = strWordXML.Replace(">><", ">&gt;<");
+                        // Any other < that starts no tag is text, such as "1号<2号", and gets its entity back.
+                        strWordXML = Regex.Replace(strWordXML, "<(?!/?[^\\s<>&\"]+(\\s[^<>]*)?/?>)", "&lt;");
 
                         // A negative result means the transform failed and a message was already
                         // shown. Returning "" tells the caller that no report was made.
@@ -247,6 +250,7 @@ namespace PSDesigner.WordUitl
 
                     strWordXML = strWordXML.Replace("><<", ">&lt;<");
                     strWordXML = strWordXML.Replace(">><", ">&gt;<");
+                    strWordXML = Regex.Replace(strWordXML, "<(?!/?[^\\s<>&\"]+(\\s[^<>]*)?/?>)", "&lt;");
 
                     if (CreateWord(wordFile, strWordXML, strXslFile) < 0)
                     {
@@ -340,6 +344,7 @@ namespace PSDesigner.WordUitl
 
                     strWordXML = strWordXML.Replace("><<", ">&lt;<");
                     strWordXML = strWordXML.Replace(">><", ">&gt;<");
+                    strWordXML = Regex.Replace(strWordXML, "<(?!/?[^\\s<>&\"]+(\\s[^<>]*)?/?>)", "&lt;");
 
                     if (CreateWord(wordFile, strWordXML, strXslFile) < 0)
                     {
