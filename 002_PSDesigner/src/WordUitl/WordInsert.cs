@@ -45,7 +45,7 @@ namespace PSDesigner.WordUitl
             oDoc.PageSetup.HeaderDistance = 30f; //页眉距离边界的距离
 
             /* --------页眉插入--------- */
-            oWord.ActiveWindow.View.Type = WdViewType.wdNormalView;
+            oWord.ActiveWindow.View.Type = WdViewType.wdPrintView;
             // Moves editing into the primary header, so the picture and text below go there until
             // the view returns to the main document.
             oWord.ActiveWindow.View.SeekView = WdSeekView.wdSeekPrimaryHeader; //设置焦点,到页眉.
