@@ -187,6 +187,25 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void TransformerProtectionLoadsTheThreeStageRatioAndStandardBack()
+        {
+            Ui.Run(() =>
+            {
+                GKDLByqForm f = Open<GKDLByqForm>("电力变压器保护");
+                FillDLByq(f, "T1");
+                f.Get<CheckBox>("cbSD").Checked = true;
+                f.SetText("ntxtNl0", "50");
+                f.Get<NumericUpDown>("nudKmSLXGL2").Value = 2m;
+                f.Press("btnAdd_Click");
+                f.Press("btnClear_Click");
+                f.Call("dataGridView_CellClick", null, null);
+                // the sensitivity standard goes back to its own box, not over the CT ratio
+                Assert.Equal("50", f.Get<Control>("ntxtNl0").Text);
+                Assert.Equal(2m, f.Get<NumericUpDown>("nudKmSLXGL2").Value);
+            });
+        }
+
+        [Fact]
         public void CapacitorProtectionAddLoadEditDelete()
         {
             Ui.Run(() =>

@@ -248,7 +248,7 @@ namespace PSDesigner.FormManage
                 {
                     ntxtI10min.Text = dr["零序过流2接地零序电流"].ToString();
                     ntxtNl0.Text = dr["零序过流2三段零序互感器变比"].ToString();
-                    ntxtNl0.Text = dr["零序过流2三段灵敏度校验标准"].ToString();
+                    nudKmSLXGL2.Value = Convert.ToDecimal(dr["零序过流2三段灵敏度校验标准"].ToString());
                     ntxtIdzLXGL2.Text = dr["零序过流2三段整定值"].ToString();
                     nudT.Text = dr["零序过流2三段时限"].ToString();
                 }
