@@ -309,6 +309,15 @@ namespace PSDesigner
             // further down.
             foreach (DataRow r in dt.Rows)
             {
+                // Before the last row is added, the texts are copied for the "_last" values, which
+                // leave out the last line as _Xk_last, _Xl_last and _R_last do.
+                if (i == dt.Rows.Count - 1)
+                {
+                    strRzs = strDlzk;
+                    strWxgl = strGjzk;
+                    strRzs_last = strDlzk_last;
+                    strBlq_last = strBlq;
+                }
                 // When GetXRValue finds no matching catalogue row, x and r0 stay 0. The line still
                 // appears in the text, with a zero coefficient.
                 double x = 0, r0 = 0;
@@ -371,12 +380,8 @@ namespace PSDesigner
                 }
                 i++;
             }
-            // These copies are taken before the trailing "+" is trimmed. The copies and the
-            // originals are each trimmed afterwards, so both end up without the final "+".
-            strRzs = strDlzk;
-            strWxgl = strGjzk;
-            strRzs_last = strDlzk_last;
-            strBlq_last = strBlq;
+            // The copies were taken before the trailing "+" is trimmed. The copies and the
+            // originals are each trimmed here, so both end up without the final "+".
             // TrimEnd removes every trailing '+'. A string with no rows stays empty, and the
             // branches below test for that empty string.
             strWxgl_a = strWxgl_a.TrimEnd('+');

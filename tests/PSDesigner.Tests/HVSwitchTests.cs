@@ -283,6 +283,32 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void TransformerProtectionLastLineTextsLeaveOutTheLastLine()
+        {
+            Ui.Run(() =>
+            {
+                GKByqForm form = Open<GKByqForm>("变压器保护");
+                form.Press("btnAddHV_Click");
+                form.Press("btnAddHV_Click");
+                var lines = form.Get<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>>>("lstLineCtl");
+                lines[0].Value[1].Text = "2";
+                lines[1].Value[1].Text = "3";
+                form.SetText("txtNo", "B1");
+                form.SetText("txtPes", "800");
+                form.SetText("txtPed", "100");
+                form.SetText("txtOLIdz2", "2");
+                form.SetText("txtSIdz2", "5");
+                form.Press("btnAdd_Click");
+                Assert.Empty(Ui.Messages);
+                // the "last" texts go with Rlast and the other "last" values: every line but the last
+                DataRow other = TestDb.Query("select * from 校验_高压开关变压器保护_其他").Rows.Cast<DataRow>().Single();
+                string all = other["电阻计算过程"].ToString();
+                Assert.EndsWith("×3", all);
+                Assert.Equal(all.Substring(0, all.LastIndexOf('+')), other["电阻计算过程last"]);
+            });
+        }
+
+        [Fact]
         public void ShortCircuitCheckAddsAndDeletes()
         {
             Ui.Run(() =>
