@@ -452,14 +452,14 @@ namespace PSDesigner
             else
             {
                 if (UpdateDataCheck() == false) return;
-                if (CheckOtherInUse("E"))
-                {
-                    return;
-                }                
                 if (MessageBox.Show("确定要修改当前变压器吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {
                     return;
                 }
+                if (CheckOtherInUse("E"))
+                {
+                    return;
+                }                
                 string strNo = dataGridView.CurrentRow.Cells[0].Value.ToString();
                 if (strNo != txtNo.Text)
                 { 

@@ -343,6 +343,26 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void CancelledTransformerRenameLeavesItsReferencesOnTheOldNumber()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Start();
+                Form byq = AddTransformer(main);
+                Form dx = main.OpenForm("低压线路");
+                FillLine(dx, "L1");
+                dx.Press("btnAdd_Click");
+                byq.Call("dataGridView_CellClick", null, null);
+                byq.SetText("txtNo", "B2");
+                Ui.Confirm = false;
+                byq.Press("btnEdit_Click");
+                Ui.Confirm = true;
+                Assert.Equal(1, Count("校验_变压器", "编号='B1'"));
+                Assert.Equal(1, Count("校验_低压线路", "已校验编号='B1'"));
+            });
+        }
+
+        [Fact]
         public void CircuitOpensOnItsTransformerAndLinesWithTheirValues()
         {
             Ui.Run(() =>
