@@ -96,7 +96,6 @@ namespace PSDesigner
                 if (chkShort.Checked)
                 {
                     string str3 = ",短路可靠系数=" + udSK.Value +
-                        ",躲空载投入时的励磁涌流=" + (cblici.Checked ? "1" : "0") +
                         ",短路按变压器额定电流整定=" + (chkSBaseA.Checked ? "1" : "0") +
                         ",短路整定值=" + txtSIdz2.Text +
                         ",短路灵敏度校验基准=" + udSKm.Value +
@@ -107,6 +106,7 @@ namespace PSDesigner
                 if (chkQuickBreak.Checked)
                 {
                     string str3 = ",速断可靠系数=" + udQBK.Value +
+                        ",躲空载投入时的励磁涌流=" + (cblici.Checked ? "1" : "0") +
                         ",速断整定值=" + txtQBIdz2.Text +
                         ",速断灵敏度校验基准=" + udQBKm.Value +
                         ",速断时限='" + udQBTime.Value + "'";

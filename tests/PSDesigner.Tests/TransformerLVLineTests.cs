@@ -86,6 +86,27 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void TransformerInrushSettingIsStoredWithTheQuickBreak()
+        {
+            Ui.Run(() =>
+            {
+                Form byq = AddTransformer(Start());
+                byq.Call("dataGridView_CellClick", null, null);
+                byq.Get<CheckBox>("chkZD").Checked = true;
+                byq.Get<CheckBox>("chkShort").Checked = false;
+                byq.Get<CheckBox>("chkQuickBreak").Checked = true;
+                byq.Get<CheckBox>("cblici").Checked = true;
+                byq.SetText("txtOLIdz2", "5");
+                byq.SetText("txtQBIdz2", "10");
+                byq.Press("btnEdit_Click");
+                Assert.Equal("1", TestDb.Query("select 躲空载投入时的励磁涌流 from 校验_变压器").Rows[0][0].ToString());
+                byq.Get<CheckBox>("cblici").Checked = false;
+                byq.Call("dataGridView_CellClick", null, null);
+                Assert.True(byq.Get<CheckBox>("cblici").Checked);
+            });
+        }
+
+        [Fact]
         public void ReopenedTransformerFormShowsTheRatingsOfTheLastSavedType()
         {
             Ui.Run(() =>
