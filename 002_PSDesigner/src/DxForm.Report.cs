@@ -248,12 +248,12 @@ namespace PSDesigner
             else
             {
                 if (!UpdateDataCheck()) return;
-                //未进行修改时，检查是否有引用
-                if (CheckOtherInUse("E"))
+                if (MessageBox.Show("确定要修改当前低压线路吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {
                     return;
                 }
-                if (MessageBox.Show("确定要修改当前低压线路吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                //未进行修改时，检查是否有引用
+                if (CheckOtherInUse("E"))
                 {
                     return;
                 }

@@ -384,6 +384,26 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void CancelledLineRenameLeavesTheCircuitOnTheOldNumber()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Start();
+                Form dyhl = OpenCircuit(main);
+                dyhl.SetText("txtNo", "H1");
+                dyhl.Press("btnAdd_Click");
+                Form dx = main.OpenForm("低压线路");
+                dx.Call("dataGridView_CellClick", null, null);
+                dx.SetText("txtNo", "L2");
+                Ui.Confirm = false;
+                dx.Press("btnEdit_Click");
+                Ui.Confirm = true;
+                Assert.Equal(1, Count("校验_低压线路", "编号='L1'"));
+                Assert.Equal(1, Count("校验_低压回路电压损失", "低压线路编号='L1' and 线路类型=1"));
+            });
+        }
+
+        [Fact]
         public void CircuitOpensOnItsTransformerAndLinesWithTheirValues()
         {
             Ui.Run(() =>
