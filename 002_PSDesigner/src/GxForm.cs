@@ -982,7 +982,9 @@ select * from   (
             {
                 return;
             }
-            double dlValue = double.Parse(txtC.Text);
+            // Text that is not a number yet (a lone ".") reads as 0.
+            double dlValue;
+            double.TryParse(txtC.Text, out dlValue);
             if (dlValue < 0)
             {
                 TextBox control = (TextBox)sender;
@@ -1764,9 +1766,11 @@ select * from   (
                 {
                     double dUd = (double)udCircuitTime.Value;
                     double dSjdlValue = double.Parse(txtThreePhase.Text);
-                    double dlValue = double.Parse(txtC.Text);
+                    double dlValue;
+                    double.TryParse(txtC.Text, out dlValue);
                     // A zero current or a zero coefficient C leaves the previous section and
-                    // result text in place; the zero C would otherwise divide by zero.
+                    // result text in place; the zero C would otherwise divide by zero. A
+                    // coefficient that is not a number yet reads as zero.
                     if (Utility.IsDoubleZero(dSjdlValue) || Utility.IsDoubleZero(dlValue))
                     {
                         // Return keeps the previous result text when inputs are zero.

@@ -191,6 +191,24 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void GxFormThermalCoefficientTypedFromALoneDotIsTakenOnceItIsANumber()
+        {
+            Run(main =>
+            {
+                Form gx = Open(main, "高压线路");
+                gx.Get<CheckBox>("chkHot").Checked = true;
+                gx.Press("btnAddHV_Click");
+                Rows(gx).ForEach(r => r[1].Text = "1");
+                double i3 = double.Parse(gx.Get<TextBox>("txtThreePhase").Text);
+                // A coefficient typed as ".5" reads "." first; the time changed meanwhile recalculates with it.
+                gx.SetText("txtC", ".");
+                gx.Get<NumericUpDown>("udCircuitTime").Value = 1m;
+                gx.SetText("txtC", ".5");
+                Assert.Equal(string.Format("{0:#0.##}", i3 / 0.5), gx.Get<TextBox>("txtHotSection").Text);
+            });
+        }
+
+        [Fact]
         public void GyhlFormSumsTheSegmentLossesAndKeepsItsLinesInStep()
         {
             Run(main =>
