@@ -1654,10 +1654,22 @@ select * from   (
             // The summary lists the current check and, only when enabled, the economic and thermal
             // checks, separated by "；".
             string strResult = "电流校验" + txtResult1.Text + (chkJJCurrent.Checked ? "；经济电流密度校验" + txtCurrentResult.Text : "") + (chkHot.Checked ? "；热稳定性校验" + txtHotResult.Text : "");
-            // In manual mode the text of udKx is stored, as displayed. Otherwise its Value is
-            // stored. The UPDATE in UpdateDBData always stores Value formatted to four decimals.
-            var cmd = "INSERT INTO 校验_高压线路 VALUES('" + SqlText(txtNo.Text) + "'," + GlobalVariables.QUYU_ID.ToString() + ",'" + SqlText(cmbCategory.Text) + "','" + SqlText(cmbType.Text) + "','" + SqlText(cmbLocation.Text) + "','" + SqlText(cmbUse.Text) + "','" + SqlText(cmbCompany.Text) + "'," + txtLineLen.Text + "," + Pes.ToString() + "," + Ped.ToString() + "," + cosf.ToString() + "," + cosfd.ToString() + "," + udIA.Value.ToString() + ",'" + SqlText(cmbKx.Text) + "'," + (cmbKx.SelectedIndex == 0 ? udKx.Text : udKx.Value.ToString()) + "," + (chkIgoreTemp.Checked ? "1" : "0") + "," + (chkParallel.Checked ? "1" : "0") + "," + cmbHjTemp.Text + "," + (chkJJCurrent.Checked ? "1" : "0") + "," + (chkJJCurrent.Checked ? txtJJCurrent.Text : "0") + "," + (chkHot.Checked ? "1" : "0") + "," + (chkHot.Checked ? string.Format("{0:#0.####}", udCircuitTime.Value) : "0") + "," + (chkHot.Checked ? txtThreePhase.Text : "0") + "," + (chkHot.Checked ? txtC.Text : "0") + "," + Math.Round(Ic, 2).ToString() + "," + (pnlReactorTemplate.Visible ? "1" : "0") + "," + txtUe.Text + "," + txtIe.Text + ",'" + strResult + "')";
-            SQLiteHelper.ExecuteScalarDirect(cmd);
+            // In manual mode the number in udKx's text is stored, as displayed. Otherwise its
+            // Value is stored. The UPDATE in UpdateDBData always stores Value formatted to four
+            // decimals.
+            var cmd = "INSERT INTO 校验_高压线路 VALUES('" + SqlText(txtNo.Text) + "'," + GlobalVariables.QUYU_ID.ToString() + ",'" + SqlText(cmbCategory.Text) + "','" + SqlText(cmbType.Text) + "','" + SqlText(cmbLocation.Text) + "','" + SqlText(cmbUse.Text) + "','" + SqlText(cmbCompany.Text) + "',@LineLen," + Pes.ToString() + "," + Ped.ToString() + "," + cosf.ToString() + "," + cosfd.ToString() + "," + udIA.Value.ToString() + ",'" + SqlText(cmbKx.Text) + "',@Kx," + (chkIgoreTemp.Checked ? "1" : "0") + "," + (chkParallel.Checked ? "1" : "0") + ",@HjTemp," + (chkJJCurrent.Checked ? "1" : "0") + ",@JJCurrent," + (chkHot.Checked ? "1" : "0") + "," + (chkHot.Checked ? string.Format("{0:#0.####}", udCircuitTime.Value) : "0") + ",@ThreePhase,@C," + Math.Round(Ic, 2).ToString() + "," + (pnlReactorTemplate.Visible ? "1" : "0") + ",@Ue,@Ie,@Result)";
+            // The typed numbers go in as parameters, read as the calculations read them; text that
+            // is not a number is refused here, as the statement refused it when it held the text.
+            SQLiteHelper.ExecuteScalarDirect(cmd, new SQLiteParameter[] {
+                new SQLiteParameter("@LineLen", double.Parse(txtLineLen.Text)),
+                new SQLiteParameter("@Kx", cmbKx.SelectedIndex == 0 ? double.Parse(udKx.Text) : (double)udKx.Value),
+                new SQLiteParameter("@HjTemp", double.Parse(cmbHjTemp.Text)),
+                new SQLiteParameter("@JJCurrent", chkJJCurrent.Checked ? double.Parse(txtJJCurrent.Text) : 0),
+                new SQLiteParameter("@ThreePhase", chkHot.Checked ? double.Parse(txtThreePhase.Text) : 0),
+                new SQLiteParameter("@C", chkHot.Checked ? double.Parse(txtC.Text) : 0),
+                new SQLiteParameter("@Ue", double.Parse(txtUe.Text)),
+                new SQLiteParameter("@Ie", double.Parse(txtIe.Text)),
+                new SQLiteParameter("@Result", strResult) });
 
         }
 
