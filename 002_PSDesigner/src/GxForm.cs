@@ -1676,8 +1676,17 @@ select * from   (
         private void UpdateDBData(string strNo)
         {
             string strResult = "电流校验" + txtResult1.Text + (chkJJCurrent.Checked ? "；经济电流密度校验" + txtCurrentResult.Text : "") + (chkHot.Checked ? "；热稳定性校验" + txtHotResult.Text : "");
-            var cmd = "UPDATE 校验_高压线路 SET 编号='" + SqlText(txtNo.Text) + "',系列='" + SqlText(cmbCategory.Text) + "',型号='" + SqlText(cmbType.Text) + "',位置='" + SqlText(cmbLocation.Text) + "',用途='" + SqlText(cmbUse.Text) + "',单位='" + SqlText(cmbCompany.Text) + "',线路长度=" + txtLineLen.Text + ",负荷总功率=" + Pes.ToString() + ",最大负荷功率=" + Ped.ToString() + ",加权平均功率因数=" + cosf.ToString() + ",最大负荷功率因数=" + cosfd.ToString() + ",最大启动电流倍数=" + udIA.Value.ToString() + ",需用系数='" + SqlText(cmbKx.Text) + "',需用系数值=" + string.Format("{0:#0.####}",udKx.Value) + ",忽略温度校正=" + (chkIgoreTemp.Checked ? "1" : "0") + ",并联=" + (chkParallel.Checked ? "1" : "0") + ",环境温度=" + cmbHjTemp.Text + ",经济电流密度=" + (chkJJCurrent.Checked ? "1" : "0") + ",经济电流密度值=" + (chkJJCurrent.Checked ? txtJJCurrent.Text : "0") + ",热稳定性校验=" + (chkHot.Checked ? "1" : "0") + ",短路假想时间=" + (chkHot.Checked ? string.Format("{0:#0.####}", udCircuitTime.Value) : "0") + ",首端最大三相短路电流=" + (chkHot.Checked ? txtThreePhase.Text : "0") + ",热稳定系数=" + (chkHot.Checked ? txtC.Text : "0") + ",工作电流=" + Math.Round(Ic, 2).ToString() + ",限流电抗器=" + (pnlReactorTemplate.Visible ? "1" : "0") + ",额定电压=" + txtUe.Text + ",额定电流=" + txtIe.Text + ",校验结果='" + strResult + "' WHERE 编号='" + SqlText(strNo) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";
-            SQLiteHelper.ExecuteScalarDirect(cmd);
+            var cmd = "UPDATE 校验_高压线路 SET 编号='" + SqlText(txtNo.Text) + "',系列='" + SqlText(cmbCategory.Text) + "',型号='" + SqlText(cmbType.Text) + "',位置='" + SqlText(cmbLocation.Text) + "',用途='" + SqlText(cmbUse.Text) + "',单位='" + SqlText(cmbCompany.Text) + "',线路长度=@LineLen,负荷总功率=" + Pes.ToString() + ",最大负荷功率=" + Ped.ToString() + ",加权平均功率因数=" + cosf.ToString() + ",最大负荷功率因数=" + cosfd.ToString() + ",最大启动电流倍数=" + udIA.Value.ToString() + ",需用系数='" + SqlText(cmbKx.Text) + "',需用系数值=" + string.Format("{0:#0.####}",udKx.Value) + ",忽略温度校正=" + (chkIgoreTemp.Checked ? "1" : "0") + ",并联=" + (chkParallel.Checked ? "1" : "0") + ",环境温度=@HjTemp,经济电流密度=" + (chkJJCurrent.Checked ? "1" : "0") + ",经济电流密度值=@JJCurrent,热稳定性校验=" + (chkHot.Checked ? "1" : "0") + ",短路假想时间=" + (chkHot.Checked ? string.Format("{0:#0.####}", udCircuitTime.Value) : "0") + ",首端最大三相短路电流=@ThreePhase,热稳定系数=@C,工作电流=" + Math.Round(Ic, 2).ToString() + ",限流电抗器=" + (pnlReactorTemplate.Visible ? "1" : "0") + ",额定电压=@Ue,额定电流=@Ie,校验结果=@Result WHERE 编号='" + SqlText(strNo) + "' AND 工作区id=" + GlobalVariables.QUYU_ID.ToString() + ";";
+            // The typed numbers go in as parameters, as in InsertDBData.
+            SQLiteHelper.ExecuteScalarDirect(cmd, new SQLiteParameter[] {
+                new SQLiteParameter("@LineLen", double.Parse(txtLineLen.Text)),
+                new SQLiteParameter("@HjTemp", double.Parse(cmbHjTemp.Text)),
+                new SQLiteParameter("@JJCurrent", chkJJCurrent.Checked ? double.Parse(txtJJCurrent.Text) : 0),
+                new SQLiteParameter("@ThreePhase", chkHot.Checked ? double.Parse(txtThreePhase.Text) : 0),
+                new SQLiteParameter("@C", chkHot.Checked ? double.Parse(txtC.Text) : 0),
+                new SQLiteParameter("@Ue", double.Parse(txtUe.Text)),
+                new SQLiteParameter("@Ie", double.Parse(txtIe.Text)),
+                new SQLiteParameter("@Result", strResult) });
 
         }
 
