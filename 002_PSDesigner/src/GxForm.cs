@@ -1553,11 +1553,12 @@ select * from   (
                 {
                     return;
                 }
-                double dJJValue = double.Parse(txtJJCurrent.Text);
+                double dJJValue;
+                double.TryParse(txtJJCurrent.Text, out dJJValue);
                 // Economic section = Ic / J. Example: Ic 53.61 A and J 2 A/mm² give 26.8 mm²,
                 // which passes when the selected type's section ("a" column) is at least that. A J
-                // of 0 gives Infinity and fails. Non-numeric text throws, and CalcEventTotal
-                // swallows the exception.
+                // of 0 gives Infinity and fails; text that is not a number yet (a lone ".") reads
+                // as 0.
                 double dTemp = Ic / dJJValue;
                 txtSection.Text = String.Format("{0:#0.##}", dTemp);
                 if (dTemp <= section)

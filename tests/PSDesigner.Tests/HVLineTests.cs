@@ -191,7 +191,7 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
-        public void GxFormThermalCoefficientTypedFromALoneDotIsTakenOnceItIsANumber()
+        public void GxFormCoefficientAndDensityTypedFromALoneDotAreTakenOnceTheyAreNumbers()
         {
             Run(main =>
             {
@@ -205,6 +205,11 @@ namespace PSDesigner.Tests
                 gx.Get<NumericUpDown>("udCircuitTime").Value = 1m;
                 gx.SetText("txtC", ".5");
                 Assert.Equal(string.Format("{0:#0.##}", i3 / 0.5), gx.Get<TextBox>("txtHotSection").Text);
+                // The economic current density box, typed as "2.5".
+                gx.Get<CheckBox>("chkJJCurrent").Checked = true;
+                gx.SetText("txtJJCurrent", ".");
+                gx.SetText("txtJJCurrent", "2.5");
+                Assert.Equal("0", gx.Get<TextBox>("txtSection").Text);
             });
         }
 
