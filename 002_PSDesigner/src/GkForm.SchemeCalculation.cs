@@ -466,7 +466,7 @@ namespace PSDesigner
                     double dUdz = dK * dU2eu;
                     txtVPUdz2d.Text = string.Format("{0:#0.##}", dUdz);
 
-                    string szR = cmbVPUdz2g.Text;
+                    string szR = cmbVPUdz2d.Text;
                     double dT = (double)udVPUdz2dTime.Value;
                     szCalcCaption
                         += string.Format("低电压：{0:#0.##}V，{1:#0.##}s {2}；",

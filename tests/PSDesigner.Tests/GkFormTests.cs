@@ -248,6 +248,23 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void UnderVoltageSummaryShowsItsOwnType()
+        {
+            Ui.Run(() =>
+            {
+                GkForm form = Open();
+                Fill(form, "G1");
+                form.Get<CheckBox>("chkVPUdz2g").Checked = true;
+                form.Get<CheckBox>("chkVPUdz2d").Checked = true;
+                form.Get<ComboBox>("cmbVPUdz2g").SelectedItem = "跳闸";
+                form.Get<ComboBox>("cmbVPUdz2d").SelectedItem = "报警";
+                string result = form.Get<TextBox>("txtResult").Text;
+                Assert.Contains("s 跳闸；低电压：", result);
+                Assert.Contains("s 报警；", result.Substring(result.IndexOf("低电压：")));
+            });
+        }
+
+        [Fact]
         public void EditAfterReloadKeepsTheLineOrder()
         {
             Ui.Run(() =>
