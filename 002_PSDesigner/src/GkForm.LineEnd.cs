@@ -402,7 +402,7 @@ namespace PSDesigner
             {
                 SetBaseLineOffControlState();
             }
-            else if (tabCtrl.SelectedTab == tabPageBaseLineOff)
+            else if (tabCtrl.SelectedTab == tabPageBaseOff)
             {
                 SetBaseLineControlState();
             }
