@@ -357,7 +357,7 @@ namespace PSDesigner
             }
             dic.Add("两相灵敏度", txtLVKm.Text);
 
-            if (txt3Result.Text == "合格")
+            if (txtLVResult.Text == "合格")
             {
                 dic.Add("两相符号", "≥");
                 dic.Add("两相校验结果", "合格");              

@@ -255,6 +255,26 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void PhaseProtectionStoresTheTwoPhaseVerdictItself()
+        {
+            With("相敏保护", f =>
+            {
+                f.SetText("txtNo", "X1");
+                f.SetText("txtPes", "100");
+                f.SetText("txtPed", "50");
+                f.Get<NumericUpDown>("udLVKm").Value = 10;
+                f.SetText("txtIdz2", "1000");
+                Assert.Equal("合格", f.Get<TextBox>("txt3Result").Text);
+                Assert.Equal("不合格", f.Get<TextBox>("txtLVResult").Text);
+                f.Press("btnAdd_Click");
+                DataRow other = Rows("校验_相敏保护_其他", "X1").Rows[0];
+                Assert.Equal("<", other["两相符号"]);
+                Assert.Equal("不合格", other["两相校验结果"]);
+                Assert.Equal("合格", other["三相校验结果"]);
+            });
+        }
+
+        [Fact]
         public void ReloadKeepsTheStoredSettings()
         {
             Ui.Run(() =>
