@@ -791,7 +791,7 @@ namespace PSDesigner
                 strSQL += udK.Value.ToString() + "," + SqlNumber(txtIc.Text) + "," + SqlNumber(txtIdz2.Text) + ",'" + EscapeSql(txtResult.Text) + "'," +
                     (chkZB1.Checked ? "1" : "0") + "," + udKm.Value.ToString() + "," + (chkRTType.Checked ? "1" : "0") + ",'" +
                     (chkRTType.Checked ? EscapeSql(cmbRTCategory.Text) : "") + "','" + (chkRTType.Checked ? EscapeSql(cmbRTType.Text) : "") + "'," +
-                    (chkCheck.Checked ? "1" : "0") + "," + SqlNumber(txtKm.Text) + ",";
+                    (chkCheck.Checked ? "1" : "0") + ",'" + EscapeSql(txtKm.Text) + "',";
             }
             else
             {

@@ -280,6 +280,27 @@ namespace PSDesigner.Tests
                 Assert.Empty(Rows("校验_照明综保").Rows);
             });
         }
+        /// <summary>A primary fuse setting of 0.0 (not caught as "0") leaves its 灵敏度 unset: 添加 stores it as 修改 does.</summary>
+        [Fact]
+        public void LightingUnitAddsWithThePrimaryFuseSensitivityUnset()
+        {
+            Ui.Run(() =>
+            {
+                BaseForm zm = Open("照明综保");
+                zm.SetText("txtNo", "Z1");
+                zm.SetText("txtPes", "3");
+                zm.Get<CheckBox>("cbRT").Checked = true;
+                zm.SetText("txtIdz2", "0.0");
+                zm.SetText("txtRT2Idz2", "40");
+                Assert.Equal("", Text(zm, "txtKm"));
+                zm.Press("btnAdd_Click");
+                Assert.Empty(Ui.Messages);
+                DataRow row = Rows("校验_照明综保").Rows.Cast<DataRow>().Single();
+                Assert.Equal(0.0, Convert.ToDouble(row["一次侧熔体整定值"]));
+                Assert.Equal(40.0, Convert.ToDouble(row["二次侧熔体整定值"]));
+            });
+        }
+
         /// <summary>
         /// A record loaded after one with a fixed fuse type and 校验分断能力 keeps its settings and its own
         /// 校验分断能力: 修改 without changes stores the same row.
