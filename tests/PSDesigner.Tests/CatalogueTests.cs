@@ -357,6 +357,23 @@ namespace PSDesigner.Tests
         }
 
         [Fact]
+        public void ImpedanceFormOnAnotherTableListsThatTablesSections()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = App.Start();
+                TestDb.Query("create table 电缆阻抗表 as select * from 线路阻抗表 where 0");
+                TestDb.Query("insert into 电缆阻抗表 (type,section,category,state,排序) values ('MY-3×70',70,'铜芯',0,1)");
+                XLZKMag mag = new XLZKMag("电缆阻抗");
+                mag.Show(main.Get<WeifenLuo.WinFormsUI.Docking.DockPanel>("dockPanel"), WeifenLuo.WinFormsUI.Docking.DockState.Document);
+                Ui.Pump();
+                DataTable sections = (DataTable)mag.Get<ComboBox>("cbosection").DataSource;
+                Assert.Equal(new object[] { 70.0 }, sections.Rows.Cast<DataRow>().Select(r => r["section"]));
+                mag.Close();
+            });
+        }
+
+        [Fact]
         public void ProtectionUnitTableAddsAndSoftDeletes()
         {
             Ui.Run(() =>

@@ -265,7 +265,7 @@ namespace PSDesigner.DBManage
 
         private void LoadUeData()
         {
-            string sql = "select distinct section from 线路阻抗表 where 1=1";
+            string sql = "select distinct section from " + tableName + " where 1=1";
 
             sql += " order by section";
             DataTable dt = SQLiteHelper.ExecuteDataSet(sql).Tables[0];
