@@ -817,7 +817,7 @@ namespace PSDesigner
             {
                 strSQL += SqlNumber(txtIcKG.Text) + "," + udKKG.Value.ToString() + "," + (chkZB1KG.Checked ? "1" : "0")
                     + "," + SqlNumber(txtIdz2KG.Text) + "," + (cbTime.Checked ? "1" : "0") + ",'" + EscapeSql(cboTimeValue.Text) + "'" + "," +
-                    udnKG.Value.ToString() + "," + udKmKG.Value.ToString() + "," + SqlNumber(txtKmKG.Text) + ",'" + EscapeSql(txtResultKG.Text) + "',";
+                    udnKG.Value.ToString() + "," + udKmKG.Value.ToString() + ",'" + EscapeSql(txtKmKG.Text) + "','" + EscapeSql(txtResultKG.Text) + "',";
             }
             else
             {
@@ -830,7 +830,7 @@ namespace PSDesigner
             {
                 strSQL += SqlNumber(txtIcKG2.Text) + "," + udKKG2.Value.ToString() + "," + SqlNumber(txtIdz2KG2.Text) +
                     "," + (cbTime2.Checked ? "1" : "0") + ",'" + EscapeSql(cboTimeValue2.Text) + "'," + udnKG2.Value.ToString() + "," +
-                    udKmKG2.Value.ToString() + "," + SqlNumber(txtKmKG2.Text) + ",'" + EscapeSql(txtResultKG2.Text) + "',";
+                    udKmKG2.Value.ToString() + ",'" + EscapeSql(txtKmKG2.Text) + "','" + EscapeSql(txtResultKG2.Text) + "',";
             }
             else
             {

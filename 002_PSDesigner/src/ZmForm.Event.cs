@@ -101,7 +101,7 @@ namespace PSDesigner
                     "一次侧开关根据额定电流计算=" + (chkZB1KG.Checked ? "1" : "0") + "," + "一次侧开关整定值=" + txtIdz2KG.Text + "," +
                     "一次侧开关时限特性=" + (cbTime.Checked?"1":"0") + "," + "一次侧开关时限特性值=" + "'" + SqlText(cboTimeValue.Text) + "'," +
                     "一次侧开关短路倍数=" + udnKG.Value.ToString() + "," + "一次侧开关灵敏度系数=" + udKmKG.Value.ToString() + "," +
-                    "一次侧开关灵敏度=" + txtKmKG.Text + "," + "一次侧开关校验结果=" + "'" + SqlText(txtResultKG.Text) +  "',";
+                    "一次侧开关灵敏度='" + SqlText(txtKmKG.Text) + "'," + "一次侧开关校验结果=" + "'" + SqlText(txtResultKG.Text) +  "',";
             }
             else
             {
@@ -116,7 +116,7 @@ namespace PSDesigner
                 sql += "二次侧开关持续工作电流=" + txtIcKG2.Text + ","  + "二次侧开关过载可靠系数=" + udKKG2.Value.ToString() + "," +
                     "二次侧开关整定值=" + txtIdz2KG2.Text + "," + "二次侧开关时限特性=" + (cbTime2.Checked ? "1" : "0") + "," + 
                     "二次侧开关时限特性值=" + "'" + SqlText(cboTimeValue2.Text) + "'," + "二次侧开关短路倍数=" + udnKG2.Value.ToString() + "," +
-                    "二次侧开关灵敏度系数=" + udKmKG2.Value.ToString() + "," + "二次侧开关灵敏度=" + txtKmKG2.Text + "," +
+                    "二次侧开关灵敏度系数=" + udKmKG2.Value.ToString() + "," + "二次侧开关灵敏度='" + SqlText(txtKmKG2.Text) + "'," +
                     "二次侧开关校验结果=" + "'" + SqlText(txtResultKG2.Text) + "'," ;
             }
             else

@@ -280,9 +280,9 @@ namespace PSDesigner.Tests
                 Assert.Empty(Rows("校验_照明综保").Rows);
             });
         }
-        /// <summary>A primary fuse setting of 0.0 (not caught as "0") leaves its 灵敏度 unset: 添加 stores it as 修改 does.</summary>
+        /// <summary>A primary fuse or switch setting of 0.0 (not caught as "0") leaves its 灵敏度 unset: 添加 and 修改 store it.</summary>
         [Fact]
-        public void LightingUnitAddsWithThePrimaryFuseSensitivityUnset()
+        public void LightingUnitSavesWithThePrimaryFuseAndSwitchSensitivityUnset()
         {
             Ui.Run(() =>
             {
@@ -292,12 +292,23 @@ namespace PSDesigner.Tests
                 zm.Get<CheckBox>("cbRT").Checked = true;
                 zm.SetText("txtIdz2", "0.0");
                 zm.SetText("txtRT2Idz2", "40");
+                zm.Get<CheckBox>("cbKG").Checked = true;
+                zm.SetText("txtIdz2KG", "0.0");
                 Assert.Equal("", Text(zm, "txtKm"));
+                Assert.Equal("", Text(zm, "txtKmKG"));
                 zm.Press("btnAdd_Click");
                 Assert.Empty(Ui.Messages);
                 DataRow row = Rows("校验_照明综保").Rows.Cast<DataRow>().Single();
                 Assert.Equal(0.0, Convert.ToDouble(row["一次侧熔体整定值"]));
                 Assert.Equal(40.0, Convert.ToDouble(row["二次侧熔体整定值"]));
+                Assert.Equal(0.0, Convert.ToDouble(row["一次侧开关整定值"]));
+                zm.Call("dataGridView_CellClick", null, null);
+                zm.SetText("txtIdz2", "0.0");
+                zm.SetText("txtIdz2KG", "0.0");
+                zm.SetText("txtRT2Idz2", "50");
+                zm.Press("btnEdit_Click");
+                Assert.Equal(new[] { "确定要修改当前照明综保吗？" }, Ui.Messages);
+                Assert.Equal(50.0, Convert.ToDouble(Rows("校验_照明综保").Rows[0]["二次侧熔体整定值"]));
             });
         }
 
