@@ -204,22 +204,29 @@ namespace PSDesigner.Tests
                 OpensSwitchCatalogue(form);
             });
         }
+        /// <summary>Adds 变压器保护 B1 with two line rows, the given lengths filled in order.</summary>
+        private static GKByqForm AddTransformerProtection(params string[] lengths)
+        {
+            GKByqForm form = Open<GKByqForm>("变压器保护");
+            form.Press("btnAddHV_Click");
+            form.Press("btnAddHV_Click");
+            var lines = form.Get<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>>>("lstLineCtl");
+            for (int i = 0; i < lengths.Length; i++) lines[i].Value[1].Text = lengths[i];
+            form.SetText("txtNo", "B1");
+            form.SetText("txtPes", "800");
+            form.SetText("txtPed", "100");
+            form.SetText("txtOLIdz2", "2");
+            form.SetText("txtSIdz2", "5");
+            form.Press("btnAdd_Click");
+            return form;
+        }
+
         [Fact]
         public void TransformerProtectionAddsLoadsBackAndDeletes()
         {
             Ui.Run(() =>
             {
-                GKByqForm form = Open<GKByqForm>("变压器保护");
-                form.Press("btnAddHV_Click");
-                form.Press("btnAddHV_Click");
-                var lines = form.Get<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>>>("lstLineCtl");
-                lines[0].Value[1].Text = "2";
-                form.SetText("txtNo", "B1");
-                form.SetText("txtPes", "800");
-                form.SetText("txtPed", "100");
-                form.SetText("txtOLIdz2", "2");
-                form.SetText("txtSIdz2", "5");
-                form.Press("btnAdd_Click");
+                GKByqForm form = AddTransformerProtection("2");
                 Assert.Empty(Ui.Messages);
                 DataRow row = TestDb.Query("select * from 校验_高压开关变压器保护 where 编号='B1'").Rows[0];
                 Assert.Equal(800.0, row["负荷总功率"]);
@@ -260,16 +267,7 @@ namespace PSDesigner.Tests
         {
             Ui.Run(() =>
             {
-                GKByqForm form = Open<GKByqForm>("变压器保护");
-                form.Press("btnAddHV_Click");
-                form.Press("btnAddHV_Click");
-                form.Get<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>>>("lstLineCtl")[0].Value[1].Text = "2";
-                form.SetText("txtNo", "B1");
-                form.SetText("txtPes", "800");
-                form.SetText("txtPed", "100");
-                form.SetText("txtOLIdz2", "2");
-                form.SetText("txtSIdz2", "5");
-                form.Press("btnAdd_Click");
+                GKByqForm form = AddTransformerProtection("2");
                 DataGridView grid = form.Get<DataGridView>("dataGridView");
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 form.Call("dataGridView_CellClick", null, null);
@@ -287,18 +285,7 @@ namespace PSDesigner.Tests
         {
             Ui.Run(() =>
             {
-                GKByqForm form = Open<GKByqForm>("变压器保护");
-                form.Press("btnAddHV_Click");
-                form.Press("btnAddHV_Click");
-                var lines = form.Get<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Control, System.Collections.Generic.List<Control>>>>("lstLineCtl");
-                lines[0].Value[1].Text = "2";
-                lines[1].Value[1].Text = "3";
-                form.SetText("txtNo", "B1");
-                form.SetText("txtPes", "800");
-                form.SetText("txtPed", "100");
-                form.SetText("txtOLIdz2", "2");
-                form.SetText("txtSIdz2", "5");
-                form.Press("btnAdd_Click");
+                GKByqForm form = AddTransformerProtection("2", "3");
                 Assert.Empty(Ui.Messages);
                 // the "last" texts go with Rlast and the other "last" values: every line but the last
                 DataRow other = TestDb.Query("select * from 校验_高压开关变压器保护_其他").Rows.Cast<DataRow>().Single();
